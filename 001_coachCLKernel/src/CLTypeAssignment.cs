@@ -1,0 +1,131 @@
+using System;
+
+using LangContext = coach.CLKernel.LangContext;
+
+using JavaGenerateSet = epl.generate.core.JavaGenerateSet;
+using JavaClass = epl.generate.core.JavaClass;
+using EPLCode = epl.generate.core.EPLCode;
+using EPLClass = epl.generate.core.EPLClass;
+using EPLGenerateSet = epl.generate.core.EPLGenerateSet;
+using EPLFile = epl.generate.core.EPLFile;
+using NXCGenerateSet = epl.generate.core.NXCGenerateSet;
+
+namespace coach.CLKernel
+{
+
+    /// <summary>
+    /// Declares a variable with a type. The right-hand side must be a CLType.
+    /// </summary>
+    [Serializable]
+    public class CLTypeAssignment : CLAssignment
+    {
+
+        /*---------------------------------------------*/
+        /*       Constructors(s)                       */
+        /*---------------------------------------------*/
+        public CLTypeAssignment()
+        {
+        }
+
+        /// <summary>
+        /// Tree constructor
+        /// </summary>
+        /// <param name="leftIdent">variable name</param>
+        /// <param name="rightType">defined type</param>
+        public CLTypeAssignment(System.String leftIdent, CLType rightType)
+        {
+            mLeftHandSide = new CLIdentifier(leftIdent);
+            mRightHandSide = rightType;
+        }
+
+        /*---------------------------------------------*/
+        /*       Public method(s)                      */
+        /*---------------------------------------------*/
+        //--------------------------------------------------
+        //@seealso: method of superclass Element.
+        //--------------------------------------------------
+        protected internal override Context Execute(Context context)
+        {
+            try
+            {
+                //assign value of type to the variable
+                Variable var = new Variable(((CLIdentifier)mLeftHandSide).Name, context);
+                // The new variable is bound to the name first and given its type afterwards, on
+                // the same object.
+                context.Assign((CLIdentifier)mLeftHandSide, var);
+                // If the right side is not a type this cast throws. By then the variable is
+                // already bound in the context.
+                var.Type = (CLType)mRightHandSide;
+                // The answer is the identifier, not the type.
+                context.Answer = mLeftHandSide;
+            }
+            catch (System.InvalidCastException e)
+            {
+                throw new InterpreterException(e, "Right hand side of type assignment is not a type!");
+            }
+
+            return context;
+        }
+
+        public override CLType TypeEvaluate(Context context)
+        {
+            try
+            {
+                CLType range = (CLType)RightHandSide.Evaluate(context);
+                Variable var = new Variable(((CLIdentifier)mLeftHandSide).Name, context);
+                // Type checking binds the variable with its declared type in the checking context,
+                // so later statements see it there. The method returns null.
+                context.Assign((CLIdentifier)mLeftHandSide, var);
+                var.Type = (CLType)mRightHandSide;
+            }
+            catch (KernelException e)
+            {
+                throw new TypeCheckingException(e, "Error evaluating type");
+            }
+
+            return null;
+        }
+
+        //--------------------------------------------------
+        //@seealso: method of superclass Element.
+        //--------------------------------------------------
+        public override System.String GetString(LangContext lang)
+        {
+            return mLeftHandSide.GetString(lang) + lang.Get("TYPE_ASSIGN_OP") + mRightHandSide.GetString(lang);
+        }
+
+
+        //--------------------------------------------------
+        //@seealso: method of superclass Element.
+        //--------------------------------------------------
+        // generate Java programs from an element
+        public override EPLCode GenerateEPL(EPLGenerateSet set_Renamed, EPLFile file, EPLClass cls, EPLCode code)
+        {
+            // Java target: the declaration becomes a class member built from name and type code.
+            // An empty EPLCode is returned because nothing is emitted inline.
+            if (set_Renamed is JavaGenerateSet)
+            {
+                JavaClass javaClass = (JavaClass)cls;
+                javaClass.addMember(mLeftHandSide.GenerateEPL(set_Renamed, file, cls, code).Code, mRightHandSide.GenerateEPL(set_Renamed, file, cls, code).Code);
+            }
+            else if (set_Renamed is NXCGenerateSet)
+            {
+                CLType rhs = (CLType)mRightHandSide;
+                System.String lhs = mLeftHandSide.GenerateEPL(set_Renamed, file, cls, code).Code;
+                System.String rCode = mRightHandSide.GenerateEPL(set_Renamed, file, cls, code).Code;
+
+                // NXC target: no indices means a scalar. For example, a type coded as int gives
+                // "int x", and an indexed one gives "int x[]".
+                bool isScalar = rhs.Indices == null || rhs.Indices.Indices == null || rhs.Indices.Indices.Count == 0;
+                if (isScalar)
+                {
+                    return new EPLCode(rCode + " " + lhs);
+                }
+
+                return new EPLCode(rCode + " " + lhs + "[]");
+            }
+            // Other targets produce empty code.
+            return new EPLCode();
+        }
+    }
+}

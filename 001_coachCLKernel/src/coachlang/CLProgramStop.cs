@@ -1,0 +1,48 @@
+using System;
+using coach.CLKernel;
+
+using SupportClass = coach.CLKernel.SupportClass;
+namespace coach.CLKernel.coachlang
+{
+  /// <summary>
+  /// Library command that tells the attached client to stop the program. Any arguments are ignored,
+  /// and without a client it raises an error.
+  /// </summary>
+  [Serializable]
+	public class CLProgramStop:CLLibOperator
+	{
+		/*---------------------------------------------*/
+		/*       Constructor(s)                        */
+		/*---------------------------------------------*/
+		public CLProgramStop()
+		{
+		}
+
+		//--------------------------------------------------
+		//@seealso: method of superclass Element.
+		//--------------------------------------------------
+		public override System.String GetString(LangContext lang)
+		{
+			System.Text.StringBuilder buffer = new System.Text.StringBuilder();
+
+			buffer.Append("ProgramStop");
+
+			return buffer.ToString();
+		}
+
+		/*---------------------------------------------*/
+		/*       Public method(s)                      */
+		/*---------------------------------------------*/
+		public override Context Call(Context context, System.String name, CLExpressionSeq argumentValues, Context argContext)
+		{
+			CoachClient client = context.Kernel.RootContext.CoachClient;
+			if (client != null)
+				client.ProgramStop();
+			else
+				throw new InterpreterException("No Coach client defined!");
+			
+			// No answer is set. A new, empty context is returned.
+			return new Context("");
+		}
+	}
+}
