@@ -1,14 +1,14 @@
 using System;
 using System.Collections;
 
-using JavaGenerateSet = epl.generate.core.JavaGenerateSet;
+using JavaGenerateSet = coach.CLKernel.JavaGenerateSet;
 
-using EPLCode = epl.generate.core.EPLCode;
-using EPLClass = epl.generate.core.EPLClass;
-using EPLGenerateSet = epl.generate.core.EPLGenerateSet;
-using EPLFile = epl.generate.core.EPLFile;
-using NXCGenerateSet = epl.generate.core.NXCGenerateSet;
-using JavaClass = epl.generate.core.JavaClass;
+using EPLCode = coach.CLKernel.EPLCode;
+using EPLClass = coach.CLKernel.EPLClass;
+using EPLGenerateSet = coach.CLKernel.EPLGenerateSet;
+using EPLFile = coach.CLKernel.EPLFile;
+using NXCGenerateSet = coach.CLKernel.NXCGenerateSet;
+using JavaClass = coach.CLKernel.JavaClass;
 
 namespace coach.CLKernel
 {

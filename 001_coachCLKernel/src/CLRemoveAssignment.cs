@@ -1,9 +1,9 @@
 using System;
 
-using EPLCode = epl.generate.core.EPLCode;
-using EPLClass = epl.generate.core.EPLClass;
-using EPLGenerateSet = epl.generate.core.EPLGenerateSet;
-using EPLFile = epl.generate.core.EPLFile;
+using EPLCode = coach.CLKernel.EPLCode;
+using EPLClass = coach.CLKernel.EPLClass;
+using EPLGenerateSet = coach.CLKernel.EPLGenerateSet;
+using EPLFile = coach.CLKernel.EPLFile;
 
 namespace coach.CLKernel
 {

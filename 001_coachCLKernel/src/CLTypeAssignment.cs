@@ -2,13 +2,13 @@ using System;
 
 using LangContext = coach.CLKernel.LangContext;
 
-using JavaGenerateSet = epl.generate.core.JavaGenerateSet;
-using JavaClass = epl.generate.core.JavaClass;
-using EPLCode = epl.generate.core.EPLCode;
-using EPLClass = epl.generate.core.EPLClass;
-using EPLGenerateSet = epl.generate.core.EPLGenerateSet;
-using EPLFile = epl.generate.core.EPLFile;
-using NXCGenerateSet = epl.generate.core.NXCGenerateSet;
+using JavaGenerateSet = coach.CLKernel.JavaGenerateSet;
+using JavaClass = coach.CLKernel.JavaClass;
+using EPLCode = coach.CLKernel.EPLCode;
+using EPLClass = coach.CLKernel.EPLClass;
+using EPLGenerateSet = coach.CLKernel.EPLGenerateSet;
+using EPLFile = coach.CLKernel.EPLFile;
+using NXCGenerateSet = coach.CLKernel.NXCGenerateSet;
 
 namespace coach.CLKernel
 {

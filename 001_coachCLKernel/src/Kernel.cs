@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Collections;
-using parser = coach.CLKernel.CLParser.parser;
+using parser = coach.CLKernel.parser;
 
 namespace coach.CLKernel
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
-using coach.Interop.PelroLin;
+using PelroLin;
 namespace coach.CLKernel
 {
 	/// <summary>

@@ -1,7 +1,7 @@
 using System;
 using coach.CLKernel;
 
-using SupportClass = coach.CLKernel.SupportClass;
+using SupportClass = global::SupportClass;
 namespace coach.CLKernel.coachlang
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using coach.CLKernel.data.standard;
 using coach.CLKernel.math;
 
 namespace coach.CLKernel.lang

@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections;
 
 using coach.CLKernel;
-using coach.EPLTargets;
 
 namespace coach.CLKernel.utilities
 {
