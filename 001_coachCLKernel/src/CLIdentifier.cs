@@ -62,7 +62,7 @@ namespace coach.CLKernel
 					// A bound expression is evaluated in the context where the variable lives, not
 					// the caller's.
 					bindContext = binding.execute(bindContext);
-					binding = bindContext.Answer;
+					binding = (CLExpression) bindContext.Answer;
 				}
 				else
 				{
@@ -85,7 +85,7 @@ namespace coach.CLKernel
 					if (args == null || args.List == null || args.List.Count == 0)
 					{
 						operat.Call(bindContext, mName, new CLExpressionSeq(ArrayList.Synchronized(new ArrayList(10))), bindContext);
-						binding = bindContext.Answer;
+						binding = (CLExpression) bindContext.Answer;
 					}
 				}
 			}

@@ -52,7 +52,9 @@ namespace coach.CLKernel
 		
 		public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
-			return mCall.GenerateEPL(set, file, cls, code);
+			// As a statement the call ends with ";"; MSIL code has no lines.
+			EPLCode call = mCall.GenerateEPL(set, file, cls, code);
+			return (set is MSILGenerateSet) ? call : new EPLCode(call.Code + ";");
 		}
 
 		/// <summary>

@@ -101,6 +101,16 @@ namespace coach.CLKernel
         public const System.String ANSWER = "%%";
         public const System.String RIGHT_ARROW = "->";
         public const System.String POW = "^";
+        /// <summary>
+        /// COMPLEX_I is the imaginary unit.
+        /// </summary>
+        public const System.String COMPLEX_I = "i";
+        /// <summary>
+        /// DELIMITER separates the items of a list when a program is printed, like COMMA.
+        /// </summary>
+        public const System.String DELIMITER = ",";
+        public const System.String NULL = "null";
+        public const System.String TYPEOF = "typeof";
         
         /// <summary>
         /// Holds only constants; an instance carries no state.

@@ -67,5 +67,10 @@ namespace PelroLin
         public virtual extern StringTable GetObjectDetails([In, MarshalAs(UnmanagedType.BStr)] string objType, [In, MarshalAs(UnmanagedType.BStr)] string subType, [In, MarshalAs(UnmanagedType.BStr)] string ID);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(13)]
         public virtual extern void Quit();
+        public virtual extern event _IVBoxDriverEvents_DataEventHandler Data;
+        public virtual extern event _IVBoxDriverEvents_ConditionEventEventHandler ConditionEvent;
+        public virtual extern event _IVBoxDriverEvents_ObjectChangeEventHandler ObjectChange;
+        public virtual extern event _IVBoxDriverEvents_HardwareEventEventHandler HardwareEvent;
+        public virtual extern event _IVBoxDriverEvents_ErrorEventHandler Error;
     }
 }

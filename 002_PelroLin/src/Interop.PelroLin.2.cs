@@ -105,6 +105,12 @@ namespace PelroLin
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(0x00000012)]
     public virtual extern void SetObject([In] [MarshalAs(UnmanagedType.BStr)] string objType, [In] [MarshalAs(UnmanagedType.BStr)] string subType, [In] [Out] [MarshalAs(UnmanagedType.BStr)] string ID, [In] [MarshalAs(UnmanagedType.IUnknown)] object anObject);
+    
+    public virtual extern event _IVBoxDriverEvents_DataEventHandler Data;
+    public virtual extern event _IVBoxDriverEvents_ConditionEventEventHandler ConditionEvent;
+    public virtual extern event _IVBoxDriverEvents_ObjectChangeEventHandler ObjectChange;
+    public virtual extern event _IVBoxDriverEvents_HardwareEventEventHandler HardwareEvent;
+    public virtual extern event _IVBoxDriverEvents_ErrorEventHandler Error;
   }
   
   /// <summary>
@@ -177,6 +183,12 @@ namespace PelroLin
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(18)]
         public virtual extern void SetObject([In()] [MarshalAs(UnmanagedType.BStr)] string objType, [In()] [MarshalAs(UnmanagedType.BStr)] string subType, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] string ID, [In()] [MarshalAs(UnmanagedType.IUnknown)] object anObject);
+        
+        public virtual extern event _IVBoxDriverEvents_DataEventHandler Data;
+        public virtual extern event _IVBoxDriverEvents_ConditionEventEventHandler ConditionEvent;
+        public virtual extern event _IVBoxDriverEvents_ObjectChangeEventHandler ObjectChange;
+        public virtual extern event _IVBoxDriverEvents_HardwareEventEventHandler HardwareEvent;
+        public virtual extern event _IVBoxDriverEvents_ErrorEventHandler Error;
   }
   
   /// <summary>
@@ -247,6 +259,12 @@ namespace PelroLin
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(0x00000012)]
     public virtual extern void SetObject([In] [MarshalAs(UnmanagedType.BStr)] string objType, [In] [MarshalAs(UnmanagedType.BStr)] string subType, [In] [Out] [MarshalAs(UnmanagedType.BStr)] string ID, [In] [MarshalAs(UnmanagedType.IUnknown)] object anObject);
+    
+    public virtual extern event _IVBoxDriverEvents_DataEventHandler Data;
+    public virtual extern event _IVBoxDriverEvents_ConditionEventEventHandler ConditionEvent;
+    public virtual extern event _IVBoxDriverEvents_ObjectChangeEventHandler ObjectChange;
+    public virtual extern event _IVBoxDriverEvents_HardwareEventEventHandler HardwareEvent;
+    public virtual extern event _IVBoxDriverEvents_ErrorEventHandler Error;
   }
   
   /// <summary>
@@ -317,6 +335,12 @@ namespace PelroLin
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(18)]
         public virtual extern void SetObject([In()] [MarshalAs(UnmanagedType.BStr)] string objType, [In()] [MarshalAs(UnmanagedType.BStr)] string subType, [In()] [Out()] [MarshalAs(UnmanagedType.BStr)] string ID, [In()] [MarshalAs(UnmanagedType.IUnknown)] object anObject);
+        
+        public virtual extern event _IVBoxDriverEvents_DataEventHandler Data;
+        public virtual extern event _IVBoxDriverEvents_ConditionEventEventHandler ConditionEvent;
+        public virtual extern event _IVBoxDriverEvents_ObjectChangeEventHandler ObjectChange;
+        public virtual extern event _IVBoxDriverEvents_HardwareEventEventHandler HardwareEvent;
+        public virtual extern event _IVBoxDriverEvents_ErrorEventHandler Error;
   }
   
   /// <summary>

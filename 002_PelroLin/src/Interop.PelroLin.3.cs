@@ -620,8 +620,7 @@ namespace PelroLin {
         void ConditionEvent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] VEvent @event) ;
         
         /// <summary>
-        /// Reports a change by object type and subtype, with the object as IUnknown. No delegate is
-        /// declared for it here.
+        /// Reports a change by object type and subtype, with the object as IUnknown.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(3)]
@@ -654,6 +653,9 @@ namespace PelroLin {
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IVBoxDriverEvents_ConditionEventEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] VEvent @event);
+    
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public delegate void _IVBoxDriverEvents_ObjectChangeEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string objType, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string subType, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object anObject);
     
     /// <summary>
     /// This has the same shape as the condition handler, but it is bound to HardwareEvent, DispId

@@ -9,6 +9,9 @@ namespace PelroLin
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
     public interface IVPhysicalSenAct
     {
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        string HWInterfaceType { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute(), System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        
         /// <summary>
         /// DispIds are what late-bound callers use to find a member; changing a DispId breaks
         /// scripting and IDispatch clients even when the name stays the same.
@@ -83,6 +86,9 @@ namespace PelroLin
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
     public interface IVSenAct
     {
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        VPhysicalSenAct PhysicalSenAct { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute(), System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] set; }
+        
         /// <summary>
         /// Transformation counts and indexes are 16-bit here, the same as on the physical
         /// sensor/actuator interface.
@@ -227,6 +233,12 @@ namespace PelroLin
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
     public interface IVVariable
     {
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        string Name { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute(), System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        object Value { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: System.Runtime.InteropServices.InAttribute(), System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] set; }
+        
         /// <summary>
         /// The value count is a 32-bit int, unlike the 16-bit counts used for pins, transformations
         /// and connections, so it can go beyond 32767.
@@ -345,6 +357,12 @@ namespace PelroLin
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(18)]
         public virtual extern void SetObject([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string objType, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string subType, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ID, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object anObject);
+        
+        public virtual extern event _IVBoxDriverEvents_DataEventHandler Data;
+        public virtual extern event _IVBoxDriverEvents_ConditionEventEventHandler ConditionEvent;
+        public virtual extern event _IVBoxDriverEvents_ObjectChangeEventHandler ObjectChange;
+        public virtual extern event _IVBoxDriverEvents_HardwareEventEventHandler HardwareEvent;
+        public virtual extern event _IVBoxDriverEvents_ErrorEventHandler Error;
     }
     
     /// <summary>
@@ -425,5 +443,11 @@ namespace PelroLin
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(18)]
         public virtual extern void SetObject([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string objType, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string subType, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string ID, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object anObject);
+        
+        public virtual extern event _IVBoxDriverEvents_DataEventHandler Data;
+        public virtual extern event _IVBoxDriverEvents_ConditionEventEventHandler ConditionEvent;
+        public virtual extern event _IVBoxDriverEvents_ObjectChangeEventHandler ObjectChange;
+        public virtual extern event _IVBoxDriverEvents_HardwareEventEventHandler HardwareEvent;
+        public virtual extern event _IVBoxDriverEvents_ErrorEventHandler Error;
     }
 }

@@ -65,5 +65,10 @@ namespace PelroLin
         /// </summary>
         [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetObject([In, MarshalAs(UnmanagedType.BStr)] string objType, [In, MarshalAs(UnmanagedType.BStr)] string subType, [In, MarshalAs(UnmanagedType.BStr), Out] string ID, [In, MarshalAs(UnmanagedType.IUnknown)] object anObject);
+        public virtual extern event _IVBoxDriverEvents_DataEventHandler Data;
+        public virtual extern event _IVBoxDriverEvents_ConditionEventEventHandler ConditionEvent;
+        public virtual extern event _IVBoxDriverEvents_ObjectChangeEventHandler ObjectChange;
+        public virtual extern event _IVBoxDriverEvents_HardwareEventEventHandler HardwareEvent;
+        public virtual extern event _IVBoxDriverEvents_ErrorEventHandler Error;
     }
 }

@@ -61,5 +61,10 @@ namespace PelroLin
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x12)]
         public virtual extern void SetObject([In, MarshalAs(UnmanagedType.BStr)] string objType, [In, MarshalAs(UnmanagedType.BStr)] string subType, [In, MarshalAs(UnmanagedType.BStr), Out] string ID, [MarshalAs(UnmanagedType.IUnknown), In] object anObject);
+        public virtual extern event _IVBoxDriverEvents_DataEventHandler Data;
+        public virtual extern event _IVBoxDriverEvents_ConditionEventEventHandler ConditionEvent;
+        public virtual extern event _IVBoxDriverEvents_ObjectChangeEventHandler ObjectChange;
+        public virtual extern event _IVBoxDriverEvents_HardwareEventEventHandler HardwareEvent;
+        public virtual extern event _IVBoxDriverEvents_ErrorEventHandler Error;
     }
 }

@@ -12,6 +12,10 @@ namespace PelroLin
     [ComImport, Guid("AD88E9F2-E215-410D-A287-A25C99E615C5"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None)]
     public class VBoxClass : IVBox, VBox
     {
+        [DispId(1)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(2)]
+        public virtual extern object Options { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
         /// <summary>
         /// Every member is InternalCall and extern, so the runtime forwards calls to the native
         /// object. DispId values must match the type library, not declaration order.

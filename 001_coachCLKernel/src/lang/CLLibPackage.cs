@@ -339,6 +339,7 @@ namespace coach.CLKernel.lang {
 						 new CLType("Object")),
 						 new CLType("String"))),
 						 new CLConcat(), context, false);
+			DefineExport("yield", new CLSignatureSeq(new CLSignature(new CLType("Object"))), new CLYield(), context, false);
 
 			DefineExport("re", unaryOpertorType, new CLRe(), context, false);
 			DefineExport("img", unaryOpertorType, new CLImg(), context, false);
