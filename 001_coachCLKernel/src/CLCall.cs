@@ -495,6 +495,9 @@ namespace coach.CLKernel
       {
          ILGenerator il = code.il;
          MethodInfo method = null;
+         // A call of a method of the client, such as SaveData or Set, goes to the CoachClient that
+         // Execute receives as its argument.
+         bool onClient = false;
          if (!isOperator)
          {
             String name = OperatorName();
@@ -514,7 +517,12 @@ namespace coach.CLKernel
                {
                   types[i] = typeof(double);
                }
-               method = typeof(Math).GetMethod(Char.ToUpper(name[0]) + name.Substring(1), types);
+               method = typeof(CoachClient).GetMethod(name, types);
+               onClient = method != null;
+               if (method == null)
+               {
+                  method = typeof(Math).GetMethod(Char.ToUpper(name[0]) + name.Substring(1), types);
+               }
             }
             if (method == null)
             {
@@ -522,6 +530,10 @@ namespace coach.CLKernel
             }
          }
 
+         if (onClient)
+         {
+            il.Emit(OpCodes.Ldarg_0);
+         }
          for (int i = 0; i < ArgumentCount(); i++)
          {
             ((CLExpression) mArguments.Expressions[i]).GenerateEPL(set, file, cls, code);
@@ -529,7 +541,7 @@ namespace coach.CLKernel
 
          if (method != null)
          {
-            il.Emit(OpCodes.Call, method);
+            il.Emit(onClient ? OpCodes.Callvirt : OpCodes.Call, method);
             if (method.ReturnType == typeof(object))
             {
                il.Emit(OpCodes.Unbox_Any, typeof(double));

@@ -90,8 +90,9 @@ namespace coach.CLKernel.lang
 		{
 			CLExpression left = arg1.Value;
 			CLExpression right = arg2.Value;
-			// Symbolic simplifications: 0*x and x*0 give 0, 1*x and x*1 give x, and x*x gives
-			// power(x, 2). Anything else stays as an unevaluated mult.
+			// Symbolic simplifications: 0*x and x*0 give 0, 1*x and x*1 give x, x*x gives
+			// power(x, 2), and a number times mult(number, x) multiplies the numbers, so 2*((1/2)*x)
+			// gives x. Anything else stays as an unevaluated mult.
 			if (left.equals(new CLIntegerLiteral(0)) || right.equals(new CLIntegerLiteral(0)))
 			{
 				return new BigInteger(0);
@@ -108,7 +109,21 @@ namespace coach.CLKernel.lang
 			{
 				return new Constant(new CLPower().Compute0(left, new CLIntegerLiteral(2), outputType));
 			}
+			else if (IsNumber(left) && right is CLCall && ((CLCall) right).CallObject.ToString().Equals("mult")
+				&& IsNumber((CLExpression) ((CLCall) right).Arguments.Expressions[0]))
+			{
+				CLExpression factor = Compute0(left, (CLExpression) ((CLCall) right).Arguments.Expressions[0], outputType);
+				return new Constant(Compute0(factor, (CLExpression) ((CLCall) right).Arguments.Expressions[1], outputType));
+			}
 			return new Constant(new CLCall(new CLIdentifier(ToString()), new CLExpressionSeq(arg1.Value, arg2.Value)));
+		}
+
+		/// <summary>
+		/// True for a literal number; symbols such as pi are not.
+		/// </summary>
+		private static bool IsNumber(CLExpression exp)
+		{
+			return exp is CLNumberValue && !(exp is CLConstant);
 		}
 	}
 }

@@ -76,13 +76,13 @@ namespace coach.CLKernel.math
 		public override System.IConvertible Compute(Rational arg1, CLType outputType)
 		{
 			// Float output is numeric. Integer output truncates the double toward zero, so
-			// asin(1/2) ≈ 0.5236 gives 0. Only other output types reach the exact cases 1/2 → π/6
-			// and -1/2 → -π/6; every other value stays symbolic.
-			if (outputType.Name.Equals("Float"))
+			// asin(1/2) ≈ 0.5236 gives 0. Other output types, or none, reach the exact cases
+			// 1/2 → π/6 and -1/2 → -π/6; every other value stays symbolic.
+			if (outputType != null && outputType.Name.Equals("Float"))
 			{
 				return (double) System.Math.Asin(arg1.doubleValue());
 			}
-			else if (outputType.Name.Equals("Integer"))
+			else if (outputType != null && outputType.Name.Equals("Integer"))
 			{
 				return new BigInteger((long) System.Math.Asin(arg1.doubleValue()));
 			}
