@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace coach.CLKernel.Tests
+{
+   /// <summary>
+   /// Jobs 8 to 11: the Java, NXC, NQC and MSIL generators on a program with a variable, a loop, a
+   /// condition and a procedure.
+   /// </summary>
+   public class CodeGenerationTests : IDisposable
+   {
+      private const String PROGRAM = "procedure twice(v) a := v * 2 endprocedure\n"
+         + "a := 0\nk := 0\nwhile k < 5 do\n  a := a + k\n  k := k + 1\nenddo\n"
+         + "if a > 5 then\n  twice(a)\nendif\n";
+
+      private readonly String mFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+      private readonly Session mSession = new Session();
+
+      public CodeGenerationTests()
+      {
+         Directory.CreateDirectory(mFolder);
+      }
+
+      public void Dispose()
+      {
+         mSession.Dispose();
+         Directory.Delete(mFolder, true);
+      }
+
+      [Fact]
+      public void JavaFileHoldsTheProgram()
+      {
+         Assert.Equal("", mSession.Client.GenerateJava("coach", mFolder, PROGRAM));
+         String java = File.ReadAllText(Path.Combine(mFolder, "Main.java"));
+         Assert.Contains("public class Main", java);
+         Assert.Contains("while ((k < 5)) {", java);
+         Assert.Contains("if ((a > 5)) {", java);
+         Assert.Contains("twice(", java);
+         Assert.Contains("public static void main(String[] args)", java);
+      }
+
+      [Fact]
+      public void NxcAndNqcFilesHoldLoopAndCondition()
+      {
+         Assert.Equal("", mSession.Client.GenerateNXC(mFolder, PROGRAM));
+         String nxc = File.ReadAllText(Path.Combine(mFolder, "Main.nxc"));
+         Assert.Contains("task main()", nxc);
+         Assert.Contains("StartTask(monitor);", nxc);
+         Assert.Contains("while ((k < 5)) {", nxc);
+
+         Assert.Equal("", mSession.Client.GenerateNQC(mFolder, PROGRAM));
+         String nqc = File.ReadAllText(Path.Combine(mFolder, "Main.nqc"));
+         Assert.Contains("start bgtask;", nqc);
+         Assert.Contains("if ((a > 5)) {", nqc);
+      }
+
+      [Fact]
+      public void CompiledProgramRunsAndLeavesItsResult()
+      {
+         String current = Directory.GetCurrentDirectory();
+         Directory.SetCurrentDirectory(mFolder);
+         try
+         {
+            Type program = mSession.Kernel.GenerateMSIL(null, "", PROGRAM);
+            Assert.Equal(20.0, program.GetMethod("Execute").Invoke(null, new Object[] { mSession.Client }));
+         }
+         finally
+         {
+            Directory.SetCurrentDirectory(current);
+         }
+      }
+
+      [Fact]
+      public void CompiledProgramCallsBackTheClient()
+      {
+         String current = Directory.GetCurrentDirectory();
+         Directory.SetCurrentDirectory(mFolder);
+         try
+         {
+            String told = "";
+            mSession.Client.OnDispatchCallSet1 += bit => told += "set" + bit + " ";
+            mSession.Client.OnStop += () => told += "stop";
+            mSession.Client.CompileAndRun("Set(2)\nProgramStop()\n");
+            Assert.Equal("set2 stop", told);
+         }
+         finally
+         {
+            Directory.SetCurrentDirectory(current);
+         }
+      }
+
+      [Theory]
+      [InlineData("a := 2*i")]
+      [InlineData("a := %%")]
+      public void UnsupportedConstructIsRefused(String program)
+      {
+         String message = mSession.Client.GenerateJava("coach", mFolder, program);
+         Assert.Contains("not supported", message);
+      }
+   }
+}
