@@ -16,10 +16,6 @@ namespace coach.CLKernel
          {
             return mTypedName;
          }
-         set
-         {
-            mTypedName = value;
-         }
       }
 
       /// <summary>

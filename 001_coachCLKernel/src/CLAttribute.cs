@@ -16,10 +16,6 @@ namespace coach.CLKernel
          {
             return mName;
          }
-         set
-         {
-            mName = value;
-         }
       }
 
       private CLExpression mValue;
@@ -28,10 +24,6 @@ namespace coach.CLKernel
          get
          {
             return mValue;
-         }
-         set
-         {
-            mValue = value;
          }
       }
 

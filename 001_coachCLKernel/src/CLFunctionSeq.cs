@@ -13,10 +13,6 @@ namespace coach.CLKernel
         /*---------------------------------------------*/
         /*       Constructors(s)                       */
         /*---------------------------------------------*/
-        public CLFunctionSeq()
-        {
-        }
-
         public CLFunctionSeq(CLFunctionSeq functionSeq, CLFunction function)
             : base(functionSeq, function)
         {

@@ -14,30 +14,7 @@ namespace coach.CLKernel
    public abstract class CLOperatorDeclaration : CLStatement
    {
       private String mName;
-      public virtual String Name
-      {
-         get
-         {
-            return mName;
-         }
-         set
-         {
-            mName = value;
-         }
-      }
-
       private CLOperator mOperator;
-      public virtual CLOperator Operator
-      {
-         get
-         {
-            return mOperator;
-         }
-         set
-         {
-            mOperator = value;
-         }
-      }
 
       protected CLOperatorDeclaration(String name, CLOperator op)
       {

@@ -32,33 +32,11 @@ namespace coach.CLKernel
       /// The variables the package exports, with their types.
       /// </summary>
       private CLTypeAssignmentSeq mExports;
-      public virtual CLTypeAssignmentSeq Exports
-      {
-         get
-         {
-            return mExports;
-         }
-         set
-         {
-            mExports = value;
-         }
-      }
 
       /// <summary>
       /// The variables the package declares for its own use; null when there are none.
       /// </summary>
       private CLTypeAssignmentSeq mLocals;
-      public virtual CLTypeAssignmentSeq Locals
-      {
-         get
-         {
-            return mLocals;
-         }
-         set
-         {
-            mLocals = value;
-         }
-      }
 
       /// <summary>
       /// The program of the package, run at each import.
@@ -69,10 +47,6 @@ namespace coach.CLKernel
          get
          {
             return mStatement;
-         }
-         set
-         {
-            mStatement = value;
          }
       }
 

@@ -18,10 +18,6 @@ namespace coach.CLKernel
          {
             return mName;
          }
-         set
-         {
-            mName = value;
-         }
       }
 
       /// <summary>
@@ -33,10 +29,6 @@ namespace coach.CLKernel
          get
          {
             return mScope;
-         }
-         set
-         {
-            mScope = value;
          }
       }
 

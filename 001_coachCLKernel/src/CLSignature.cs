@@ -18,10 +18,6 @@ namespace coach.CLKernel
          {
             return mDomainTypeSeq;
          }
-         set
-         {
-            mDomainTypeSeq = value;
-         }
       }
 
       private CLType mRangeType;
@@ -30,10 +26,6 @@ namespace coach.CLKernel
          get
          {
             return mRangeType;
-         }
-         set
-         {
-            mRangeType = value;
          }
       }
 

@@ -19,10 +19,6 @@ namespace coach.CLKernel
          {
             return mStatements;
          }
-         set
-         {
-            mStatements = value;
-         }
       }
       private ArrayList mStatements = ArrayList.Synchronized(new ArrayList(10));
 

@@ -20,10 +20,6 @@ namespace coach.CLKernel
          {
             return mAssignments;
          }
-         set
-         {
-            mAssignments = value;
-         }
       }
 
       /// <summary>

@@ -25,27 +25,12 @@ namespace coach.CLKernel
          {
             return (mSuperType != null) ? mSuperType : "Object";
          }
-         set
-         {
-            mSuperType = value;
-         }
       }
 
       /// <summary>
       /// The members this definition declares itself.
       /// </summary>
       private CLTypeAssignmentSeq mMembers;
-      public virtual CLTypeAssignmentSeq Members
-      {
-         get
-         {
-            return mMembers;
-         }
-         set
-         {
-            mMembers = value;
-         }
-      }
 
       public CLTypeDefinition(CLTypeAssignmentSeq members)
       {

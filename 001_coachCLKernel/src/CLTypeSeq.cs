@@ -19,10 +19,6 @@ namespace coach.CLKernel
          {
             return mTypes;
          }
-         set
-         {
-            mTypes = value;
-         }
       }
 
       public CLTypeSeq(CLType type)

@@ -272,11 +272,6 @@ namespace coach.CLKernel
          owner.Changed(var);
       }
 
-      public virtual void Assign(CLIdentifier identifier, CLExpression value)
-      {
-         Assign(identifier.Name, value);
-      }
-
       /// <summary>
       /// Binds a variable to the identifier's name in this context, replacing any variable of that
       /// name here. The variable keeps the context it was made with. Observers are told when the

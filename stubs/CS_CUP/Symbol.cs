@@ -1,4 +1,4 @@
-// Stand-in for the Symbol class of the CS CUP runtime, written from its callers (the scanner, the
+// Stand-in for the Symbol class of the CS CUP runtime, with what its callers use (the scanner, the
 // parser actions, Kernel.DoParse and lr_parser).
 namespace TUVienna.CS_CUP.Runtime
 {

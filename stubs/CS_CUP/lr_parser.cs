@@ -1,4 +1,4 @@
-// Stand-in for the lr_parser class of the CS CUP runtime, written from its callers (the generated
+// Stand-in for the lr_parser class of the CS CUP runtime, with what its callers use (the generated
 // parser, its actions, Kernel.DoParse and ParseErrorStream).
 using System;
 using System.Collections;
