@@ -145,15 +145,10 @@ namespace coach.CLKernel.Tests
       [Fact]
       public void SyntaxErrorGivesPositionOfItsToken()
       {
-         Kernel kernel = new Kernel();
-         try
+         using (Session s = new Session())
          {
-            ParseException e = Assert.Throws<ParseException>(() => kernel.Parse("x := 1 + * 2"));
+            ParseException e = Assert.Throws<ParseException>(() => s.Kernel.Parse("x := 1 + * 2"));
             Assert.Equal(9, e.ErrorPosition);
-         }
-         finally
-         {
-            kernel.StopExecutionQueues();
          }
       }
 
@@ -173,15 +168,10 @@ namespace coach.CLKernel.Tests
       [Fact]
       public void ParseExpressionGivesRightHandSide()
       {
-         Kernel kernel = new Kernel();
-         try
+         using (Session s = new Session())
          {
-            Assert.Equal("a + 2", kernel.ParseExpression("a+2").ToString());
-            Assert.Throws<KernelException>(() => kernel.ParseExpression("a +"));
-         }
-         finally
-         {
-            kernel.StopExecutionQueues();
+            Assert.Equal("a + 2", s.Kernel.ParseExpression("a+2").ToString());
+            Assert.Throws<KernelException>(() => s.Kernel.ParseExpression("a +"));
          }
       }
    }

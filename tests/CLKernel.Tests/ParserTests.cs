@@ -37,31 +37,21 @@ namespace coach.CLKernel.Tests
       [InlineData("beginpackage \"pk\" exports(v : Integer);\nlocal(w : Integer) v := 1 endpackage")]
       public void PrintParsesToTheSamePrint(String program)
       {
-         Kernel kernel = new Kernel();
-         try
+         using (Session s = new Session())
          {
-            String print = kernel.Parse(program).ToString();
-            Assert.Equal(print, kernel.Parse(print).ToString());
-         }
-         finally
-         {
-            kernel.StopExecutionQueues();
+            String print = s.Kernel.Parse(program).ToString();
+            Assert.Equal(print, s.Kernel.Parse(print).ToString());
          }
       }
 
       [Fact]
       public void ForLoopPrintsWithEnglishKeywords()
       {
-         Kernel kernel = new Kernel();
-         try
+         using (Session s = new Session())
          {
-            String print = kernel.Parse("for k := 1, 3 do s := s + k enddo").ToString();
+            String print = s.Kernel.Parse("for k := 1, 3 do s := s + k enddo").ToString();
             Assert.StartsWith("for k := 1, 3 do", print);
             Assert.EndsWith("enddo", print.Trim());
-         }
-         finally
-         {
-            kernel.StopExecutionQueues();
          }
       }
    }
