@@ -84,9 +84,9 @@ namespace coach.CLKernel
 				{
 					System.Console.Out.WriteLine("Warning: Execution queue overflow!");
 				}
+				// Wakes Run from its wait for work; a running statement is not disturbed.
+				System.Threading.Monitor.Pulse(mStatementList.SyncRoot);
 			}
-			// Wakes Run from its unbounded sleep once work is available.
-			Interrupt();
 		}
 		
 		public override void  Run()
@@ -101,6 +101,11 @@ namespace coach.CLKernel
 					{
 						elem = (ExecutionElement) mStatementList[0];
 						mStatementList.RemoveAt(0);
+					}
+					else
+					{
+						// Waits until PutStatement pulses SyncRoot with new work.
+						System.Threading.Monitor.Wait(mStatementList.SyncRoot);
 					}
 				}
 				if (elem != null)
@@ -139,19 +144,6 @@ namespace coach.CLKernel
 							}
 						}
 						
-					}
-				}
-				else
-				{
-					try
-					{
-						// A timeout of -1 waits forever. Only the interrupt from PutStatement ends
-						// this wait.
-						System.Threading.Thread.Sleep(-1);
-					}
-					catch (System.Threading.ThreadInterruptedException)
-					{
-
 					}
 				}
 			}

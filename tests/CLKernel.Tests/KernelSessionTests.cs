@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 namespace coach.CLKernel.Tests
@@ -18,6 +19,25 @@ namespace coach.CLKernel.Tests
          {
             s.Client.Put("x := 2+3");
             Assert.True(Session.WaitFor(() => s.Get("x*2") == "10"));
+         }
+      }
+
+      [Fact]
+      public void BurstOfPutsBehindRunningStatementAllRun()
+      {
+         using (Session s = new Session())
+         {
+            // the values are read once the last statement has run, not while the queue runs
+            KernelClient client = new KernelClient(s.Kernel);
+            ManualResetEvent last = new ManualResetEvent(false);
+            client.OnVarChanged += (context, name) => last.Set();
+            client.Subscribe(new ArrayList(new String[] { "t19" }));
+            client.Put("slow := 0; redo 100000 slow := slow + 1 endredo");
+            for (int i = 0; i < 20; i++)
+               client.Put("t" + i + " := " + i);
+            Assert.True(last.WaitOne(10000));
+            Assert.Equal("0", client.GetVariableValue("t0"));
+            Assert.Equal("100000", client.GetVariableValue("slow"));
          }
       }
 
