@@ -51,11 +51,30 @@ namespace coach.CLKernel
          }
          if (value != null)
          {
-            value = (CLExpression) value.Clone();
+            value = Copy(value);
          }
          context.Assign(((CLIdentifier) mLeftHandSide).Name, value);
          context.Answer = value;
          return context;
+      }
+
+      /// <summary>
+      /// A clone of value in which the attributes of an object are copied too, down to its nested
+      /// objects, where CLObject.Clone shares them with the original.
+      /// </summary>
+      internal static CLExpression Copy(CLExpression value)
+      {
+         CLExpression copy = (CLExpression) value.Clone();
+         if (copy is CLObject && ((CLObject) copy).Attributes != null)
+         {
+            System.Collections.Hashtable attributes = ((CLObject) copy).Attributes.Attributes;
+            foreach (Object name in new System.Collections.ArrayList(attributes.Keys))
+            {
+               if (attributes[name] != null)
+                  attributes[name] = Copy((CLExpression) attributes[name]);
+            }
+         }
+         return copy;
       }
 
       /// <summary>

@@ -32,7 +32,7 @@ namespace coach.CLKernel
          }
          if (value != null)
          {
-            value = (CLExpression) value.Clone();
+            value = CLConstruction.Copy(value);
          }
          Store(context, (CLSelection) mLeftHandSide, value);
          context.Answer = value;

@@ -37,8 +37,12 @@ namespace coach.CLKernel
 
 		public Rational(BigInteger numerator, BigInteger denominator)
 		{
+			if (denominator == 0)
+			{
+				throw new DivideByZeroException();
+			}
 			BigInteger g = numerator.gcd(denominator);
-			// The sign moves to the numerator. A zero denominator stays as given.
+			// The sign moves to the numerator.
 			if (denominator < 0)
 			{
 				g = -g;

@@ -17,6 +17,7 @@ namespace coach.CLKernel.Tests
       [InlineData("2+3*4", "14")]
       [InlineData("7 % 3", "1")]
       [InlineData("2^-3", "1/8")]
+      [InlineData("(2+3*i)/i", "3-2*i")]
       public void ArithmeticIsExact(String expression, String expected)
       {
          using (Session s = new Session())
@@ -33,6 +34,7 @@ namespace coach.CLKernel.Tests
             Assert.IsType<CLIntegerLiteral>(s.Kernel.RootContext.Lookup(new CLIdentifier("x")).getExpression());
             Assert.IsType<CLFloatLiteral>(s.Kernel.RootContext.Lookup(new CLIdentifier("y")).getExpression());
             Assert.Equal("2", s.Get("2.7::Integer"));
+            Assert.Throws<DivideByZeroException>(() => s.Get("(1/2)/0"));
          }
       }
 
@@ -151,6 +153,9 @@ namespace coach.CLKernel.Tests
             s.Run("Point3 == type extending Point(z: Integer) endtype");
             s.Run("q := Point3{x = 1, y = 2, z = 3}");
             Assert.Equal("1", s.Get("q.x"));
+            s.Run("Line == type(a: Point; b: Point) endtype");
+            s.Run("ln := Line{a = Point{x = 1, y = 2}, b = p}; ln2 := ln; ln2.a.x := 77");
+            Assert.Equal("1", s.Get("ln.a.x"));
          }
       }
 

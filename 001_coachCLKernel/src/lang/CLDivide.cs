@@ -90,10 +90,10 @@ namespace coach.CLKernel.lang {
 			IConvertible rightRealPart = arg2.RealPart;
 			IConvertible rightImagPart = arg2.ImaginaryPart;
 
-			if (((leftRealPart.Equals(new BigInteger(1)) && leftImagPart.Equals(new BigInteger(0)))
-				&& arg2 is ComplexI) 
+			if ((leftRealPart.Equals(new BigInteger(1)) && leftImagPart.Equals(new BigInteger(0)))
+				&& (arg2 is ComplexI
 			    ||
-			    (rightRealPart.Equals(new BigInteger(0)) && rightImagPart.Equals(new BigInteger(1))))
+			    (rightRealPart.Equals(new BigInteger(0)) && rightImagPart.Equals(new BigInteger(1)))))
 			{
 				return new Constant(new CLSubtract().Compute0(new CLIntegerLiteral(0), new CLComplexI(), outputType));
 			}
