@@ -75,6 +75,19 @@ namespace coach.CLKernel
          }
       }
 
+      /// <summary>
+      /// Whether the MSIL last emitted for the call leaves a value on the stack, which a call
+      /// statement drops.
+      /// </summary>
+      private bool mLeavesValue;
+      public virtual bool LeavesValue
+      {
+         get
+         {
+            return mLeavesValue;
+         }
+      }
+
       public CLCall()
       {
       }
@@ -489,14 +502,15 @@ namespace coach.CLKernel
       /// <summary>
       /// Emits the call in MSIL. Numbers are doubles; comparisons and the logical operators
       /// give the int 0 or 1 that conditions test. A declared function returns its value boxed,
-      /// so it is unboxed to a double.
+      /// so it is unboxed to the .NET type of the call's result type.
       /// </summary>
       private void GenerateMSIL(int index, bool isOperator, EPLFile file, EPLClass cls, MSILCode code, EPLGenerateSet set)
       {
          ILGenerator il = code.il;
          MethodInfo method = null;
          // A call of a method of the client, such as SaveData or Set, goes to the CoachClient that
-         // Execute receives as its argument.
+         // Execute and every declared procedure and function receive as argument 0; a call of a
+         // declared one hands it on.
          bool onClient = false;
          if (!isOperator)
          {
@@ -530,7 +544,7 @@ namespace coach.CLKernel
             }
          }
 
-         if (onClient)
+         if (onClient || method is MethodBuilder)
          {
             il.Emit(OpCodes.Ldarg_0);
          }
@@ -539,12 +553,13 @@ namespace coach.CLKernel
             ((CLExpression) mArguments.Expressions[i]).GenerateEPL(set, file, cls, code);
          }
 
+         mLeavesValue = method == null || method.ReturnType != typeof(void);
          if (method != null)
          {
             il.Emit(onClient ? OpCodes.Callvirt : OpCodes.Call, method);
             if (method.ReturnType == typeof(object))
             {
-               il.Emit(OpCodes.Unbox_Any, typeof(double));
+               il.Emit(OpCodes.Unbox_Any, MSILClass.GetClrType(TypeEvaluate(code.TypeContext)));
             }
             return;
          }

@@ -117,10 +117,11 @@ namespace coach.CLKernel
       }
 
       /// <summary>
-      /// Java and NXC: "for (i = s; (i &lt;= e) &amp;&amp; (c); i++) { ... }", the condition only
-      /// with one. MSIL keeps the count in the loop identifier's variable as a double, like
-      /// every number there: the test at the top jumps out when it is above the end (or the
-      /// condition is false), and after the body the count is raised by one.
+      /// As Execute: the count runs from the start to the end, both evaluated once, apart from
+      /// the loop identifier, which each pass sets to the count before the condition (whose first
+      /// false value ends the loop) and the body. Java and NXC count in a block of their own,
+      /// "{ int _i = s, _i_end = e; for (; _i &lt;= _i_end; _i++) { i = _i; ... } }"; MSIL keeps
+      /// the count and the end in locals as doubles, like every number there.
       /// </summary>
       public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
       {
@@ -129,12 +130,18 @@ namespace coach.CLKernel
             ILGenerator il = ((MSILCode) code).il;
             Label test = il.DefineLabel();
             Label exit = il.DefineLabel();
+            LocalBuilder counter = il.DeclareLocal(typeof(double));
+            LocalBuilder last = il.DeclareLocal(typeof(double));
             mStart.GenerateEPL(set, file, cls, code);
-            CLConstruction.EmitStore(mLoopIdentifier.Name, cls, code);
-            il.MarkLabel(test);
-            mLoopIdentifier.GenerateEPL(set, file, cls, code);
+            il.Emit(OpCodes.Stloc, counter);
             mEnd.GenerateEPL(set, file, cls, code);
+            il.Emit(OpCodes.Stloc, last);
+            il.MarkLabel(test);
+            il.Emit(OpCodes.Ldloc, counter);
+            il.Emit(OpCodes.Ldloc, last);
             il.Emit(OpCodes.Bgt, exit);
+            il.Emit(OpCodes.Ldloc, counter);
+            CLConstruction.EmitStore(mLoopIdentifier.Name, cls, code);
             if (mCondition != null)
             {
                EmitBranchIfFalse(mCondition, set, file, cls, code, exit);
@@ -143,23 +150,29 @@ namespace coach.CLKernel
             {
                mBody.GenerateEPL(set, file, cls, code);
             }
-            mLoopIdentifier.GenerateEPL(set, file, cls, code);
+            il.Emit(OpCodes.Ldloc, counter);
             il.Emit(OpCodes.Ldc_R8, 1.0);
             il.Emit(OpCodes.Add);
-            CLConstruction.EmitStore(mLoopIdentifier.Name, cls, code);
+            il.Emit(OpCodes.Stloc, counter);
             il.Emit(OpCodes.Br, test);
             il.MarkLabel(exit);
             return new EPLCode();
          }
          String ident = mLoopIdentifier.GenerateEPL(set, file, cls, code).Code;
-         String loopTest = ident + " <= " + mEnd.GenerateEPL(set, file, cls, code).Code;
+         String count = "_" + ident;
+         EPLCode loop = new EPLCode();
+         loop.AddLine("int " + count + " = " + mStart.GenerateEPL(set, file, cls, code).Code + ", " + count + "_end = " + mEnd.GenerateEPL(set, file, cls, code).Code + ";");
+         loop.AddLine("for (; " + count + " <= " + count + "_end; " + count + "++) {");
+         loop.AddLine(1, ident + " = " + count + ";");
          if (mCondition != null)
          {
-            loopTest = "(" + loopTest + ") && (" + ConditionCode(mCondition, set, file, cls, code) + ")";
+            loop.AddLine(1, "if (!(" + ConditionCode(mCondition, set, file, cls, code) + ")) break;");
          }
-         EPLCode result = new EPLCode();
-         result.AddLine("for (" + ident + " = " + mStart.GenerateEPL(set, file, cls, code).Code + "; " + loopTest + "; " + ident + "++) {");
-         AddBody(result, set, file, cls, code);
+         AddBody(loop, set, file, cls, code);
+         loop.AddLine("}");
+         loop.IncGlobalIndent();
+         EPLCode result = new EPLCode("{");
+         result.AddCode(loop);
          result.AddLine("}");
          return result;
       }

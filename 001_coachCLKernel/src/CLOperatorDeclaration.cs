@@ -136,20 +136,27 @@ namespace coach.CLKernel
       }
 
       /// <summary>
-      /// Defines the static method: its parameters are stored into the locals of the argument
-      /// names, and the body is emitted into it with the operator's own type context, which
-      /// holds the arguments and locals. A function returns an object (its return statements
-      /// box the value), 0 when its body ends without one.
+      /// Defines the static method: parameter 0 is the client, as in Execute, the others are
+      /// stored into the locals of the argument names, and the body is emitted into it with the
+      /// operator's own type context, which holds the arguments and locals and the names the
+      /// body makes, all locals of the method as they are of a call. A function returns an
+      /// object (its return statements box the value), 0 when its body ends without one.
       /// </summary>
       private void GenerateMSIL(EPLGenerateSet set, EPLFile file, EPLClass cls, bool returnsValue)
       {
          ArrayList args = (mOperator.Arguments != null) ? mOperator.Arguments.List : new ArrayList();
-         Type[] parameterTypes = new Type[args.Count];
+         Type[] parameterTypes = new Type[args.Count + 1];
+         parameterTypes[0] = typeof(CoachClient);
          for (int i = 0; i < args.Count; i++)
          {
-            parameterTypes[i] = MSILClass.GetClrType((CLType) ((CLArgument) args[i]).TypedName.RightHandSide);
+            parameterTypes[i + 1] = MSILClass.GetClrType((CLType) ((CLArgument) args[i]).TypedName.RightHandSide);
          }
-         MSILFunction function = new MSILFunction(mOperator.GetTypeContext(file.TypeContext, mName, false));
+         Context typeContext = mOperator.GetTypeContext(file.TypeContext, mName, false);
+         foreach (Variable var in typeContext.Variables.Values)
+         {
+            var.Global = false;
+         }
+         MSILFunction function = new MSILFunction(typeContext);
          function.Builder = ((MSILClass) cls).Builder.DefineMethod(mName, MethodAttributes.Public
             | MethodAttributes.Static | MethodAttributes.HideBySig,
             returnsValue ? typeof(object) : typeof(void), parameterTypes);
@@ -157,7 +164,7 @@ namespace coach.CLKernel
          body.il = function.Builder.GetILGenerator();
          for (int i = 0; i < args.Count; i++)
          {
-            body.il.Emit(OpCodes.Ldarg, (short) i);
+            body.il.Emit(OpCodes.Ldarg, (short) (i + 1));
             body.il.Emit(OpCodes.Stloc, body.GetLocalBuilder(((CLIdentifier) ((CLArgument) args[i]).TypedName.LeftHandSide).Name));
          }
          if (mOperator.Body != null)

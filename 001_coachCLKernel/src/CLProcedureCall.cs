@@ -52,8 +52,13 @@ namespace coach.CLKernel
 		
 		public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
-			// As a statement the call ends with ";"; MSIL code has no lines.
+			// As a statement the call ends with ";"; MSIL code has no lines, and the value of a
+			// function called as a statement is dropped.
 			EPLCode call = mCall.GenerateEPL(set, file, cls, code);
+			if (set is MSILGenerateSet && mCall.LeavesValue)
+			{
+				((MSILCode) code).il.Emit(System.Reflection.Emit.OpCodes.Pop);
+			}
 			return (set is MSILGenerateSet) ? call : new EPLCode(call.Code + ";");
 		}
 

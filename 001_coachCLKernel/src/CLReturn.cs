@@ -41,15 +41,16 @@ namespace coach.CLKernel
       }
 
       /// <summary>
-      /// Java and NXC get "return e;". In MSIL the value, a double like every number there, is
-      /// boxed and returned from the generated method, as its end does.
+      /// Java and NXC get "return e;". In MSIL the value is boxed as the .NET type of its type
+      /// (a double for a number, a bool for a Boolean), which the call unboxes, and returned from
+      /// the generated method.
       /// </summary>
       public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
       {
          if (set is MSILGenerateSet)
          {
             mValue.GenerateEPL(set, file, cls, code);
-            ((MSILCode) code).il.Emit(OpCodes.Box, typeof(double));
+            ((MSILCode) code).il.Emit(OpCodes.Box, MSILClass.GetClrType(mValue.TypeEvaluate(((MSILCode) code).TypeContext)));
             ((MSILCode) code).il.Emit(OpCodes.Ret);
             return new EPLCode();
          }

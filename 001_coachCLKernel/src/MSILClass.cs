@@ -91,8 +91,9 @@ namespace coach.CLKernel
       }
 
       /// <summary>
-      /// The .NET type a CL variable is held in: Boolean as bool, String as string, and numbers
-      /// (and anything else, an unknown type too) as double, the form the generated code computes numbers in.
+      /// The .NET type a CL variable is held in: Boolean as bool, and numbers (and anything else,
+      /// an unknown type too) as double, the form the generated code computes numbers in.
+      /// Strings and aggregates, which the generated code has no form for, are refused.
       /// </summary>
       internal static Type GetClrType(CLType type)
       {
@@ -101,9 +102,9 @@ namespace coach.CLKernel
          {
             return typeof(bool);
          }
-         if ("String".Equals(name))
+         if ("String".Equals(name) || (type != null && type.Indices != null && type.Indices.Indices.Count > 0))
          {
-            return typeof(string);
+            throw new EPLGenerateException("Exception during generating EPL: " + type.ToString() + " not supported!");
          }
          return typeof(double);
       }

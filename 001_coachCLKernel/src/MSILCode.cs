@@ -37,6 +37,14 @@ namespace coach.CLKernel
          }
       }
 
+      public virtual Context TypeContext
+      {
+         get
+         {
+            return mTypeContext;
+         }
+      }
+
       public MSILCode(Context typeContext)
       {
          mTypeContext = typeContext;

@@ -81,8 +81,11 @@ namespace coach.CLKernel.Tests
             String told = "";
             mSession.Client.OnDispatchCallSet1 += bit => told += "set" + bit + " ";
             mSession.Client.OnStop += () => told += "stop";
-            mSession.Client.CompileAndRun("Set(2)\nProgramStop()\n");
-            Assert.Equal("set2 stop", told);
+            mSession.Client.CompileAndRun("procedure show(v : Integer) Set(v) endprocedure\n"
+               + "function big(p : Integer, q : Integer) t := p + q; return t > 3 endfunction\n"
+               + "big(1, 2)\nif big(2, 3) then show(2) endif\nif big(1, 1) then show(3) endif\n"
+               + "n := 5\nc := 0\nfor k := 1, n do n := n - 1; c := c + 1 enddo\nshow(c)\nProgramStop()\n");
+            Assert.Equal("set2 set5 stop", told);
          }
          finally
          {
@@ -91,11 +94,15 @@ namespace coach.CLKernel.Tests
       }
 
       [Theory]
-      [InlineData("a := 2*i")]
-      [InlineData("a := %%")]
-      public void UnsupportedConstructIsRefused(String program)
+      [InlineData("a := 2*i", false)]
+      [InlineData("a := %%", false)]
+      [InlineData("s := \"abc\"", true)]
+      [InlineData("l := {1, 2, 3}\ne := l[2]", true)]
+      public void UnsupportedConstructIsRefused(String program, bool compiled)
       {
-         String message = mSession.Client.GenerateJava("coach", mFolder, program);
+         String message = compiled
+            ? Assert.Throws<EPLGenerateException>(() => mSession.Kernel.GenerateMSIL(null, "", program)).Message
+            : mSession.Client.GenerateJava("coach", mFolder, program);
          Assert.Contains("not supported", message);
       }
    }
