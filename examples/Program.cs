@@ -115,6 +115,8 @@ namespace coach.CLKernel.examples
          catch (Exception e)
          {
             Console.WriteLine("error: " + e.Message);
+            for (Exception inner = e.InnerException; inner != null; inner = inner.InnerException)
+               Console.WriteLine("reason: " + inner.Message);
             return 1;
          }
          return 0;

@@ -472,6 +472,7 @@ namespace coach.CLKernel
             }
             return new EPLCode("(" + first + " " + TARGET_SYMBOLS[index] + " " + second + ")");
          }
+         String args = (mArguments != null) ? mArguments.GenerateEPL(set, file, cls, code).Code : "";
          if (!isOperator && set is NXCGenerateSet
             && (((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX
                || ((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX2))
@@ -479,11 +480,17 @@ namespace coach.CLKernel
             Variable callee = file.TypeContext.Search(mCallObject);
             if (callee != null && callee.getExpression() is CLFunction)
             {
+               // Only where the code it is generated into holds the call that fills _name.
+               if (!code.Code.Contains(OperatorName() + "(" + args + ",_" + OperatorName() + ");"))
+               {
+                  throw new EPLGenerateException("Exception during generating EPL: " + GetString(new LangContext("EN")) + " not supported!");
+               }
                return new EPLCode("_" + OperatorName());
             }
          }
-         String args = (mArguments != null) ? mArguments.GenerateEPL(set, file, cls, code).Code : "";
-         return new EPLCode(mCallObject.GenerateEPL(set, file, cls, code).Code + "(" + args + ")");
+         // A name that its identifier already writes as a call, name(), is not called again.
+         String callObject = mCallObject.GenerateEPL(set, file, cls, code).Code;
+         return new EPLCode((ArgumentCount() == 0 && callObject.EndsWith("()")) ? callObject : callObject + "(" + args + ")");
       }
 
       /// <summary>

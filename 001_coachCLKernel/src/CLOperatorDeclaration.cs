@@ -84,7 +84,8 @@ namespace coach.CLKernel
       /// a function among the global declarations, in MSIL a static method of the type, which
       /// a call of the name calls. Its locals are declared (in Java as members of the class),
       /// then comes its body. A function returns the value of its result type ("void" for a
-      /// procedure); the declaration itself leaves no code where it stands.
+      /// procedure, and for a function on the RCX, which sets a reference argument instead); the
+      /// declaration itself leaves no code where it stands.
       /// </summary>
       protected EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code, bool returnsValue)
       {
@@ -95,10 +96,33 @@ namespace coach.CLKernel
          }
          String args = (mOperator.Arguments != null) ? mOperator.Arguments.GenerateEPL(set, file, cls, code).Code : "";
          String returnType = returnsValue ? ResultType(set, file, cls, code) : "void";
+         if (returnsValue && set is NXCGenerateSet
+            && (((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX
+               || ((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX2))
+         {
+            // The RCX returns no values: the function fills the reference argument _name that a
+            // condition passes it (see CLConditional), which its returns set.
+            args += ((args.Length > 0) ? "," : "") + "int &_" + mName;
+            returnType = "void";
+            ((NXCFile) file).ResultArgument = "_" + mName;
+         }
          EPLCode body = new EPLCode();
          if (mOperator.Locals != null)
          {
             body.AddCode(mOperator.Locals.GenerateEPL(set, file, cls, body));
+         }
+         // A name the body assigns that is no argument and no local is kept local to a call as
+         // well, so it is declared like the locals, with the type the operator's context gives it
+         // (none when it is unknown, as for the globals).
+         Context declared = mOperator.CreateLocalContext(file.TypeContext, mName, new CLExpressionSeq(), file.TypeContext);
+         Context local = mOperator.GetTypeContext(file.TypeContext, mName, false);
+         foreach (String name in local.Variables.Keys)
+         {
+            CLType type = ((Variable) local.Variables[name]).Type;
+            if (!declared.Variables.ContainsKey(name) && type != null)
+            {
+               body.AddCode(new CLTypeAssignmentSeq(new CLTypeAssignment(name, type), null).GenerateEPL(set, file, cls, body));
+            }
          }
          if (mOperator.Body != null)
          {
@@ -110,6 +134,7 @@ namespace coach.CLKernel
          }
          else if (set is NXCGenerateSet)
          {
+            ((NXCFile) file).ResultArgument = null;
             body.IncGlobalIndent();
             ((NXCFile) file).addDeclaration(mName, returnType, "(" + args + ") {\n" + body.ToString() + "}");
          }

@@ -54,6 +54,13 @@ namespace coach.CLKernel
             return new EPLCode();
          }
          EPLCode ret = new EPLCode();
+         // An RCX function sets its reference argument _name and returns (see CLOperatorDeclaration).
+         if (file is NXCFile && ((NXCFile) file).ResultArgument != null)
+         {
+            ret.AddLine(((NXCFile) file).ResultArgument + " = " + mValue.GenerateEPL(set, file, cls, code).Code + ";");
+            ret.AddLine("return;");
+            return ret;
+         }
          ret.AddLine("return " + mValue.GenerateEPL(set, file, cls, code).Code + ";");
          return ret;
       }

@@ -43,6 +43,23 @@ namespace coach.CLKernel
          }
       }
 
+      /// <summary>
+      /// The reference argument through which the RCX function being generated gives its result,
+      /// which its returns set; null outside such a function.
+      /// </summary>
+      private String mResultArgument;
+      public virtual String ResultArgument
+      {
+         get
+         {
+            return mResultArgument;
+         }
+         set
+         {
+            mResultArgument = value;
+         }
+      }
+
       public NXCFile(String name, Context typeContext) : base(typeContext)
       {
          mName = name;
@@ -110,7 +127,8 @@ namespace coach.CLKernel
       }
 
       /// <summary>
-      /// The file's text: name comment, includes, declarations, then the tasks. The main task
+      /// The file's text: name comment, includes, declarations (a function's ends with its
+      /// closing brace, the others with ";"), then the tasks. The main task
       /// starts its background task in the target's syntax, "StartTask(monitor);" in NXC or
       /// "start bgtask;" in NQC, so the task it starts is defined before it.
       /// </summary>
@@ -123,7 +141,8 @@ namespace coach.CLKernel
          }
          foreach (String name in mDeclarationNames)
          {
-            str += mDeclarations[name] + ";\n";
+            String declaration = (String) mDeclarations[name];
+            str += declaration + (declaration.EndsWith("\n}") ? "\n" : ";\n");
          }
          str += "\n";
          if (mMainTask != null)

@@ -14,6 +14,14 @@ namespace coach.CLKernel.Tests
          + "a := 0\nk := 0\nwhile k < 5 do\n  a := a + k\n  k := k + 1\nenddo\n"
          + "if a > 5 then\n  twice(a)\nendif\n";
 
+      /// <summary>
+      /// What the Java, NXC and NQC facts add: an import, a function with a local it does not
+      /// declare, called in a condition, and a call without arguments.
+      /// </summary>
+      private const String PARTS = "import \"coachlang\"\n"
+         + "function add3(p : Integer, q : Integer, w : Integer) t := p + q; return t + w endfunction\n"
+         + "SaveData()\nif add3(1, 2, 3) > 5 then k := 1 endif\n";
+
       private readonly String mFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
       private readonly Session mSession = new Session();
 
@@ -31,9 +39,11 @@ namespace coach.CLKernel.Tests
       [Fact]
       public void JavaFileHoldsTheProgram()
       {
-         Assert.Equal("", mSession.Client.GenerateJava("coach", mFolder, PROGRAM));
+         Assert.Equal("", mSession.Client.GenerateJava("coach", mFolder, PROGRAM + PARTS));
          String java = File.ReadAllText(Path.Combine(mFolder, "Main.java"));
          Assert.Contains("public class Main", java);
+         Assert.Contains("_coachlang.run();", java);
+         Assert.Contains("public int t;", java);
          Assert.Contains("while ((k < 5)) {", java);
          Assert.Contains("if ((a > 5)) {", java);
          Assert.Contains("twice(", java);
@@ -43,16 +53,22 @@ namespace coach.CLKernel.Tests
       [Fact]
       public void NxcAndNqcFilesHoldLoopAndCondition()
       {
-         Assert.Equal("", mSession.Client.GenerateNXC(mFolder, PROGRAM));
+         Assert.Equal("", mSession.Client.GenerateNXC(mFolder, PROGRAM + PARTS));
          String nxc = File.ReadAllText(Path.Combine(mFolder, "Main.nxc"));
          Assert.Contains("task main()", nxc);
+         Assert.Contains("\tint t;\n\tt = (p + q);", nxc);
+         Assert.Contains("SaveData();", nxc);
          Assert.Contains("StartTask(monitor);", nxc);
          Assert.Contains("while ((k < 5)) {", nxc);
 
-         Assert.Equal("", mSession.Client.GenerateNQC(mFolder, PROGRAM));
+         Assert.Equal("", mSession.Client.GenerateNQC(mFolder, PROGRAM + PARTS));
          String nqc = File.ReadAllText(Path.Combine(mFolder, "Main.nqc"));
          Assert.Contains("start bgtask;", nqc);
          Assert.Contains("if ((a > 5)) {", nqc);
+         Assert.Contains("void add3(int p,int q,int w,int &_add3) {\n\tint t;", nqc);
+         Assert.Contains("\t_add3 = (t + w);\n\treturn;\n}\n", nqc);
+         Assert.Contains("add3(1,2,3,_add3);", nqc);
+         Assert.Contains("not supported", mSession.Client.GenerateNQC(mFolder, PARTS + "a := add3(1, 2, 3)"));
       }
 
       [Fact]
