@@ -111,17 +111,14 @@ namespace coach.CLKernel
          {
             body.AddCode(mOperator.Locals.GenerateEPL(set, file, cls, body));
          }
-         // A name the body assigns that is no argument and no local is kept local to a call as
-         // well, so it is declared like the locals, with the type the operator's context gives it
-         // (none when it is unknown, as for the globals).
-         Context declared = mOperator.CreateLocalContext(file.TypeContext, mName, new CLExpressionSeq(), file.TypeContext);
-         Context local = mOperator.GetTypeContext(file.TypeContext, mName, false);
-         foreach (String name in local.Variables.Keys)
+         // A name the body assigns that is no argument and no local (those two are not global in
+         // the operator's context) is kept local to a call as well, so it is declared like the
+         // locals, with the type the context gives it (none when it is unknown, as for the globals).
+         foreach (Variable var in mOperator.GetTypeContext(file.TypeContext, mName, false).Variables.Values)
          {
-            CLType type = ((Variable) local.Variables[name]).Type;
-            if (!declared.Variables.ContainsKey(name) && type != null)
+            if (var.IsGlobal() && var.Type != null)
             {
-               body.AddCode(new CLTypeAssignmentSeq(new CLTypeAssignment(name, type), null).GenerateEPL(set, file, cls, body));
+               body.AddCode(new CLTypeAssignmentSeq(new CLTypeAssignment(var.Name, var.Type), null).GenerateEPL(set, file, cls, body));
             }
          }
          if (mOperator.Body != null)
