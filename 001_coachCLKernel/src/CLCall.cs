@@ -494,7 +494,7 @@ namespace coach.CLKernel
             if (callee != null && callee.getExpression() is CLFunction)
             {
                // Only where the code it is generated into holds the call that fills _name.
-               if (!code.Code.Contains(OperatorName() + "(" + args + ",_" + OperatorName() + ");"))
+               if (!code.Code.Contains(OperatorName() + "(" + args + ((args.Length > 0) ? "," : "") + "_" + OperatorName() + ");"))
                {
                   throw new EPLGenerateException("Exception during generating EPL: " + GetString(new LangContext("EN")) + " not supported!");
                }

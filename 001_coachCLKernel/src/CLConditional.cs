@@ -146,7 +146,7 @@ namespace coach.CLKernel
 				System.String ifStr = "if (";
 				// For RCX targets, each direct argument of the condition that is a non-fixed call
 				// gets hoisted. A global int _Name is declared, and Name(args,_Name); is emitted
-				// before the if; for example f(x) adds f(x,_f);.
+				// before the if; for example f(x) adds f(x,_f);, and f() adds f(_f);.
 				if (set is NXCGenerateSet && (((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX || ((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX2) && mCondition is CLCall)
 				{
 					ArrayList argVector = ((CLCall) mCondition).Arguments.Expressions;
@@ -163,7 +163,7 @@ namespace coach.CLKernel
 							{
 								FuncCallStr += ((CLCall) exp).Arguments.GenerateEPL(set, file, cls, code).Code;
 							}
-							FuncCallStr += "," + FuncTemp + ");";
+							FuncCallStr += (FuncCallStr.EndsWith("(") ? "" : ",") + FuncTemp + ");";
 							result.AddLine(FuncCallStr);
 						}
 					}

@@ -64,8 +64,8 @@ namespace coach.CLKernel
       }
 
       /// <summary>
-      /// Defines a public static field on Builder for every variable of the type context that
-      /// has a type, leaving out functions and procedures (signatures).
+      /// Defines a public static field on Builder for every variable of the type context, one
+      /// without a type as GetClrType holds it, leaving out functions and procedures (signatures).
       /// </summary>
       public virtual void DeclareFields()
       {
@@ -74,7 +74,7 @@ namespace coach.CLKernel
          {
             String name = (String) vars.Key;
             CLType type = ((Variable) vars.Value).Type;
-            if ((type != null) && !(type is CLSignatureSeq))
+            if (!(type is CLSignatureSeq))
             {
                mFields[name] = mBuilder.DefineField(name, GetClrType(type),
                   FieldAttributes.Public | FieldAttributes.Static);

@@ -69,6 +69,8 @@ namespace coach.CLKernel.Tests
          Assert.Contains("\t_add3 = (t + w);\n\treturn;\n}\n", nqc);
          Assert.Contains("add3(1,2,3,_add3);", nqc);
          Assert.Contains("not supported", mSession.Client.GenerateNQC(mFolder, PARTS + "a := add3(1, 2, 3)"));
+         Assert.Equal("", mSession.Client.GenerateNQC(mFolder, "function ready() return 7 endfunction\nif ready() > 5 then k := 1 endif"));
+         Assert.Contains("\tready(_ready);\n\tif ((_ready > 5)) {", File.ReadAllText(Path.Combine(mFolder, "Main.nqc")));
       }
 
       [Fact]
@@ -97,11 +99,12 @@ namespace coach.CLKernel.Tests
             String told = "";
             mSession.Client.OnDispatchCallSet1 += bit => told += "set" + bit + " ";
             mSession.Client.OnStop += () => told += "stop";
+            mSession.Client.OnDispatchCallLevel += (int channel, out double value) => { value = 0.0; told += "level" + channel + " "; };
             mSession.Client.CompileAndRun("procedure show(v : Integer) Set(v) endprocedure\n"
                + "function big(p : Integer, q : Integer) t := p + q; return t > 3 endfunction\n"
                + "big(1, 2)\nif big(2, 3) then show(2) endif\nif big(1, 1) then show(3) endif\n"
-               + "n := 5\nc := 0\nfor k := 1, n do n := n - 1; c := c + 1 enddo\nshow(c)\nProgramStop()\n");
-            Assert.Equal("set2 set5 stop", told);
+               + "n := 5\nc := 0\nfor k := 1, n do n := n - 1; c := c + 1 enddo\nshow(c)\nx := Level(1)\nif x > 2 then show(9) else show(0) endif\nProgramStop()\n");
+            Assert.Equal("set2 set5 level1 set0 stop", told);
          }
          finally
          {
