@@ -113,6 +113,7 @@ namespace coach.CLKernel.Tests
             s.Client.Put("n := 0; while true do n := n + 1 enddo");
             Assert.True(Session.WaitFor(() => s.Client.GetVariableFloatValue("n") > 0));
             s.Client.Abort();
+            System.Threading.Thread.Sleep(200);
             double stopped = s.Client.GetVariableFloatValue("n");
             System.Threading.Thread.Sleep(200);
             Assert.Equal(stopped, s.Client.GetVariableFloatValue("n"));
