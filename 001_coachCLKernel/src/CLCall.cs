@@ -486,9 +486,7 @@ namespace coach.CLKernel
             return new EPLCode("(" + first + " " + TARGET_SYMBOLS[index] + " " + second + ")");
          }
          String args = (mArguments != null) ? mArguments.GenerateEPL(set, file, cls, code).Code : "";
-         if (!isOperator && set is NXCGenerateSet
-            && (((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX
-               || ((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX2))
+         if (!isOperator && set is NXCGenerateSet && ((NXCGenerateSet) set).IsRCX)
          {
             Variable callee = file.TypeContext.Search(mCallObject);
             if (callee != null && callee.getExpression() is CLFunction)

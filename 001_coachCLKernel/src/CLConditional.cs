@@ -147,7 +147,7 @@ namespace coach.CLKernel
 				// For RCX targets, each direct argument of the condition that is a non-fixed call
 				// gets hoisted. A global int _Name is declared, and Name(args,_Name); is emitted
 				// before the if; for example f(x) adds f(x,_f);, and f() adds f(_f);.
-				if (set is NXCGenerateSet && (((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX || ((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX2) && mCondition is CLCall)
+				if (set is NXCGenerateSet && ((NXCGenerateSet) set).IsRCX && mCondition is CLCall)
 				{
 					ArrayList argVector = ((CLCall) mCondition).Arguments.Expressions;
 					for (int i = 0; i < argVector.Count; i++)

@@ -166,8 +166,7 @@ namespace coach.CLKernel
                     // adds #include "motors.nxc". The include is file-level, so the statement's
                     // own code is empty.
                     String includeFileExtension = ".nxc";
-                    if(((NXCGenerateSet)set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX ||
-                        ((NXCGenerateSet)set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX2)
+                    if(((NXCGenerateSet)set).IsRCX)
                         includeFileExtension = ".nqc";
                     ((NXCFile)file).addImport(new EPLLine("#include \""+
                         CLStringLiteral.UnQuote(((CLStringLiteral)this.mPackageNameExp).ToString()) + includeFileExtension + "\";\n"));

@@ -96,9 +96,7 @@ namespace coach.CLKernel
          }
          String args = (mOperator.Arguments != null) ? mOperator.Arguments.GenerateEPL(set, file, cls, code).Code : "";
          String returnType = returnsValue ? ResultType(set, file, cls, code) : "void";
-         if (returnsValue && set is NXCGenerateSet
-            && (((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX
-               || ((NXCGenerateSet) set).InterfaceType == NXCGenerateSet.LEGO_TYPE_RCX2))
+         if (returnsValue && set is NXCGenerateSet && ((NXCGenerateSet) set).IsRCX)
          {
             // The RCX returns no values: the function fills the reference argument _name that a
             // condition passes it (see CLConditional), which its returns set.

@@ -825,10 +825,7 @@ namespace coach.CLKernel
             {
                // The main task first starts the background task in the syntax of the target, then
                // runs the program, then stops all tasks.
-               if ((((NXCGenerateSet) set).InterfaceType
-                  != NXCGenerateSet.LEGO_TYPE_RCX)
-                  && (((NXCGenerateSet) set).InterfaceType
-                  != NXCGenerateSet.LEGO_TYPE_RCX2))
+               if (!((NXCGenerateSet) set).IsRCX)
                {
                   code.AddCode(new EPLCode("StartTask(monitor);"));
                }
@@ -855,10 +852,7 @@ namespace coach.CLKernel
                fileName = fileName + "/" + name;
             }
 
-            if ((((NXCGenerateSet) set).InterfaceType
-               != NXCGenerateSet.LEGO_TYPE_RCX)
-               && (((NXCGenerateSet) set).InterfaceType
-               != NXCGenerateSet.LEGO_TYPE_RCX2))
+            if (!((NXCGenerateSet) set).IsRCX)
             {
                fileName = fileName + ".nxc";
             }

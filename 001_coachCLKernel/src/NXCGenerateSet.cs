@@ -23,6 +23,17 @@ namespace coach.CLKernel
          }
       }
 
+      /// <summary>
+      /// True for the RCX targets, which are written in NQC.
+      /// </summary>
+      public virtual bool IsRCX
+      {
+         get
+         {
+            return mInterfaceType == LEGO_TYPE_RCX || mInterfaceType == LEGO_TYPE_RCX2;
+         }
+      }
+
       public NXCGenerateSet()
       {
       }
