@@ -454,6 +454,15 @@ namespace coach.CLKernel
       }
 
       /// <summary>
+      /// The RCX line that calls function name with args and fills its reference argument _name,
+      /// as in f(x,_f); or f(_f);. CLConditional writes it before a condition that uses the value.
+      /// </summary>
+      internal static String ResultCall(String name, String args)
+      {
+         return name + "(" + args + ((args.Length > 0) ? "," : "") + "_" + name + ");";
+      }
+
+      /// <summary>
       /// Java and NXC: an operator form becomes the target's operator (Math.pow / pow for ^),
       /// in Java with full object types the call of the lang object, like any other call
       /// name(args). On RCX targets, which return no values, a call of a declared function
@@ -492,7 +501,7 @@ namespace coach.CLKernel
             if (callee != null && callee.getExpression() is CLFunction)
             {
                // Only where the code it is generated into holds the call that fills _name.
-               if (!code.Code.Contains(OperatorName() + "(" + args + ((args.Length > 0) ? "," : "") + "_" + OperatorName() + ");"))
+               if (!code.Code.Contains(ResultCall(OperatorName(), args)))
                {
                   throw new EPLGenerateException("Exception during generating EPL: " + GetString(new LangContext("EN")) + " not supported!");
                }

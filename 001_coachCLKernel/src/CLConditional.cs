@@ -158,13 +158,12 @@ namespace coach.CLKernel
 							System.String FuncName = ((CLIdentifier) ((CLCall) exp).CallObject).Name;
 							System.String FuncTemp = "_" + FuncName;
 							((NXCFile) file).addDeclaration(FuncTemp, "int", "", "0");
-							System.String FuncCallStr = FuncName + "(";
+							System.String FuncArgs = "";
 							if (((CLCall) exp).Arguments != null)
 							{
-								FuncCallStr += ((CLCall) exp).Arguments.GenerateEPL(set, file, cls, code).Code;
+								FuncArgs = ((CLCall) exp).Arguments.GenerateEPL(set, file, cls, code).Code;
 							}
-							FuncCallStr += (FuncCallStr.EndsWith("(") ? "" : ",") + FuncTemp + ");";
-							result.AddLine(FuncCallStr);
+							result.AddLine(CLCall.ResultCall(FuncName, FuncArgs));
 						}
 					}
 					ifStr = "if (";
