@@ -294,6 +294,8 @@ namespace coach.CLKernel
 						try
 						{
 							int index = BigInteger.ToInt32(((CLIntegerLiteral) part).Integer);
+							if (index < 1)
+								throw new InterpreterException("Index " + index + " is out of range!");
 							
 							if (restsel.Count > 1)
 							{

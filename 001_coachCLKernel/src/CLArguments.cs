@@ -194,8 +194,8 @@ namespace coach.CLKernel
 				IEnumerator selfenum = mList.GetEnumerator();
 				IEnumerator argsenum = args.List.GetEnumerator();
 				
-				// Comparison stops at the end of the shorter list, so lists that differ only in
-				// length compare as equal. args must not be null.
+				// Lists of different length differ; args must not be null.
+				result = (mList.Count == args.List.Count);
 				while (selfenum.MoveNext() && argsenum.MoveNext() && result != false)
 				{
 					if (!(((CLArgument) selfenum.Current).Equals((CLArgument) argsenum.Current)))

@@ -25,7 +25,7 @@ namespace coach.CLKernel
 					while (it.MoveNext())
 					{
 						System.String attrName = (System.String) it.Current;
-						if (attrName != null &&  
+						if (attrName != null && mAttributes[attrName] != null &&
 							!((CLExpression)mAttributes[attrName]).Terminal) 
 							return false;
 					}

@@ -109,11 +109,11 @@ namespace coach.CLKernel
 
 		public override bool equals(CLExpression exp)
 		{
-			bool isEqual = true;
-			if (mExpression !=null)
-				isEqual = mExpression.equals(exp);
-			else
-				isEqual = (mExpression == null);
+			bool isEqual = exp is CLCast && mCastType.equals(((CLCast) exp).CastType);
+			if (isEqual && mExpression !=null)
+				isEqual = mExpression.equals(((CLCast) exp).Expression);
+			else if (isEqual)
+				isEqual = (((CLCast) exp).Expression == null);
 			return isEqual;
 		}
 

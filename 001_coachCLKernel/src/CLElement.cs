@@ -573,9 +573,9 @@ namespace coach.CLKernel
 			// Reacts only to notifications from its own context that carry a Variable.
 			if (o == mContext && arg is Variable)
 			{
+				CLElement ans = mContext.Answer;
 				try
 				{
-					CLElement ans = mContext.Answer;
 					CLBooleanLiteral bans = (CLBooleanLiteral) mCondition.Evaluate(mContext);
       
 					// Fires on the rising edge only. The body runs when the condition goes from
@@ -594,16 +594,17 @@ namespace coach.CLKernel
 					{
 						State = bans.Bool;
 					}  
-					// Restores the Answer saved above, so evaluating the condition and body does
-					// not change the context's current result.
-					mContext.Answer = ans;
 				}
 				catch (System.InvalidCastException e)
 				{
 					Console.Out.WriteLine("Condition of wrong type");
 				}
-				catch (KernelException e)
+				finally
 				{
+					// Restores the Answer saved above, so evaluating the condition and body does
+					// not change the context's current result. A kernel error, an abort among
+					// them, goes on to the statement whose assignment ran the trigger.
+					mContext.Answer = ans;
 				}
 			}
 		}

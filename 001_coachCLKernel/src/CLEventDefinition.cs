@@ -74,11 +74,16 @@ namespace coach.CLKernel
 		}
 
 		/// <summary>
-		/// Equality is decided by the other expression.
+		/// Event definitions are equal when their arguments are.
 		/// </summary>
 		public override bool equals(CLExpression exp)
 		{
-			return exp.equals(this);
+			bool res = exp is CLEventDefinition;
+			if (res && mArguments != null)
+				res = ((CLEventDefinition) exp).Arguments != null && mArguments.Compare(((CLEventDefinition) exp).Arguments);
+			else if (res)
+				res = (((CLEventDefinition) exp).Arguments == null);
+			return res;
 		}
 
 		/// <summary>

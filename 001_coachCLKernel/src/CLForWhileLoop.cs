@@ -106,13 +106,11 @@ namespace coach.CLKernel
 					}
 				}
 			}
-			catch (System.InvalidCastException)
+			catch (System.InvalidCastException e)
 			{
-				//cannot be cast - assume not aggregate - could also be violation of termination condition
-				System.Console.Out.WriteLine("Loop domain does not evaluate to an aggregate (probably)");
+				//cannot be cast - not aggregate - could also be a condition that is not a boolean
+				throw new InterpreterException(e, "Loop domain does not evaluate to an aggregate or condition not to a boolean value");
 			}
-			// Any InvalidCastException in the try, including one from the condition or the body,
-			// ends the loop with only a console message.
 			return context;
 		}
 		
@@ -123,11 +121,11 @@ namespace coach.CLKernel
 			CLType loopType = mLoopIdentifier.TypeEvaluate(context);
 			CLType domainType = mLoopDomain.TypeEvaluate(context);
 			if (mBody == null) return null;
-			// A typed loop identifier must be a supertype of the domain type. An untyped one is
-			// given the domain's element type.
+			// A typed loop identifier must be a supertype of the domain's element type. An untyped
+			// one is given that type.
 			if (loopType != null && domainType != null)
 			{
-				if (loopType.IsSuperTypeOf(domainType, context))
+				if (loopType.IsSuperTypeOf(domainType.GetElementType(), context))
 				{
 					mCondition.TypeEvaluate(context);
 					return mBody.TypeEvaluate(context);
@@ -162,14 +160,14 @@ namespace coach.CLKernel
 
 		/// <summary>
 		/// Emits a Java loop over indices 1 to _domain.size(), so a domain of 3 elements gives _i =
-		/// 1, 2, 3. The condition sits in the loop header and is tested before each pass.
+		/// 1, 2, 3. The condition is tested after the element is assigned; a false one ends the loop.
 		/// </summary>
 		public		override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
 			EPLCode result = new EPLCode();
 			((JavaClass) cls).addMember("_domain", "Array");
 			result.AddLine("_domain = " + this.mLoopDomain.GenerateEPL(set, file, cls, code).Code + ";");
-			result.AddLine("for (int _i = 1; (_i <= _domain.size()) && (" + this.mCondition.GenerateEPL(set, file, cls, code).Code + "); _i++) {");
+			result.AddLine("for (int _i = 1; _i <= _domain.size(); _i++) {");
 			CLType loopType = file.GetType(this.mLoopIdentifier.Name);
 			long one = 1;
 			// Registers _domain as an array of the loop type with one index, so the element
@@ -178,10 +176,14 @@ namespace coach.CLKernel
 			result.IncCurrentIndent();
 			result.AddLine(this.mLoopIdentifier.GenerateEPL(set, file, cls, code).Code + " = " + new CLElementSelection(new CLIdentifier("_domain"),
 				new CLExpressionSeq(new CLIdentifier("_i"))).GenerateEPL(set, file, cls, code).Code + ";");
-			EPLCode bodyCode = mBody.GenerateEPL(set, file, cls, code);
-			// Indents the body one level inside the loop braces.
-			bodyCode.IncGlobalIndent();
-			result.AddCode(bodyCode);
+			result.AddLine("if (!(" + this.mCondition.GenerateEPL(set, file, cls, code).Code + ")) break;");
+			if (mBody != null)
+			{
+				EPLCode bodyCode = mBody.GenerateEPL(set, file, cls, code);
+				// Indents the body one level inside the loop braces.
+				bodyCode.IncGlobalIndent();
+				result.AddCode(bodyCode);
+			}
 			result.DecCurrentIndent();
 			result.AddLine("}");
 			return result;

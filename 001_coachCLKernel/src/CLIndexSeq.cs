@@ -171,7 +171,7 @@ namespace coach.CLKernel
 
 			for(int i=0; i< Indices.Count; i++)
 			{
-				CLExpression index = (CLExpression) Indices[i];
+				CLIndex index = (CLIndex) Indices[i];
 				if(index != null)
 				{
 					System.Collections.ArrayList ret = index.dependencies();

@@ -161,7 +161,7 @@ namespace coach.CLKernel
 				CLTypeDefinition typeDef = (CLTypeDefinition) typeVar.getExpression();
 				if (typeDef != null)
 				{
-					Hashtable vals = mAttributes.Attributes;
+					Hashtable vals = (mAttributes != null) ? mAttributes.Attributes : new Hashtable();
 					ArrayList members = typeDef.GetMembers(typeContext);
 					if (members != null)
 					{
@@ -261,7 +261,7 @@ namespace coach.CLKernel
 					}
 					CLTypeDefinition typeDef = (CLTypeDefinition) typeVar.getExpression();
 					// 1. get param list from old values struct
-					Hashtable vals = mAttributes.Attributes;
+					Hashtable vals = (mAttributes != null) ? mAttributes.Attributes : new Hashtable();
 					// 2. create new keyset for the CLAttributeSeq based on the type we're casting to
 					Hashtable keySet = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
 					ArrayList members = typeDef.GetMembers(context);

@@ -85,9 +85,9 @@ namespace coach.CLKernel
 		// code generation
 		public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
-			// The body is emitted before the test, and the counter is compared after its
-			// increment. The count expression is regenerated here, so it is re-evaluated after
-			// every pass. Example: with count 3 the counter reads 1, 2, 3 after each pass, and Blt
+			// The counter is compared with the count before each pass, so a count of zero or less
+			// runs no pass. The count expression is regenerated here, so it is re-evaluated before
+			// every pass. Example: with count 3 the counter reads 0, 1, 2 before each pass, and Blt
 			// loops while it is below 3.
 			if (set is MSILGenerateSet)
 			{
@@ -99,6 +99,8 @@ namespace coach.CLKernel
 				((MSILCode) code).il.Emit(Emit.OpCodes.Stloc,iVar);
 				// mark label
 				Emit.Label L_AGAIN = ((MSILCode) code).il.DefineLabel();
+				Emit.Label L_TEST = ((MSILCode) code).il.DefineLabel();
+				((MSILCode) code).il.Emit(Emit.OpCodes.Br,L_TEST);
 				((MSILCode) code).il.MarkLabel(L_AGAIN);
 				if (mBody != null)
 				{
@@ -111,6 +113,7 @@ namespace coach.CLKernel
 				((MSILCode) code).il.Emit(Emit.OpCodes.Add);
 				((MSILCode) code).il.Emit(Emit.OpCodes.Stloc,iVar);
 				// compare with max value
+				((MSILCode) code).il.MarkLabel(L_TEST);
 				((MSILCode) code).il.Emit(Emit.OpCodes.Ldloc,iVar);
 				// load loop counter
 				mNumberRepetitions.GenerateEPL(set, file, cls, code);

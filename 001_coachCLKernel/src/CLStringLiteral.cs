@@ -109,13 +109,13 @@ namespace coach.CLKernel
 		public static String UnQuote(String str)
 		{
 			String tmp = str;
-			// Each end is checked on the original text and stripped once, so "\"abc\"" and "\"abc"
-			// both give abc.
+			// Each end is stripped once, so "\"abc\"" and "\"abc" both give abc, and a lone quote
+			// gives the empty text.
 			if (str.StartsWith("\""))
 			{
 				tmp = tmp.Substring(1, tmp.Length-1);
 			}
-			if (str.EndsWith("\""))
+			if (tmp.EndsWith("\""))
 			{
 				tmp = tmp.Substring(0, tmp.Length-1);
 			}

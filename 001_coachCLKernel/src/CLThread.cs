@@ -128,7 +128,7 @@ namespace coach.CLKernel
 		{
 			lock(thisLock)
 			{				
-				threadField.Join(new System.TimeSpan(MiliSeconds * TimeSpan.TicksPerMillisecond + NanoSeconds * 100));
+				threadField.Join(new System.TimeSpan(MiliSeconds * TimeSpan.TicksPerMillisecond + NanoSeconds / 100));
 			}
 		}
 	}

@@ -50,12 +50,10 @@ namespace coach.CLKernel
             {
                 //assign value of type to the variable
                 Variable var = new Variable(((CLIdentifier)mLeftHandSide).Name, context);
-                // The new variable is bound to the name first and given its type afterwards, on
-                // the same object.
-                context.Assign((CLIdentifier)mLeftHandSide, var);
-                // If the right side is not a type this cast throws. By then the variable is
-                // already bound in the context.
+                // The new variable is given its type first and bound to the name afterwards, so
+                // a right side that is not a type throws here and binds nothing.
                 var.Type = (CLType)mRightHandSide;
+                context.Assign((CLIdentifier)mLeftHandSide, var);
                 // The answer is the identifier, not the type.
                 context.Answer = mLeftHandSide;
             }
@@ -76,7 +74,7 @@ namespace coach.CLKernel
                 // Type checking binds the variable with its declared type in the checking context,
                 // so later statements see it there. The method returns null.
                 context.Assign((CLIdentifier)mLeftHandSide, var);
-                var.Type = (CLType)mRightHandSide;
+                var.Type = range;
             }
             catch (KernelException e)
             {

@@ -74,15 +74,14 @@ namespace coach.CLKernel
 		// check whether type expressions are equal or not!
 		public override bool equals(CLExpression exp)
 		{
-			// The input identifier is compared with exp directly, not type with type.
-			bool res = true;
-			if (mInput != null)
+			bool res = exp is CLTypeOf;
+			if (res && mInput != null)
 			{
-				res = mInput.equals(exp);
+				res = mInput.equals(((CLTypeOf) exp).Input);
 			}
-			else
+			else if (res)
 			{
-				res = (mInput == null);
+				res = (((CLTypeOf) exp).Input == null);
 			}
 			return (res);
 		}

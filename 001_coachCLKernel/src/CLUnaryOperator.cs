@@ -301,7 +301,7 @@ namespace coach.CLKernel
             else
             {
                 ArrayList args = ArrayList.Synchronized(new ArrayList(10));
-                CLIndex indices = (CLIndex)arg1.Type.Indices.Indices[0];
+                CLIndex indices = (arg1.Type != null) ? (CLIndex)arg1.Type.Indices.Indices[0] : null;
                 ArrayList aggs = ((CLAggregate)arg1).Sequence.Expressions;
                 for (int i = 0; i < aggs.Count; i++)
                 {

@@ -141,7 +141,7 @@ namespace coach.CLKernel
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return mRealPart.GetHashCode() ^ mImaginaryPart.GetHashCode();
 		}
 
         #region IConvertible Members

@@ -109,6 +109,18 @@ namespace coach.CLKernel
       }
 
       /// <summary>
+      /// Indents the whole block one level less: every line it holds and the lines added later.
+      /// </summary>
+      public virtual void DecGlobalIndent()
+      {
+         foreach (EPLLine line in mLines)
+         {
+            line.DecIndent();
+         }
+         mCurrentIndent--;
+      }
+
+      /// <summary>
       /// The lines with their indentation, each ended by a newline.
       /// </summary>
       public override String ToString()

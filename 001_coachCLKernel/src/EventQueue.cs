@@ -60,7 +60,7 @@ namespace coach.CLKernel
 		
 		public  void  Notify(System.String event_Renamed, CLExpressionSeq args)
 		{
-			System.Collections.IEnumerator enum_i = mEventHandlerTable.GetEnumerator();
+			System.Collections.IEnumerator enum_i = mEventHandlerTable.ToArray().GetEnumerator();
 			while (enum_i.MoveNext())
 			{
 				EventHandler eh = (EventHandler) enum_i.Current;

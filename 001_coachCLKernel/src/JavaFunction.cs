@@ -21,10 +21,12 @@ namespace coach.CLKernel
 				codeStr += ReturnType + " ";
 			}
 			codeStr += Name + "(" + Arguments + ") {\n";
-			// Two indent levels place the body inside both class and method.
+			// Two indent levels place the body inside both class and method while it is written.
 			Body.IncGlobalIndent();
 			Body.IncGlobalIndent();
 			codeStr += Body.ToString();
+			Body.DecGlobalIndent();
+			Body.DecGlobalIndent();
 			codeStr += "\t}\n";
 			return codeStr;
 		}

@@ -264,7 +264,7 @@ namespace coach.CLKernel
                empty_agg.Type = temp_type;
                // Execute(CLProgram) stores answers into this aggregate at Out[1], Out[2], and so
                // on.
-               this.mRootContext.Assign("Out", new CLAggregate(null));
+               this.mRootContext.Assign("Out", empty_agg);
             }
             catch (KernelException ke)
             {
@@ -731,11 +731,13 @@ namespace coach.CLKernel
             }
             javaFileName = javaFileName + ".java";
             FileInfo fi = new FileInfo(javaFileName);
-            FileStream fs = new FileStream(fi.FullName, FileMode.Create);
-            BinaryWriter writer = new BinaryWriter(fs);
-            writer.Write(SupportClass.ToByteArray(file.ToString()));
-            writer.Close();
-            fs.Close();
+            using (FileStream fs = new FileStream(fi.FullName, FileMode.Create))
+            {
+               BinaryWriter writer = new BinaryWriter(fs);
+               writer.Write(SupportClass.ToByteArray(file.ToString()));
+               writer.Close();
+               fs.Close();
+            }
 
             return file.ToString();
          }
@@ -863,11 +865,13 @@ namespace coach.CLKernel
 
 
             FileInfo fi = new FileInfo(fileName);
-            FileStream fs = new FileStream(fi.FullName, FileMode.Create);
-            BinaryWriter writer = new BinaryWriter(fs);
-            writer.Write(SupportClass.ToByteArray(file.ToString()));
-            writer.Close();
-            fs.Close();
+            using (FileStream fs = new FileStream(fi.FullName, FileMode.Create))
+            {
+               BinaryWriter writer = new BinaryWriter(fs);
+               writer.Write(SupportClass.ToByteArray(file.ToString()));
+               writer.Close();
+               fs.Close();
+            }
 
             return file.ToString();
          }

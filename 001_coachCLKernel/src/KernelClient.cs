@@ -152,7 +152,7 @@ namespace coach.CLKernel
 				tempkernel = null;
 			// The kernel object serves as the lock, so Put and Get calls on the same kernel do not
 			// run at the same time.
-			lock (tempkernel)
+			lock ((object) tempkernel ?? this)
 			{
 				put(packageName, statement);
 			}
@@ -168,7 +168,7 @@ namespace coach.CLKernel
 				tempkernel = mKernel;
 			else
 				tempkernel = null;
-			lock (tempkernel)
+			lock ((object) tempkernel ?? this)
 			{
 				put(packageName, statement, queueID);
 			}
@@ -185,9 +185,12 @@ namespace coach.CLKernel
 				tempkernel = mKernel;
 			else
 				tempkernel = null;
-			lock (tempkernel)
+			lock ((object) tempkernel ?? this)
 			{
-				TempString = get_Renamed(packageName, expression).ToString();
+				CLExpression answer = get_Renamed(packageName, expression);
+				if (answer == null)
+					throw new KernelException("Package " + packageName + " not known");
+				TempString = answer.ToString();
 			}
 			return TempString;
 		}
@@ -530,8 +533,7 @@ namespace coach.CLKernel
 		
 		public virtual void UpdateVariable(System.String contextName, Variable var)
 		{
-            if (this.p != null)
-			this.p(contextName, var.Name);
+            this.p?.Invoke(contextName, var.Name);
 		}
 		public void SetLanguage(System.String langCode)
 		{

@@ -64,5 +64,9 @@ namespace coach.CLKernel
         public void WriteByte(Int32 b)
         {
         }
+
+        public override void Write(byte[] buffer, int offset, int count)
+        {
+        }
     }
 }

@@ -158,7 +158,7 @@ namespace coach.CLKernel
             {
                Context c = mContext.LookupExportContext(var_scope);
                if (c != null)
-                  var = context.Lookup(new CLIdentifier(var_name));
+                  var = c.Lookup(new CLIdentifier(var_name));
             }
 
 

@@ -16,6 +16,8 @@ namespace coach.CLKernel.Tests
          {
             Assert.Throws<TypeCheckingException>(() => s.Client.TypeCheck("x : Integer; x := \"s\""));
             s.Client.TypeCheck("x : Integer; x := 3");
+            s.Client.TypeCheck("x := 1; y : [typeof x]; y := 2");
+            s.Client.TypeCheck("e : Integer; for e in {1, 2} while e < 2 do s := e enddo");
          }
       }
 

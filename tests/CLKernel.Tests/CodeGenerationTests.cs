@@ -48,6 +48,12 @@ namespace coach.CLKernel.Tests
          Assert.Contains("if ((a > 5)) {", java);
          Assert.Contains("twice(", java);
          Assert.Contains("public static void main(String[] args)", java);
+
+         Assert.Equal("", mSession.Client.GenerateJava("coach", mFolder, "Point == type(x: Integer; y: Integer) endtype\n"
+            + "p := Point{}\ns := 0\nfor e in {1, 2, 3} while e < 3 do s := s + e enddo\n"));
+         java = File.ReadAllText(Path.Combine(mFolder, "Main.java"));
+         Assert.Contains("p = new Point(0,0);", java);
+         Assert.Contains("intValue();\n\t\t\tif (!((e < 3))) break;", java);
       }
 
       [Fact]
@@ -103,7 +109,7 @@ namespace coach.CLKernel.Tests
             mSession.Client.CompileAndRun("procedure show(v : Integer) Set(v) endprocedure\n"
                + "function big(p : Integer, q : Integer) t := p + q; return t > 3 endfunction\n"
                + "big(1, 2)\nif big(2, 3) then show(2) endif\nif big(1, 1) then show(3) endif\n"
-               + "n := 5\nc := 0\nfor k := 1, n do n := n - 1; c := c + 1 enddo\nshow(c)\nx := Level(1)\nif x > 2 then show(9) else show(0) endif\nProgramStop()\n");
+               + "n := 5\nc := 0\nfor k := 1, n do n := n - 1; c := c + 1 enddo\nshow(c)\nredo c - 5 show(7) endredo\nx := Level(1)\nif x > 2 then show(9) else show(0) endif\nProgramStop()\n");
             Assert.Equal("set2 set5 level1 set0 stop", told);
          }
          finally

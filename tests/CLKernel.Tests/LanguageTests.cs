@@ -18,6 +18,7 @@ namespace coach.CLKernel.Tests
       [InlineData("7 % 3", "1")]
       [InlineData("2^-3", "1/8")]
       [InlineData("(2+3*i)/i", "3-2*i")]
+      [InlineData("(-2/3)^(1/2)", "(2/3) ^ (1/2)*i")]
       public void ArithmeticIsExact(String expression, String expected)
       {
          using (Session s = new Session())
@@ -47,6 +48,15 @@ namespace coach.CLKernel.Tests
       {
          using (Session s = new Session())
             Assert.Equal(expected, s.Get(expression));
+      }
+
+      [Theory]
+      [InlineData("x::Integer", "x::Integer", true)]
+      [InlineData("x::Integer", "x", false)]
+      public void ExpressionsAreEqualWhenTheirPartsAre(String left, String right, bool equal)
+      {
+         using (Session s = new Session())
+            Assert.Equal(equal, s.Kernel.ParseExpression(left).equals(s.Kernel.ParseExpression(right)));
       }
 
       [Fact]
@@ -156,6 +166,8 @@ namespace coach.CLKernel.Tests
             s.Run("Line == type(a: Point; b: Point) endtype");
             s.Run("ln := Line{a = Point{x = 1, y = 2}, b = p}; ln2 := ln; ln2.a.x := 77");
             Assert.Equal("1", s.Get("ln.a.x"));
+            s.Run("e := Point{}");
+            Assert.Equal("Point{}", s.Get("e::Point"));
          }
       }
 
@@ -182,6 +194,8 @@ namespace coach.CLKernel.Tests
             s.Run("on level > 5 do fired := 1 enddo");
             s.Run("level := 9");
             Assert.True(Session.WaitFor(() => s.Get("fired") == "1"));
+            s.Run("on level > 20 do bad := rangeStep(\"a\") enddo");
+            Assert.Throws<KernelException>(() => s.Run("level := 30"));
          }
       }
 

@@ -26,6 +26,10 @@ namespace coach.CLKernel.Tests
       [InlineData("sqrt(16)", "4")]
       [InlineData("abs(3+4*i)", "5")]
       [InlineData("exp(0)", "1")]
+      [InlineData("sqrt(rangeStep(3))", "{1,sqrt(2),sqrt(3)}")]
+      [InlineData("asin(0-x)", "asin(-1 * x)")]
+      [InlineData("asin(-1*x)", "asin(-1 * x)")]
+      [InlineData("tan(-x)", "tan(-1 * x)")]
       public void MathOperatorsComputeExactly(String expression, String expected)
       {
          using (Session s = new Session())
@@ -43,6 +47,10 @@ namespace coach.CLKernel.Tests
             Assert.Equal("3", s.Get("length({1, 2, 3})"));
             Assert.Equal("{2,5,8}", s.Get("rangeStep(2, 8, 3)"));
             Assert.Equal("5/6 * a", s.Get("simplify(a/2 + a/3)"));
+            Assert.Equal("x", s.Get("simplify(x*x^(-1)*x)"));
+            Assert.Equal("3", s.Get("length(\"abc\")"));
+            Assert.Throws<KernelException>(() => s.Get("rangeStep(1, 5, 0)"));
+            Assert.Throws<KernelException>(() => s.Get("rangeSize(1, 5, -2)"));
          }
       }
 

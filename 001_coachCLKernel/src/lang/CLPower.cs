@@ -247,9 +247,9 @@ namespace coach.CLKernel.lang
                     }
                 } // den only rep
                 else {
-                    // Neither root is exact, so the whole power is kept symbolic.
+                    // Neither root is exact, so the power of |base| is kept symbolic.
                     efficientRes = new Constant(new CLCall(new CLIdentifier(ToString()),
-                        new CLExpressionSeq(new CLRational(arg1),
+                        new CLExpressionSeq(new CLRational(new Rational(arg1Num.abs(), arg1Den.abs())),
                         new CLRational(arg2))));
                 }
 

@@ -169,14 +169,14 @@ namespace coach.CLKernel.math
 			{
 				/* (-1)*i*log(i*x + (1 - x^2)^(1/2)) */
 				int m = 1;
-				// m records a leading negation written as 0 - w or -1 * w. The matching below then
-				// runs on w, which is cast to CLCall and must be one.
+				// m records a leading negation written as 0 - w or -1 * w when w is itself a call.
+				// The matching below then runs on w.
 				CLCall callExpr = (CLCall) value;
 				if (((CLCall) value).CallObject.equals(new CLIdentifier("subtract")))
 				{
 					/* x can be written as Line (0 - w) in the kernel */
 					CLExpression first = (CLExpression) ((CLCall) value).Arguments.Expressions[0];
-					if (first.equals(new CLIntegerLiteral((long) (0))))
+					if (first.equals(new CLIntegerLiteral((long) (0))) && ((CLCall) value).Arguments.Expressions[1] is CLCall)
 					{
 						callExpr = (CLCall) ((CLCall) value).Arguments.Expressions[1];
 						m = - 1;
@@ -186,7 +186,7 @@ namespace coach.CLKernel.math
 				{
 					/* x can be written as -w in the kernel */
 					CLExpression first = (CLExpression) ((CLCall) value).Arguments.Expressions[0];
-					if (first.equals(new CLIntegerLiteral(- 1)))
+					if (first.equals(new CLIntegerLiteral(- 1)) && ((CLCall) value).Arguments.Expressions[1] is CLCall)
 					{
 						callExpr = (CLCall) ((CLCall) value).Arguments.Expressions[1];
 						m = - 1;

@@ -62,13 +62,13 @@ namespace coach.CLKernel.math
 		{
 			long[] result = new long[2];
 			// Both fractions are scaled to the common denominator before comparing. For 1/2 and
-			// 1/3 the lcm is 6, so 1*3*6 = 18 is compared with 1*2*6 = 12 and 1/2 is returned.
+			// 1/3 the lcm is 6, so 1*3 = 3 is compared with 1*2 = 2 and 1/2 is returned.
 			long commonLCM = CLIntegerLiteral.lcm(arg1Den, arg2Den);
 
 			// On equal values the second fraction is returned as given, so 2/4 against 1/2 gives
 			// 1/2.
-			if((arg1Num * (commonLCM / arg1Den) * commonLCM) >
-				(arg2Num * (commonLCM / arg2Den) * commonLCM))
+			if((arg1Num * (commonLCM / arg1Den)) >
+				(arg2Num * (commonLCM / arg2Den)))
 			{
 				result[0] = arg1Num;
 				result[1] = arg1Den;

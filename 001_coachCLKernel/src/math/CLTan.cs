@@ -123,7 +123,7 @@ namespace coach.CLKernel.math
 				{
 					return new BigInteger(0);
 				}
-				else if (((CLCall) expr).CallObject.equals(new CLIdentifier("mult")))
+				else if (expr is CLCall && ((CLCall) expr).CallObject.equals(new CLIdentifier("mult")))
 				{
 					CLExpression left = (CLExpression) ((CLCall) expr).Arguments.Expressions[0];
 					CLExpression right = (CLExpression) ((CLCall) expr).Arguments.Expressions[1];

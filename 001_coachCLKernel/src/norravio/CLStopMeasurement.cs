@@ -39,10 +39,13 @@ namespace coach.CLKernel.norravio
 				// Last error code cached in Driver callbacks (if available).
 				if(CLLibPackage.DriverEvents != null)
 				{
-					code = CLLibPackage.DriverEvents.DriverData.Error;
 					// Reading clears the stored code, so the next stop reports only errors raised
-					// after this one.
-					CLLibPackage.DriverEvents.DriverData.clearError();
+					// after this one; both under the lock that the driver's callbacks write under.
+					lock (CLLibPackage.DriverEvents.DriverData)
+					{
+						code = CLLibPackage.DriverEvents.DriverData.Error;
+						CLLibPackage.DriverEvents.DriverData.clearError();
+					}
 				}
 
 				context.Answer = new CLIntegerLiteral(code);

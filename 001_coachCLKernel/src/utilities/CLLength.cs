@@ -36,9 +36,13 @@ namespace coach.CLKernel.utilities
 					// so assume it is a sequence, or aggregate (array literal type)
 					CLIntegerLiteral val = new CLIntegerLiteral(0L);
 					
-					// Any argument that is not an aggregate, or an aggregate without a sequence or
-					// list, gives length 0.
-					if (obj != null && obj is CLAggregate)
+					// A string gives the length of its text without quotes. Any other argument that
+					// is not an aggregate, or an aggregate without a sequence or list, gives length 0.
+					if (obj is CLStringLiteral)
+					{
+						val = new CLIntegerLiteral((long) CLStringLiteral.UnQuote(((CLStringLiteral) obj).String).Length);
+					}
+					else if (obj != null && obj is CLAggregate)
 					{
 						CLAggregate agg = (CLAggregate) obj;
 						if (agg.Sequence != null)

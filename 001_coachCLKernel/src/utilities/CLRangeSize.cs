@@ -69,10 +69,14 @@ namespace coach.CLKernel.utilities
 							result.Add(new CLIntegerLiteral((long)rstart));
 						}
 					}
+					else if (rsize <= 0)
+					{
+						throw new KernelException("The size of rangeSize should be positive");
+					}
 					else if ((rend - rstart) % rsize == 0)
 					{
 						// When the span divides evenly the steps stay integer: (0, 10, 5) gives 0,
-						// 2, 4, 6, 8, 10. A size of 0 makes the divisibility test divide by zero.
+						// 2, 4, 6, 8, 10.
 						for (int i = rstart; i <= rend; i += (rend - rstart) / rsize)
 						{
 							result.Add(new CLIntegerLiteral((long)i));
@@ -120,6 +124,10 @@ namespace coach.CLKernel.utilities
 						{
 							result.Add(new CLFloatLiteral(rstart));
 						}
+					}
+					else if (rsize < 0)
+					{
+						throw new KernelException("The size of rangeSize should be positive");
 					}
 					else
 					{

@@ -41,6 +41,7 @@ namespace coach.CLKernel.utilities {
 						if(args.Count >= 3) step = BigInteger.ToInt32(((CLIntegerLiteral) args[2]).Integer);
 					}
 
+					if(step <= 0 && start <= end) throw new KernelException("rangeStep needs a positive step to reach its end");
 					for(int i = start; i <= end; i += step)
 						rangeStepSeq.Add(new CLIntegerLiteral(i));
 				}else{// Mixed (integers and floats)
@@ -56,6 +57,7 @@ namespace coach.CLKernel.utilities {
 						if(args.Count >= 3) step = Convert.ToDouble(((CLNumberValue) args[2]).getValue());
 					}
 
+					if(step <= 0 && start <= end) throw new KernelException("rangeStep needs a positive step to reach its end");
 					for(double i = start; i <= end; i += step)
 						rangeStepSeq.Add(new CLFloatLiteral(i));
 				}

@@ -57,8 +57,7 @@ namespace coach.CLKernel.utilities
 				throw new KernelException("Wrong type of arguments for " + ToString());
 			}
 			
-			// The answer is set on the given context, but a new empty Context is returned.
-			return new Context("");
+			return context;
 		}
 	}
 }

@@ -220,7 +220,7 @@ namespace coach.CLKernel.utilities
                                             {
                                                 currFactorList.RemoveAt(j);
                                                 j--;
-                                                k--;
+                                                break;
                                             }
                                         }
                                     }
