@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Collections;
 
 namespace coach.CLKernel
@@ -17,7 +16,7 @@ namespace coach.CLKernel
    {
       #region Attributes
 
-      private String mName = new StringBuilder("").ToString();
+      private String mName = "";
       public virtual String Name
       {
          set

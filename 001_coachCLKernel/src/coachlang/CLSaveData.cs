@@ -10,7 +10,7 @@ namespace coach.CLKernel.coachlang
 		}
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("SaveData").ToString();
+			return "SaveData";
 		}
 		public  override Context Call(Context context, System.String name, CLExpressionSeq argumentValues, Context argContext)
 		{

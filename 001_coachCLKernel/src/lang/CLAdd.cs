@@ -16,8 +16,7 @@ namespace coach.CLKernel.lang
 		// This function returns the string representation of the CLAdd
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder s = new System.Text.StringBuilder("add");
-			return s.ToString();
+			return "add";
 		}
 		public override IConvertible Compute(System.Int64 arg1, System.Int64 arg2)
 		{

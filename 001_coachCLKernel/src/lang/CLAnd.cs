@@ -19,7 +19,7 @@ namespace coach.CLKernel.lang
 		/// <returns>The string representation.</returns>
 		public override String GetString(LangContext lang) 
 		{
-			return new System.Text.StringBuilder("and").ToString();
+			return "and";
 		}
 
 		/// <summary>

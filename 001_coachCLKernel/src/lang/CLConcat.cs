@@ -15,7 +15,7 @@ namespace coach.CLKernel.lang
 
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("concat").ToString();
+			return "concat";
 		}
 
 		/// <summary>

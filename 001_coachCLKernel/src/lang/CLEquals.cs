@@ -16,8 +16,7 @@ namespace coach.CLKernel.lang
 		// This function returns the string representation of the CLEquals
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder s = new System.Text.StringBuilder("equals");
-			return s.ToString();
+			return "equals";
 		}
 		// This is your working evaluation function
 		public override Context Call(Context context, System.String name, CLExpressionSeq argumentValues, Context argContext)

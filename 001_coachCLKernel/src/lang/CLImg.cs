@@ -1,6 +1,5 @@
 namespace coach.CLKernel.lang {
 	using System;
-	using System.Text;
 
 	[Serializable()]
 	public class CLImg: CLUnaryOperator {
@@ -8,8 +7,7 @@ namespace coach.CLKernel.lang {
 		
 		
 		override public String GetString(LangContext lang) {
-			StringBuilder sb = new StringBuilder("img");
-			return sb.ToString();
+			return "img";
 		}
 
 

@@ -19,7 +19,7 @@ namespace coach.CLKernel.lang
 		//--------------------------------------------------
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("largereq").ToString();
+			return "largereq";
 		}
 
 		//--------------------------------------------------

@@ -15,8 +15,7 @@ namespace coach.CLKernel.lang
 		// This function returns the string representation of the CLMod
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder s = new System.Text.StringBuilder("mod");
-			return s.ToString();
+			return "mod";
 		}
 		/// <summary>
 		/// C# % truncates toward zero, so the sign follows the dividend: -7 mod 3 gives -1. A zero

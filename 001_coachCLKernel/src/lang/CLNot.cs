@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 
 namespace coach.CLKernel.lang
 {
@@ -17,7 +16,7 @@ namespace coach.CLKernel.lang
 		
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("not").ToString();
+			return "not";
 		}
 		
 		public override Context Call(Context context, System.String name, CLExpressionSeq argumentValues, Context argContext)

@@ -16,8 +16,7 @@ namespace coach.CLKernel.lang
 		// This function returns the string representation of the CLNotEqual
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder s = new System.Text.StringBuilder("notequal");
-			return s.ToString();
+			return "notequal";
 		}
 		// This is your working evaluation function
 		public override Context Call(Context context, System.String name, CLExpressionSeq argumentValues, Context argContext)

@@ -14,7 +14,7 @@ namespace coach.CLKernel.lang
 		}
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("phi").ToString();
+			return "phi";
 		}
 		public  override System.IConvertible Compute(BigInteger arg1)
 		{

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using coach.CLKernel.math;
 
 namespace coach.CLKernel.lang
@@ -21,7 +20,7 @@ namespace coach.CLKernel.lang
         {
             // The symbolic rules in Compute(Constant, Constant, CLType) recognise nested powers by
             // the call name "power", so this string and that check must stay the same.
-            return new StringBuilder("power").ToString();
+            return "power";
         }
 
         /// <summary>

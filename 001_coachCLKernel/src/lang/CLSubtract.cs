@@ -10,7 +10,7 @@ namespace coach.CLKernel.lang
 		}
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("subtract").ToString();
+			return "subtract";
 		}
 		public  override System.IConvertible Compute(long arg1, long arg2)
 		{

@@ -19,8 +19,7 @@ namespace coach.CLKernel.lang
 		/// </summary>
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder s = new System.Text.StringBuilder("yield");
-			return s.ToString();
+			return "yield";
 		}
 		
 		public override Context Call(Context context, System.String name, CLExpressionSeq argumentValues, Context argContext)

@@ -17,7 +17,7 @@ namespace coach.CLKernel.math
 
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("abs").ToString();
+			return "abs";
 		}
 
 		public override System.IConvertible Compute(BigInteger arg1)

@@ -1,7 +1,6 @@
 namespace coach.CLKernel.math
 {
 	using System;
-	using System.Text;
 	using coach.CLKernel.lang;
 	using coach.CLKernel.utilities;
 	
@@ -21,7 +20,7 @@ namespace coach.CLKernel.math
 		/// </summary>
 		public override string GetString(LangContext lang)
 		{
-			return new StringBuilder("acos").ToString();
+			return "acos";
 		}
 		
 		/// <summary> Computes the arc-cosine of an integer number: 1 gives 0, 0 gives pi/2 and -1

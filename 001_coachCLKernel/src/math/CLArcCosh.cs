@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using coach.CLKernel.lang;
 
 namespace coach.CLKernel.math
@@ -16,7 +15,7 @@ namespace coach.CLKernel.math
       public override String GetString(LangContext lang)
       {
          // build result
-         return new StringBuilder("acosh").ToString();
+         return "acosh";
       }
 
       /// <summary>

@@ -1,7 +1,6 @@
 namespace coach.CLKernel.math
 {
 	using System;
-	using System.Text;
 	using coach.CLKernel.lang;
 	using coach.CLKernel.utilities;
 	
@@ -21,7 +20,7 @@ namespace coach.CLKernel.math
 		/// </summary>
 		public override string GetString(LangContext lang)
 		{
-			return new StringBuilder("asin").ToString();
+			return "asin";
 		}
 		
 		/// <summary> Computes the arc-sine of an integer number.

@@ -14,7 +14,7 @@ namespace coach.CLKernel.math
 		
 		public override string GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("atanh").ToString();
+			return "atanh";
 		}
 		
 		public override System.IConvertible Compute(BigInteger arg1, CLType outputType)

@@ -18,7 +18,7 @@ namespace coach.CLKernel.math
 
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("cos").ToString();
+			return "cos";
 		}
 
 		/// <summary>

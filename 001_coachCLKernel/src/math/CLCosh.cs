@@ -10,7 +10,7 @@ namespace coach.CLKernel.math
 		}
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("cosh").ToString();
+			return "cosh";
 		}
 		public  override System.IConvertible Compute(BigInteger arg1)
 		{

@@ -13,7 +13,7 @@ namespace coach.CLKernel.math
 		/// <returns>String representation of the operator "max".</returns>
 		public override String GetString(LangContext lang) 
 		{
-			return new System.Text.StringBuilder("max").ToString();
+			return "max";
 		}
 
 		/// <summary>

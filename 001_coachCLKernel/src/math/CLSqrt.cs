@@ -17,7 +17,7 @@ namespace coach.CLKernel.math
 
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("sqrt").ToString();
+			return "sqrt";
 		}
 
 		/// <summary>

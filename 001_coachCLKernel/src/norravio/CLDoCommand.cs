@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Collections;
 
 namespace coach.CLKernel.norravio
@@ -14,8 +13,7 @@ namespace coach.CLKernel.norravio
 		
 		public override string GetString(LangContext lang)
 		{
-			StringBuilder buf = new StringBuilder("doCommand");
-			return buf.ToString();
+			return "doCommand";
 		}
 
 		/// <summary>

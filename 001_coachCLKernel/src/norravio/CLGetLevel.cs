@@ -14,7 +14,7 @@ namespace coach.CLKernel.norravio
 		}
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("getLevel").ToString();
+			return "getLevel";
 		}
 		public override Context Call(Context context, System.String name, CLExpressionSeq argumentValues, Context argContext)
 		{

@@ -18,8 +18,7 @@ namespace coach.CLKernel.norravio
 		// This function returns the string representation of the element
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder s = new System.Text.StringBuilder("initBox");
-			return s.ToString();
+			return "initBox";
 		}
 
 		// This is your working evaluation function

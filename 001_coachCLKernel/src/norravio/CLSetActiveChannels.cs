@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Collections;
 using System.Diagnostics;
 
@@ -26,8 +25,7 @@ namespace coach.CLKernel.norravio
 		
 		public override string GetString(LangContext lang)
 		{
-			StringBuilder buf = new StringBuilder("setActiveChannels");
-			return buf.ToString();
+			return "setActiveChannels";
 		}
 
 		/// <summary>

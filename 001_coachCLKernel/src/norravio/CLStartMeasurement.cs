@@ -14,7 +14,7 @@ namespace coach.CLKernel.norravio
 		}
 		public override System.String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("startMeasurement").ToString();
+			return "startMeasurement";
 		}
 		/// <summary>
 		/// Takes exactly (integer-literal sample count, numeric sample time). A wrong argument

@@ -21,8 +21,7 @@ namespace coach.CLKernel.norravio
 		/// </returns>
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder str = new System.Text.StringBuilder("stepperMotor");
-			return str.ToString();
+			return "stepperMotor";
 		}
 		/// <summary>  Process a function call.
 		/// </summary>

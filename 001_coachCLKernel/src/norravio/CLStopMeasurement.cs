@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 
 namespace coach.CLKernel.norravio
 {
@@ -14,7 +13,7 @@ namespace coach.CLKernel.norravio
 
 		public override String GetString(LangContext lang)
 		{
-			return new StringBuilder("stopMeasurement").ToString();
+			return "stopMeasurement";
 		}
 
 		public override coach.CLKernel.Context Call(coach.CLKernel.Context context, String name, coach.CLKernel.CLExpressionSeq argumentValues, coach.CLKernel.Context argContext)

@@ -19,8 +19,7 @@ namespace coach.CLKernel.utilities
         /// <returns></returns>
         public override System.String GetString(LangContext lang)
         {
-            System.Text.StringBuilder s = new System.Text.StringBuilder("clear");
-            return s.ToString();
+            return "clear";
         }
 
         // This is your working evaluation function

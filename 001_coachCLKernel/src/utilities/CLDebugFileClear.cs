@@ -13,7 +13,7 @@ namespace coach.CLKernel.utilities
 
 		public override String GetString(LangContext lang)
 		{
-			return new StringBuilder("DebugFileClear").ToString();
+			return "DebugFileClear";
 		}
 
 		public override Context Call(Context context, String name, CLExpressionSeq argumentValues, Context argContext)

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Collections;
 
 using coach.CLKernel;
@@ -20,7 +19,7 @@ namespace coach.CLKernel.utilities
 
 		public override string GetString(LangContext lang)
 		{
-			return (new StringBuilder("length")).ToString();
+			return "length";
 		}
 
 		public override Context Call(Context context, string name, CLExpressionSeq argumentValues, Context argContext)

@@ -21,7 +21,7 @@ namespace coach.CLKernel.utilities
 		/// <returns>The string representation.</returns>
 		public override String GetString(LangContext lang) 
 		{
-			return new System.Text.StringBuilder("LoadPackageFromEPL").ToString();
+			return "LoadPackageFromEPL";
 		}
 
 		/// <summary>

@@ -1,6 +1,5 @@
 namespace coach.CLKernel.utilities {
 	using System;
-	using System.Text;
 	using System.Collections;
 	using coach.CLKernel.lang;
 
@@ -10,8 +9,7 @@ namespace coach.CLKernel.utilities {
 		
 		
 		override public String GetString(LangContext lang) {
-			StringBuilder sb = new StringBuilder("rangeStep");
-			return sb.ToString();
+			return "rangeStep";
 		}
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 
 namespace coach.CLKernel.utilities
 {
@@ -11,8 +10,7 @@ namespace coach.CLKernel.utilities
 		
 		public override string GetString(LangContext lang)
 		{
-			StringBuilder buf = new StringBuilder("rank");
-			return buf.ToString();
+			return "rank";
 		}
 
 		/// <summary>

@@ -2,7 +2,6 @@ namespace coach.CLKernel.utilities
 {
 	using System;
 	using System.Collections;
-	using System.Text;
 	
 	[Serializable]
 	public class CLSetAttribute:CLLibOperator
@@ -18,7 +17,7 @@ namespace coach.CLKernel.utilities
 		/// </summary>
 		public override string GetString(LangContext lang)
 		{
-			return new StringBuilder("setAttribute").ToString();
+			return "setAttribute";
 		}
 		
 		/// <summary> Execute the system with arguments in a given context.

@@ -2,7 +2,6 @@ namespace coach.CLKernel.utilities
 {
     using System;
     using System.Collections;
-    using System.Text;
     using coach.CLKernel.lang;
 
     [Serializable]
@@ -12,8 +11,7 @@ namespace coach.CLKernel.utilities
         
         override public String GetString(LangContext lang)
         {
-            StringBuilder sb = new StringBuilder("simplify");
-            return sb.ToString();
+            return "simplify";
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace coach.CLKernel.utilities
 
 		public override String GetString(LangContext lang)
 		{
-			return new System.Text.StringBuilder("SubscribeToPackageContext").ToString();
+			return "SubscribeToPackageContext";
 		}
 
 		/// <summary>

@@ -23,8 +23,7 @@ namespace coach.CLKernel.utilities
 		/// </returns>
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder str = new System.Text.StringBuilder("typeOf");
-			return str.ToString();
+			return "typeOf";
 		}
 		/// <summary> Evaluates the type of the first argument and stores it 
 		/// as the answer of the given context.

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Text;
 
 namespace coach.CLKernel.utilities
 {
@@ -17,7 +16,7 @@ namespace coach.CLKernel.utilities
       public override String GetString(LangContext lang)
       {
          // build result
-         return new StringBuilder("wait").ToString();
+         return "wait";
       }
 
       /// <summary>
