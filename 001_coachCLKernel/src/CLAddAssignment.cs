@@ -27,16 +27,16 @@ namespace coach.CLKernel
          {
             // The cast is the test. A left side that is not an event definition goes to the
             // outer catch and takes the arithmetic path.
-            CLEventDefinition cev = (CLEventDefinition) left_answer;
+            CLEventDefinition eventDefinition = (CLEventDefinition) left_answer;
 
             try
             {
                // The handler must be an operator named by a plain identifier. It is registered
                // with the context it is bound in, the same context CLRemoveAssignment removes it
                // with, and runs on the user queue when the event is notified.
-               Context context_right_tmp = mRightHandSide.execute(context);
-               CLOperator op_right = (CLOperator) context_right_tmp.Answer;
-               context.Kernel.AddEventHandler(((CLIdentifier) mLeftHandSide).Name, context_right_tmp, ((CLIdentifier) mRightHandSide).Name, Kernel.USER_QUEUE1_ID);
+               Context handlerContext = mRightHandSide.execute(context);
+               CLOperator op_right = (CLOperator) handlerContext.Answer;
+               context.Kernel.AddEventHandler(((CLIdentifier) mLeftHandSide).Name, handlerContext, ((CLIdentifier) mRightHandSide).Name, Kernel.USER_QUEUE1_ID);
             }
             catch (InvalidCastException ex)
             {
@@ -49,8 +49,7 @@ namespace coach.CLKernel
             {
                //left + right in the new context
                CLCall call = new CLCall(new CLIdentifier("add"), new CLExpressionSeq(left_answer, mRightHandSide));
-               CLValueAssignment vpa = new CLConstruction(((CLIdentifier) mLeftHandSide).Name, call);
-               vpa.execute(context_left);
+               new CLConstruction(((CLIdentifier) mLeftHandSide).Name, call).execute(context_left);
             }
             catch (InvalidCastException ex)
             {
@@ -80,9 +79,9 @@ namespace coach.CLKernel
       {
          EPLCode ret = new EPLCode();
          // Every target gets the same text. For example, "x += 2;".
-         String cod = LeftHandSide.GenerateEPL(set, file, cls, code).Code + " += ";
-         cod += RightHandSide.GenerateEPL(set, file, cls, code).Code + ";";
-         ret.AddLine(cod);
+         String line = LeftHandSide.GenerateEPL(set, file, cls, code).Code + " += ";
+         line += RightHandSide.GenerateEPL(set, file, cls, code).Code + ";";
+         ret.AddLine(line);
          return ret;
       }
    }

@@ -59,8 +59,7 @@ namespace coach.CLKernel
       /// </summary>
       public override ArrayList dependencies()
       {
-         ArrayList retValue = ArrayList.Synchronized(new ArrayList(10));
-         return retValue;
+         return ArrayList.Synchronized(new ArrayList(10));
       }
 
       /// <summary>

@@ -2,7 +2,6 @@ namespace coach.CLKernel
 {
 	using System;
 	using System.Collections;
-	using System.Text;
 	
 	/// <summary> CLArguments represents a set of execution-time arguments for a user command.
 	/// 
@@ -150,7 +149,7 @@ namespace coach.CLKernel
 		
 		public override string GetString(LangContext lang)
 		{
-			string res = new StringBuilder().ToString();
+			string res = "";
 			
 			for (int i = 0; i < mList.Count; i++)
 			{
@@ -169,7 +168,7 @@ namespace coach.CLKernel
 		
 		public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
-			string expCode = new StringBuilder().ToString();
+			string expCode = "";
 			
 			for (int i = 0; i < mList.Count; i++)
 			{

@@ -37,23 +37,23 @@ namespace coach.CLKernel
 		protected internal override Context Execute(Context context)
 		{
 			// The parent is evaluated first. The result is read from the context it returns.
-			Context opContext = Parent.execute(context);
-			CLElement opElement = opContext.Answer;
+			Context parentContext = Parent.execute(context);
+			CLElement parentValue = parentContext.Answer;
 			// is the answer an object?
-			if (opElement is CLObject)
+			if (parentValue is CLObject)
 			{
-				CLObject op = (CLObject) opElement;
-				CLExpression rhs = op.SelectAttribute(mAttrName);
+				CLObject obj = (CLObject) parentValue;
+				CLExpression rhs = obj.SelectAttribute(mAttrName);
 				// does the attribute exist in the object?
 				if (rhs != null)
 				{
-					opContext.Answer = rhs;
+					parentContext.Answer = rhs;
 				}
 				else
 				{
 					// If the object lacks the attribute, the answer is this selection left
 					// unevaluated.
-					opContext.Answer = this;
+					parentContext.Answer = this;
 				}
 			}
 			else
@@ -61,12 +61,11 @@ namespace coach.CLKernel
 				// If the parent did not yield an object, the selection stays symbolic on the
 				// evaluated parent. The cast throws InvalidCastException if that answer is not an
 				// object reference.
-				CLAttributeSelection rp = new CLAttributeSelection((CLObjectReference)opElement, mAttrName.Name);
-				opContext.Answer = rp;
+				parentContext.Answer = new CLAttributeSelection((CLObjectReference)parentValue, mAttrName.Name);
 				}
 			// The answer is also copied to the caller's context.
-			context.Answer = opContext.Answer;
-			return opContext;
+			context.Answer = parentContext.Answer;
+			return parentContext;
 		}
 		
 		public override CLType TypeEvaluate(Context context)
@@ -148,8 +147,7 @@ namespace coach.CLKernel
 		public override ArrayList dependencies()
 		{
 			// Only the parent contributes dependencies. The attribute name adds none.
-			ArrayList deps = Parent.dependencies();
-			return deps;
+			return Parent.dependencies();
 		}
 	}
 }

@@ -99,7 +99,7 @@ namespace coach.CLKernel
 		/// </summary>
 		protected internal override Context Execute(Context context)
 		{
-			Hashtable thisHashtable = Hashtable.Synchronized(new Hashtable());
+			Hashtable evaluated = Hashtable.Synchronized(new Hashtable());
 			if (mAttributes != null)
 			{
 				System.Collections.IEnumerator it = mAttributes.Keys.GetEnumerator();
@@ -108,8 +108,7 @@ namespace coach.CLKernel
 					System.String name = (System.String) it.Current;
 					if (name != null) 
 					{
-						CLExpression expr = (CLExpression)((CLExpression) mAttributes[name]).Evaluate(context);
-						thisHashtable[name] = expr;
+						evaluated[name] = (CLExpression)((CLExpression) mAttributes[name]).Evaluate(context);
 					}
 					else
 					{
@@ -117,7 +116,7 @@ namespace coach.CLKernel
 					}
 				}
 			}
-			context.Answer = new CLAttributeSeq(thisHashtable);
+			context.Answer = new CLAttributeSeq(evaluated);
 			return context;
 		}
 
@@ -138,13 +137,12 @@ namespace coach.CLKernel
 			while (it.MoveNext())
 			{
 				System.String name = (System.String) it.Current;
-				CLExpression value_Renamed = (CLExpression) mAttributes[name];
-				if (value_Renamed != null)
+				CLExpression value = (CLExpression) mAttributes[name];
+				if (value != null)
 				{
 					if (!ret.Equals(""))
 						ret = ret + lang.Get("DELIMITER");
-					CLAttribute attr = new CLAttribute(name, (CLExpression) mAttributes[name]);
-					ret = ret + attr.GetString(lang);
+					ret = ret + new CLAttribute(name, value).GetString(lang);
 				}
 			}
 			return ret;
@@ -219,9 +217,9 @@ namespace coach.CLKernel
 		/// <summary>
 		/// Overwrites any value already stored under this name.
 		/// </summary>
-		public virtual void  SetValue(CLIdentifier name, CLExpression value_Renamed)
+		public virtual void  SetValue(CLIdentifier name, CLExpression value)
 		{
-			mAttributes[name.Name] = value_Renamed;
+			mAttributes[name.Name] = value;
 		}
 
 		public virtual CLExpression GetValue(CLIdentifier name)

@@ -187,18 +187,15 @@ namespace coach.CLKernel
 				}
 				result.AddLine(ifStr);
 				// The true branch is built in its own block, then indented one level.
-				EPLCode ifCode = new EPLCode();
-				EPLCode eifCode = mTrueStatement.GenerateEPL(set, file, cls, ifCode);
-				eifCode.IncGlobalIndent();
-				result.AddCode(eifCode);
+				EPLCode trueCode = mTrueStatement.GenerateEPL(set, file, cls, new EPLCode());
+				trueCode.IncGlobalIndent();
+				result.AddCode(trueCode);
 				result.AddLine("}");
 				
 				if (mElsePart != null)
 				{
 					// Else output is appended after the closing brace with no extra indent.
-					EPLCode elseCode = new EPLCode();
-					EPLCode eElseCode = mElsePart.GenerateEPL(set, file, cls, elseCode);
-					result.AddCode(eElseCode);
+					result.AddCode(mElsePart.GenerateEPL(set, file, cls, new EPLCode()));
 				}
 				return result;
 			}

@@ -31,8 +31,7 @@ namespace coach.CLKernel
 		/// </summary>
 		public  override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
-			EPLCode result = new EPLCode();
-			return result;
+			return new EPLCode();
 		}
 	}
 }

@@ -83,8 +83,7 @@ namespace coach.CLKernel
 				// Results that are not aggregates get a new selection over that result with the
 				// evaluated selector, deferring the lookup. The cast throws InvalidCastException
 				// unless the result is a CLObjectReference.
-				CLElementSelection elemSel = new CLElementSelection((CLObjectReference) par, select);
-				ctx.Answer = elemSel;
+				ctx.Answer = new CLElementSelection((CLObjectReference) par, select);
 			}
             // The answer is written to both the caller's context and the returned one, so callers
             // can read either.
@@ -107,22 +106,22 @@ namespace coach.CLKernel
 		/// </returns>
 		public override CLType TypeEvaluate(Context context)
 		{
-			CLType thisType = mParent.TypeEvaluate(context);
-			if (thisType != null)
+			CLType parentType = mParent.TypeEvaluate(context);
+			if (parentType != null)
 			{
 				// A type without indices is not an array or string, so it cannot be indexed.
-				if (thisType.Indices == null)
+				if (parentType.Indices == null)
 				{
 					throw new TypeCheckingException("Parent not of aggregate type.");
 				}
-				Variable elemVariable = context.Search(mParent);
+				Variable parentVariable = context.Search(mParent);
 				// This is the fallback result when the parent's contents cannot be found in the
 				// context or are not an aggregate.
-				CLType retType = new CLType(thisType.Name);
-				if (elemVariable != null)
+				CLType retType = new CLType(parentType.Name);
+				if (parentVariable != null)
 				{
 					// The parent has an expression that can be identified.
-					CLExpression varExp = elemVariable.getExpression();
+					CLExpression varExp = parentVariable.getExpression();
 					
 					// If this exp is an aggregate, then the type can be determined
 					if (varExp is CLAggregate)
@@ -156,16 +155,16 @@ namespace coach.CLKernel
 			return Parent.GetString(lang) + lang.Get("LSQUARE") + mSelector.GetString(lang) + lang.Get("RSQUARE");
 		}
 		
-		public override EPLCode GenerateEPL(EPLGenerateSet set_Renamed, EPLFile file, EPLClass cls, EPLCode code)
+		public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
 			string javaCode;
 			CLType type;
 			string jType;
 			
 			// specific header
-			if (set_Renamed is JavaGenerateSet)
+			if (set is JavaGenerateSet)
 			{
-				javaCode = Parent.GenerateEPL(set_Renamed, file, cls, code).Code + ".get(" + mSelector.GenerateEPL(set_Renamed, file, cls, code).Code + ")";
+				javaCode = Parent.GenerateEPL(set, file, cls, code).Code + ".get(" + mSelector.GenerateEPL(set, file, cls, code).Code + ")";
 				// add cast
 				type = null;
 				try
@@ -187,8 +186,8 @@ namespace coach.CLKernel
 					javaCode = "((" + jType + ")(" + javaCode + "))";
 				}
 				
-				// add .intValue, .floatValue, etc, if set_Renamed.UseSimpleTypes
-				if (((JavaGenerateSet) set_Renamed).UseSimpleTypes)
+				// add .intValue, .floatValue, etc, if set.UseSimpleTypes
+				if (((JavaGenerateSet) set).UseSimpleTypes)
 				{
 					// jType stays empty when no type is known, so no unboxing call is added.
 					if (jType.Equals("Integer"))
@@ -206,9 +205,9 @@ namespace coach.CLKernel
 				}
 				return new EPLCode(javaCode);
 			}
-			else if (set_Renamed is NXCGenerateSet)
+			else if (set is NXCGenerateSet)
 			{
-				string nxcCode = Parent.GenerateEPL(set_Renamed, file, cls, code).Code + "[" + mSelector.GenerateEPL(set_Renamed, file, cls, code).Code + "]";
+				string nxcCode = Parent.GenerateEPL(set, file, cls, code).Code + "[" + mSelector.GenerateEPL(set, file, cls, code).Code + "]";
 				return new EPLCode(nxcCode);
 			}
 			// Generate sets other than Java and NXC yield null.

@@ -147,31 +147,31 @@ namespace coach.CLKernel
 			return elseString;
 		}
 
-		public override EPLCode GenerateEPL(EPLGenerateSet set_Renamed, EPLFile file, EPLClass cls, EPLCode code)
+		public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
-			if (set_Renamed is MSILGenerateSet)
+			if (set is MSILGenerateSet)
 			{
 				if ( mCondition != null )
 				{
-					mCondition.GenerateEPL(set_Renamed, file, cls, code);
+					mCondition.GenerateEPL(set, file, cls, code);
 					((MSILCode)code).il.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_0);
-					System.Reflection.Emit.Label l1 = ((MSILCode)code).il.DefineLabel();
-					System.Reflection.Emit.Label l2 = ((MSILCode)code).il.DefineLabel();
-					((MSILCode)code).il.Emit(System.Reflection.Emit.OpCodes.Beq, l1);
-					mStatement.GenerateEPL(set_Renamed, file, cls, code);
-					((MSILCode)code).il.Emit(System.Reflection.Emit.OpCodes.Br, l2);
-					((MSILCode)code).il.MarkLabel(l1);
-					// l1 is marked after the Br to l2, so a taken branch skips the whole remaining
+					System.Reflection.Emit.Label elseLabel = ((MSILCode)code).il.DefineLabel();
+					System.Reflection.Emit.Label exitLabel = ((MSILCode)code).il.DefineLabel();
+					((MSILCode)code).il.Emit(System.Reflection.Emit.OpCodes.Beq, elseLabel);
+					mStatement.GenerateEPL(set, file, cls, code);
+					((MSILCode)code).il.Emit(System.Reflection.Emit.OpCodes.Br, exitLabel);
+					((MSILCode)code).il.MarkLabel(elseLabel);
+					// elseLabel is marked after the Br to exitLabel, so a taken branch skips the whole remaining
 					// chain.
 					if (mNextElsePart != null)
-						mNextElsePart.GenerateEPL(set_Renamed, file, cls, code);
-					((MSILCode)code).il.MarkLabel(l2);
+						mNextElsePart.GenerateEPL(set, file, cls, code);
+					((MSILCode)code).il.MarkLabel(exitLabel);
 				}
 				else
 				{
 					// A plain else emits its statement inline with no labels, so mStatement must
 					// be set.
-					mStatement.GenerateEPL(set_Renamed, file, cls, code);
+					mStatement.GenerateEPL(set, file, cls, code);
 				}
 				// IL goes straight into the generator of code, so the returned code is empty.
 				return new EPLCode();
@@ -181,10 +181,10 @@ namespace coach.CLKernel
 			if ( mCondition != null )
 			{
                 String conditionstr = "else if ("; 
-				conditionstr += mCondition.GenerateEPL(set_Renamed, file, cls, code).Code;
+				conditionstr += mCondition.GenerateEPL(set, file, cls, code).Code;
 				// Boxed Boolean conditions in Java need booleanValue(). Simple types and other
 				// target languages use the condition directly.
-				if (!(set_Renamed is JavaGenerateSet) || ((JavaGenerateSet)set_Renamed).UseSimpleTypes)
+				if (!(set is JavaGenerateSet) || ((JavaGenerateSet)set).UseSimpleTypes)
 				{
 					conditionstr += ") {";
 				}
@@ -193,26 +193,21 @@ namespace coach.CLKernel
 					conditionstr += ".booleanValue()) {";
 				}
 				result.AddLine(conditionstr);
-				EPLCode stc = new EPLCode();
 				// The branch is generated into a fresh buffer so it can be indented one level
 				// before being appended.
-				EPLCode thencode = mStatement.GenerateEPL(set_Renamed, file, cls, stc);
+				EPLCode thencode = mStatement.GenerateEPL(set, file, cls, new EPLCode());
 				thencode.IncGlobalIndent();
 				result.AddCode(thencode);
 				result.AddLine("}");
 				if ( mNextElsePart != null )
 				{
-					EPLCode tc = new EPLCode();
-					EPLCode elsecode = mNextElsePart.GenerateEPL(set_Renamed, file, cls, tc);
-					result.AddCode(elsecode);
+					result.AddCode(mNextElsePart.GenerateEPL(set, file, cls, new EPLCode()));
 				}
 			}
 			else 
 			{
-				String elsestr = "else {";
-				result.AddLine(elsestr);
-				EPLCode stc = new EPLCode();
-				EPLCode thencode = mStatement.GenerateEPL(set_Renamed, file, cls, stc);
+				result.AddLine("else {");
+				EPLCode thencode = mStatement.GenerateEPL(set, file, cls, new EPLCode());
 				thencode.IncGlobalIndent();
 				result.AddCode(thencode);
 				result.AddLine("}");

@@ -86,8 +86,7 @@ namespace coach.CLKernel
 						CLExpression iteratorExpression = (CLExpression) it.Current;
 						if (iteratorExpression != null && !new CLNull().equals(iteratorExpression))
 						{
-							CLConstruction c = new CLConstruction(this.mLoopIdentifier.Name, iteratorExpression);
-							c.execute(context);
+							new CLConstruction(this.mLoopIdentifier.Name, iteratorExpression).execute(context);
 							this.mCondition.execute(context);
 							CLElement condition = context.Answer;
 							// The condition must yield a CLBooleanLiteral.

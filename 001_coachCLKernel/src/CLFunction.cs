@@ -35,10 +35,10 @@ namespace coach.CLKernel
 				res += args.GetString(lang);
 			}
 			res += ")";
-			CLTypeAssignmentSeq _locals = Locals;
-			if (_locals != null)
+			CLTypeAssignmentSeq locals = Locals;
+			if (locals != null)
 			{
-				res += " " + lang.Get("LOCAL") + lang.Get("LPAREN") + _locals.GetString(lang) + lang.Get("RPAREN");
+				res += " " + lang.Get("LOCAL") + lang.Get("LPAREN") + locals.GetString(lang) + lang.Get("RPAREN");
 			}
 			res += "\n";
 			CLStatement body = Body;

@@ -80,11 +80,11 @@ namespace coach.CLKernel
 			{
 				if (bindContext.CLVersion.Equals("C5L"))
 				{
-					CLOperator operat = (CLOperator) binding;
-					CLArguments args = operat.Arguments;
+					CLOperator op = (CLOperator) binding;
+					CLArguments args = op.Arguments;
 					if (args == null || args.List == null || args.List.Count == 0)
 					{
-						operat.Call(bindContext, mName, new CLExpressionSeq(ArrayList.Synchronized(new ArrayList(10))), bindContext);
+						op.Call(bindContext, mName, new CLExpressionSeq(ArrayList.Synchronized(new ArrayList(10))), bindContext);
 						binding = (CLExpression) bindContext.Answer;
 					}
 				}
@@ -143,8 +143,8 @@ namespace coach.CLKernel
 							CLExpression exp = var.getExpression();
 							if (exp != null && exp is CLNumberValue)
 							{
-								double value_Renamed = ((CLNumberValue) exp).getValue().ToDouble(new System.Globalization.NumberFormatInfo());
-								((MSILCode) code).il.Emit(OpCodes.Ldc_R8, value_Renamed);
+								double value = ((CLNumberValue) exp).getValue().ToDouble(new System.Globalization.NumberFormatInfo());
+								((MSILCode) code).il.Emit(OpCodes.Ldc_R8, value);
 							}
 						}
 					}

@@ -156,8 +156,7 @@ namespace coach.CLKernel
                     ((JavaClass)cls).StopFunction.Body.AddLine("_" + pName + ".stop();");
                     // For Java, the package becomes member _name of the main class. The main
                     // class's stop() stops it, and the statement becomes a run() call.
-                    String pCommand = "_" + pName + ".run();";
-                    methodCode.AddLine(pCommand);
+                    methodCode.AddLine("_" + pName + ".run();");
                     return methodCode;
                 }
                 else if (set is NXCGenerateSet)

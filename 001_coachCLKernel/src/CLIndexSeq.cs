@@ -107,7 +107,7 @@ namespace coach.CLKernel
 		/// <returns>The string representation of an index sequence e.g. 1,2,3,4</returns>
 		public override String GetString (LangContext lang) 
 		{
-			String indexStr = new System.Text.StringBuilder().ToString();
+			String indexStr = "";
 			for (int i = 0; i < mIndices.Count; i++) 
 			{
 				indexStr += ((CLIndex)mIndices[i]).GetString(lang);
@@ -120,7 +120,7 @@ namespace coach.CLKernel
 			return indexStr;
 		}
 
-		public override EPLCode GenerateEPL(EPLGenerateSet set_Renamed, EPLFile file, EPLClass cls, EPLCode code)
+		public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
 			// Generation always fails for index sequences.
 			throw new EPLGenerateException("Exception during generating EPL: " + GetString(new LangContext("EN")) + " not supported!");
@@ -131,31 +131,31 @@ namespace coach.CLKernel
 			// Two sequences are equal when the counts match and each pair of indices compares
 			// equal; the loop stops at the first mismatch. A null own list matches only a null
 			// list, and indseq must not be null.
-			bool trueOrFalse = true;
+			bool isEqual = true;
 			if(mIndices!=null)
 			{
 				if(mIndices.Count==indseq.Indices.Count)
 				{
 					System.Collections.IEnumerator myIt = mIndices.GetEnumerator();
 					System.Collections.IEnumerator hisIt = indseq.Indices.GetEnumerator();
-					while(myIt.MoveNext() && hisIt.MoveNext() && trueOrFalse!=false)
+					while(myIt.MoveNext() && hisIt.MoveNext() && isEqual!=false)
 					{
 						if(!((CLIndex)myIt.Current).Compare((CLIndex)hisIt.Current))
 						{
-							trueOrFalse = false;
+							isEqual = false;
 						}
 					}
 				}
 				else
 				{
-					trueOrFalse = false;
+					isEqual = false;
 				}
 			}
 			else
 			{
-				trueOrFalse = (null==indseq.Indices);
+				isEqual = (null==indseq.Indices);
 			}
-			return trueOrFalse;
+			return isEqual;
 		}
 
 		/// <summary>
@@ -174,10 +174,10 @@ namespace coach.CLKernel
 				CLIndex index = (CLIndex) Indices[i];
 				if(index != null)
 				{
-					System.Collections.ArrayList ret = index.dependencies();
-					for(int j=0; j<ret.Count;j++)
+					System.Collections.ArrayList indexDeps = index.dependencies();
+					for(int j=0; j<indexDeps.Count;j++)
 					{
-						Dependency dep = (Dependency) ret[j];
+						Dependency dep = (Dependency) indexDeps[j];
 						// Duplicate dependencies are dropped, keeping first-seen order.
 						if(!result.Contains(dep))
 							result.Add(dep);

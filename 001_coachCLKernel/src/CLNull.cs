@@ -53,7 +53,7 @@ namespace coach.CLKernel
 			return lang.Get("NULL");
 		}
 
-		public override EPLCode GenerateEPL(EPLGenerateSet set_Renamed, EPLFile file, EPLClass cls, EPLCode code)
+		public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
 			return new EPLCode("null");
 		}

@@ -97,14 +97,14 @@ namespace coach.CLKernel
         //--------------------------------------------------
         //@seealso: method of superclass Element.
         //--------------------------------------------------
-        public override bool equals(CLExpression parm1)
+        public override bool equals(CLExpression exp)
         {
             // Two sequences are equal only if they have the same length and are pairwise equal in
             // the same order. The loop stops at the first mismatch.
             bool ret = true;
-            if (parm1 is CLOperatorSeq)
+            if (exp is CLOperatorSeq)
             {
-                CLOperatorSeq opseq = (CLOperatorSeq)parm1;
+                CLOperatorSeq opseq = (CLOperatorSeq)exp;
                 if (mOperators.Count == opseq.Operators.Count)
                 {
                     System.Collections.IEnumerator theEnum = mOperators.GetEnumerator();
@@ -187,14 +187,13 @@ namespace coach.CLKernel
         //@seealso: method of superclass Element.
         //--------------------------------------------------
         // generate Java programs from an element
-        public override EPLCode GenerateEPL(EPLGenerateSet set_Renamed, EPLFile file, EPLClass cls, EPLCode code)
+        public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
         {
             if (mOperators != null && mOperators.Count > 0)
             {
                 // Code is generated only for the first operator. An empty list yields null rather
                 // than empty code.
-                CLOperator first = (CLOperator)mOperators[0];
-                return first.GenerateEPL(set_Renamed, file, cls, code);
+                return ((CLOperator)mOperators[0]).GenerateEPL(set, file, cls, code);
             }
             return null;
         }

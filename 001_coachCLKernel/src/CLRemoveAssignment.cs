@@ -47,15 +47,15 @@ namespace coach.CLKernel
             {
                 // The cast is the test. A left side that is not an event definition goes to the
                 // outer catch and takes the arithmetic path.
-                CLEventDefinition cev = (CLEventDefinition)left_answer;
+                CLEventDefinition eventDefinition = (CLEventDefinition)left_answer;
 
                 try
                 {
                     // The right side must evaluate to an operator and be a plain identifier.
                     // Otherwise the inner catch reports an invalid event handler.
-                    Context context_right_tmp = mRightHandSide.execute(context);
-                    CLOperator op_right = (CLOperator)context_right_tmp.Answer;
-                    context.Kernel.RemoveEventHandler(((CLIdentifier)mLeftHandSide).Name, context_right_tmp, ((CLIdentifier)mRightHandSide).Name, Kernel.USER_QUEUE1_ID);
+                    Context handlerContext = mRightHandSide.execute(context);
+                    CLOperator op_right = (CLOperator)handlerContext.Answer;
+                    context.Kernel.RemoveEventHandler(((CLIdentifier)mLeftHandSide).Name, handlerContext, ((CLIdentifier)mRightHandSide).Name, Kernel.USER_QUEUE1_ID);
                 }
                 catch (System.InvalidCastException ex)
                 {
@@ -68,8 +68,7 @@ namespace coach.CLKernel
                 {
                     //left - right in the new context
                     CLCall call = new CLCall(new CLIdentifier("subtract"), new CLExpressionSeq(left_answer, mRightHandSide));
-                    CLValueAssignment vpa = new CLConstruction(((CLIdentifier)mLeftHandSide).Name, call);
-                    vpa.execute(context_left);
+                    new CLConstruction(((CLIdentifier)mLeftHandSide).Name, call).execute(context_left);
                 }
                 catch (System.InvalidCastException ex)
                 {
@@ -101,13 +100,13 @@ namespace coach.CLKernel
         //--------------------------------------------------
         //@seealso: method of superclass Element.
         //--------------------------------------------------
-        public override EPLCode GenerateEPL(EPLGenerateSet set_Renamed, EPLFile file, EPLClass cls, EPLCode code)
+        public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
         {
             EPLCode ret = new EPLCode();
             // Every target gets the same text. For example, "x -= 2;".
-            System.String cod = LeftHandSide.GenerateEPL(set_Renamed, file, cls, code).Code + " -= ";
-            cod += RightHandSide.GenerateEPL(set_Renamed, file, cls, code).Code + ";";
-            ret.AddLine(cod);
+            System.String line = LeftHandSide.GenerateEPL(set, file, cls, code).Code + " -= ";
+            line += RightHandSide.GenerateEPL(set, file, cls, code).Code + ";";
+            ret.AddLine(line);
             return ret;
         }
     }

@@ -107,7 +107,7 @@ namespace coach.CLKernel
 			}
 			while (it.MoveNext());
 			
-			context.Answer = (CLSignatureSeq) sigs;
+			context.Answer = sigs;
 			return context;
 		}
 
@@ -146,15 +146,15 @@ namespace coach.CLKernel
 		/// Equal only with the same count and each pair matching by Compare, in order. Stops at the
 		/// first mismatch.
 		/// </summary>
-		public virtual bool equals(CLSignatureSeq indseq)
+		public virtual bool equals(CLSignatureSeq sigSeq)
 		{
 			bool isEqual = true;		
 			if (this.mSignatures != null)
 			{			
-				if (this.mSignatures.Count == indseq.Signatures.Count)
+				if (this.mSignatures.Count == sigSeq.Signatures.Count)
 				{
 					IEnumerator thisIt = this.mSignatures.GetEnumerator();
-					IEnumerator thatIt = indseq.Signatures.GetEnumerator();
+					IEnumerator thatIt = sigSeq.Signatures.GetEnumerator();
 				
 					while (thisIt.MoveNext() && thatIt.MoveNext() && isEqual != false)
 					{
@@ -171,7 +171,7 @@ namespace coach.CLKernel
 			}
 			else
 			{
-				isEqual = (null == indseq.Signatures);
+				isEqual = (null == sigSeq.Signatures);
 			}
 			return isEqual;
 		}
@@ -233,8 +233,7 @@ namespace coach.CLKernel
 		/// </summary>
 		public override bool IsTopType()
 		{
-			CLSignature sig = (CLSignature) mSignatures[0];
-			return sig.IsTopType();
+			return ((CLSignature) mSignatures[0]).IsTopType();
 
 		}
 		

@@ -72,7 +72,7 @@ namespace coach.CLKernel
 			return mString;
 		}
 
-		public override EPLCode GenerateEPL(EPLGenerateSet set_Renamed, EPLFile file, EPLClass cls, EPLCode code)
+		public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
 		{
 			// Emits the stored text verbatim, so a quoted value yields a quoted target-language
 			// string.

@@ -11,7 +11,7 @@ namespace coach.CLKernel
 	{
 		private object thisLock = new Object();
 		bool mWaiting;		
-		EventWaitHandle ewhEventWaitHandle = new AutoResetEvent(false); 
+		EventWaitHandle mResumeEvent = new AutoResetEvent(false); 
 
 		public CLThread(ThreadStart start)
 		{
@@ -30,7 +30,7 @@ namespace coach.CLKernel
 			lock(thisLock)
 			{
 				mWaiting = false;
-				ewhEventWaitHandle.Set();
+				mResumeEvent.Set();
 			}
 		}
 
@@ -52,7 +52,7 @@ namespace coach.CLKernel
 			}
 			if (wait)
 			{
-				ewhEventWaitHandle.WaitOne();
+				mResumeEvent.WaitOne();
 			}
 		}
 

@@ -62,8 +62,7 @@ namespace coach.CLKernel
             // the console, res stays false, and the body is skipped.
             try
             {
-                CLBooleanLiteral val = (CLBooleanLiteral)m_triggerCondition.Evaluate(context);
-                res = val.Bool;
+                res = ((CLBooleanLiteral)m_triggerCondition.Evaluate(context)).Bool;
                 if (res && m_body != null)
                 {
                     m_body.execute(context);

@@ -97,20 +97,19 @@ namespace coach.CLKernel
         //@seealso: method of superclass Element.
         //--------------------------------------------------
         // generate Java programs from an element
-        public override EPLCode GenerateEPL(EPLGenerateSet set_Renamed, EPLFile file, EPLClass cls, EPLCode code)
+        public override EPLCode GenerateEPL(EPLGenerateSet set, EPLFile file, EPLClass cls, EPLCode code)
         {
             // Java target: the declaration becomes a class member built from name and type code.
             // An empty EPLCode is returned because nothing is emitted inline.
-            if (set_Renamed is JavaGenerateSet)
+            if (set is JavaGenerateSet)
             {
-                JavaClass javaClass = (JavaClass)cls;
-                javaClass.addMember(mLeftHandSide.GenerateEPL(set_Renamed, file, cls, code).Code, mRightHandSide.GenerateEPL(set_Renamed, file, cls, code).Code);
+                ((JavaClass)cls).addMember(mLeftHandSide.GenerateEPL(set, file, cls, code).Code, mRightHandSide.GenerateEPL(set, file, cls, code).Code);
             }
-            else if (set_Renamed is NXCGenerateSet)
+            else if (set is NXCGenerateSet)
             {
                 CLType rhs = (CLType)mRightHandSide;
-                System.String lhs = mLeftHandSide.GenerateEPL(set_Renamed, file, cls, code).Code;
-                System.String rCode = mRightHandSide.GenerateEPL(set_Renamed, file, cls, code).Code;
+                System.String lhs = mLeftHandSide.GenerateEPL(set, file, cls, code).Code;
+                System.String rCode = mRightHandSide.GenerateEPL(set, file, cls, code).Code;
 
                 // NXC target: no indices means a scalar. For example, a type coded as int gives
                 // "int x", and an indexed one gives "int x[]".

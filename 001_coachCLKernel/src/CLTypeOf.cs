@@ -39,10 +39,10 @@ namespace coach.CLKernel
 			// the answer. With no input the answer is left untouched.
 			if (mInput != null)
 			{
-				CLType anyType = mInput.TypeEvaluate(context);
-				if (anyType != null)
+				CLType inputType = mInput.TypeEvaluate(context);
+				if (inputType != null)
 				{
-					context.Answer = anyType;
+					context.Answer = inputType;
 				}
 				else
 				{

@@ -103,9 +103,9 @@ namespace coach.CLKernel
 		/// <param name="args">arguments passed to the operator.</param>
 		/// <param name="context">execution context.</param>
 		/// <param name="queueID">ID of queue to store the method call.</param>
-        public EventHandler(String event_Renamed, Context context, String op, CLExpressionSeq args, int queueID)
+        public EventHandler(String eventName, Context context, String op, CLExpressionSeq args, int queueID)
         {
-			Event = event_Renamed;
+			Event = eventName;
 			ExecutionContext = context;
 			Operator = op;
 			Arguments = args;

@@ -29,24 +29,24 @@ namespace coach.CLKernel
 			mKernel = kernel;
 		}
 		
-		public void  AddEventHandler(System.String event_Renamed, Context context, System.String operation, int queueID)
+		public void  AddEventHandler(System.String eventName, Context context, System.String operation, int queueID)
 		{
 			// Removing an identical entry first keeps at most one handler per event, context,
 			// operation and queue. Adding the same handler twice does not double the calls.
-			RemoveEventHandler(event_Renamed, context, operation, queueID);
+			RemoveEventHandler(eventName, context, operation, queueID);
 
-			EventHandler eh = new EventHandler(event_Renamed, context, operation, null, queueID);
+			EventHandler eh = new EventHandler(eventName, context, operation, null, queueID);
 			mEventHandlerTable.Add(eh);
 		}
 		
-		public  void  RemoveEventHandler(System.String event_Renamed, Context context, System.String operation, int queueID)
+		public  void  RemoveEventHandler(System.String eventName, Context context, System.String operation, int queueID)
 		{
 			// The loop walks backwards so that RemoveAt does not shift entries not yet visited.
 			// The context is compared by reference and the other keys by value.
 			for (int i = mEventHandlerTable.Count - 1; i >= 0; i--)
 			{
 				EventHandler eh = (EventHandler) mEventHandlerTable[i];
-				if (eh.Event.Equals(event_Renamed) && (System.Object) eh.ExecutionContext == (System.Object) context && eh.Operator.Equals(operation) && eh.QueueID == queueID)
+				if (eh.Event.Equals(eventName) && (System.Object) eh.ExecutionContext == (System.Object) context && eh.Operator.Equals(operation) && eh.QueueID == queueID)
 				{
 					mEventHandlerTable.RemoveAt(i);
 				}
@@ -58,7 +58,7 @@ namespace coach.CLKernel
 			mEventHandlerTable.Clear();
 		}
 		
-		public  void  Notify(System.String event_Renamed, CLExpressionSeq args)
+		public  void  Notify(System.String eventName, CLExpressionSeq args)
 		{
 			System.Collections.IEnumerator enum_i = mEventHandlerTable.ToArray().GetEnumerator();
 			while (enum_i.MoveNext())
@@ -66,7 +66,7 @@ namespace coach.CLKernel
 				EventHandler eh = (EventHandler) enum_i.Current;
 				// Every matching handler receives the same args. A handler whose queue id finds no
 				// queue is skipped without error.
-				if (eh.Event.Equals(event_Renamed))
+				if (eh.Event.Equals(eventName))
 				{
 					int queueID = eh.QueueID;
 					ExecutionQueue queue = mKernel.getQueue(queueID);

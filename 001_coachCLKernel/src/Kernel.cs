@@ -1099,19 +1099,19 @@ namespace coach.CLKernel
       /// Event queue management.
       /// </summary>
       private EventQueue mEventQueue;
-      public void AddEventHandler(String event_Renamed, Context context, String operation, int queueID)
+      public void AddEventHandler(String eventName, Context context, String operation, int queueID)
       {
-         mEventQueue.AddEventHandler(event_Renamed, context, operation, queueID);
+         mEventQueue.AddEventHandler(eventName, context, operation, queueID);
       }
 
-      public void RemoveEventHandler(String event_Renamed, Context context, String operation, int queueID)
+      public void RemoveEventHandler(String eventName, Context context, String operation, int queueID)
       {
-         mEventQueue.RemoveEventHandler(event_Renamed, context, operation, queueID);
+         mEventQueue.RemoveEventHandler(eventName, context, operation, queueID);
       }
 
-      public void NotifyEvent(String event_Renamed, CLExpressionSeq args)
+      public void NotifyEvent(String eventName, CLExpressionSeq args)
       {
-         mEventQueue.Notify(event_Renamed, args);
+         mEventQueue.Notify(eventName, args);
       }
 
       /// <summary>

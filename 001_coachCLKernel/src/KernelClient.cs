@@ -207,8 +207,8 @@ namespace coach.CLKernel
 			Context context = this.Kernel.RootContext;
 			try
 			{
-				CLElement value_Renamed = new CLIdentifier(varName).Evaluate(context);
-				return value_Renamed.ToString();
+				CLElement value = new CLIdentifier(varName).Evaluate(context);
+				return value.ToString();
 			}
 			catch (KernelException)
 			{
@@ -223,10 +223,10 @@ namespace coach.CLKernel
 			Context context = this.Kernel.RootContext;
 			try
 			{
-				CLElement value_Renamed = new CLIdentifier(varName).Evaluate(context);
-				if (value_Renamed is CLNumberValue)
+				CLElement value = new CLIdentifier(varName).Evaluate(context);
+				if (value is CLNumberValue)
 				{
-					return System.Convert.ToDouble(((CLNumberValue) value_Renamed).getValue());
+					return System.Convert.ToDouble(((CLNumberValue) value).getValue());
 				}
 				return 0.0;
 			}

@@ -49,7 +49,7 @@ namespace coach.CLKernel.lang
 					System.IConvertible arg2 = CLNumberValue.GetNumber(elem2);
 					if (arg1 != null && arg2 != null)
 					{
-						bool value_Renamed = false;
+						bool value = false;
 
 						if (arg1 is ComplexNumber || arg2 is ComplexNumber)
 						{
@@ -62,19 +62,19 @@ namespace coach.CLKernel.lang
 						// then any double, then any rational.
 						if (arg1 is BigInteger && arg2 is BigInteger)
 						{
-							value_Renamed = (BigInteger) arg1 < (BigInteger) arg2;
+							value = (BigInteger) arg1 < (BigInteger) arg2;
 						}
 						else if (arg1 is Constant || arg2 is Constant)
 						{
 							if (arg1 is Constant)
 							{
-								value_Renamed = ((Constant) arg1).compareTo(arg2) < 0;
+								value = ((Constant) arg1).compareTo(arg2) < 0;
 							}
 							else
 							{
 								// When only arg2 is a Constant the test is reversed: a < b holds
 								// when b.compareTo(a) > 0.
-								value_Renamed = ((Constant) arg2).compareTo(arg1) > 0;
+								value = ((Constant) arg2).compareTo(arg1) > 0;
 							}
 						}
 						else if (arg1 is double || arg2 is double)
@@ -101,7 +101,7 @@ namespace coach.CLKernel.lang
 								darg2 = (System.Double) (System.Convert.ToDouble(elem2.getValue()));
 							}
 
-							value_Renamed = darg1 < darg2;
+							value = darg1 < darg2;
 						}
 						else if (arg1 is Rational || arg2 is Rational)
 						{
@@ -128,11 +128,11 @@ namespace coach.CLKernel.lang
 							// result stays false.
 							if (rat1 != null && rat2 != null)
 							{
-								value_Renamed = rat1.compareTo(rat2) < 0;
+								value = rat1.compareTo(rat2) < 0;
 							}
 						}
 
-						answer = new CLBooleanLiteral(value_Renamed);
+						answer = new CLBooleanLiteral(value);
 					}
 					else
 					{

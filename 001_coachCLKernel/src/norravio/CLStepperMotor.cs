@@ -44,17 +44,17 @@ namespace coach.CLKernel.norravio
 			}
 			try
 			{
-				System.Collections.ArrayList params_Renamed = argumentValues.Expressions;
-				if (params_Renamed.Count > 0)
+				System.Collections.ArrayList parameters = argumentValues.Expressions;
+				if (parameters.Count > 0)
 				{
 					// The first argument gives the step count, and its sign gives the direction.
 					// The optional second argument is a delay per state, scaled by 1000 for
 					// Wait.delay.
-					int steps = ((CLIntegerLiteral) params_Renamed[0]).Integer.IntValue();
+					int steps = ((CLIntegerLiteral) parameters[0]).Integer.IntValue();
 					double delay = 0;
-					if (params_Renamed.Count > 1)
+					if (parameters.Count > 1)
 					{
-						delay = ((CLFloatLiteral) params_Renamed[1]).Float;
+						delay = ((CLFloatLiteral) parameters[1]).Float;
 					}
 					// step wave
 					long count = 0;
