@@ -106,7 +106,7 @@ namespace coach.CLKernel
 				{
 					try
 					{
-						progstr = progstr.Substring(0, (parseErrorPosition) - (0));
+						progstr = progstr.Substring(0, parseErrorPosition);
 						prog = k.Parse(progstr);
 						break;
 					}
@@ -142,7 +142,7 @@ namespace coach.CLKernel
 				System.Collections.ArrayList varList = new System.Collections.ArrayList();
 				while (varListIterator.MoveNext())
 				{
-					varList.Add((System.String) varListIterator.Current);
+					varList.Add(varListIterator.Current);
 				}
 				return varList;
 			}
@@ -161,8 +161,7 @@ namespace coach.CLKernel
 		// compiles and runs a program
 		public void  CompileAndRun(System.String progstr)
 		{
-			MSILGenerateSet msilGeneratorSet = new MSILGenerateSet();
-			System.Type t = this.Kernel.GenerateMSIL(msilGeneratorSet, "", progstr);
+			System.Type t = this.Kernel.GenerateMSIL(new MSILGenerateSet(), "", progstr);
 			// Execute is invoked with this client as its only argument. Exceptions it throws
 			// arrive wrapped in TargetInvocationException.
 			System.Reflection.MethodInfo execMethod = t.GetMethod("Execute");
@@ -183,7 +182,7 @@ namespace coach.CLKernel
 					double[] varray = new double[numvar];
 					for (int i = 0; i < numvar; i++)
 					{
-						varray[i] = (double) GetVariableFloatValue((string)sourcestatelist[i]);
+						varray[i] = GetVariableFloatValue((string)sourcestatelist[i]);
 					}
 					OnDataRowChanged(varray);
 				}

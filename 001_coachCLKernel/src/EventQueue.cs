@@ -46,7 +46,7 @@ namespace coach.CLKernel
 			for (int i = mEventHandlerTable.Count - 1; i >= 0; i--)
 			{
 				EventHandler eh = (EventHandler) mEventHandlerTable[i];
-				if (eh.Event.Equals(eventName) && (System.Object) eh.ExecutionContext == (System.Object) context && eh.Operator.Equals(operation) && eh.QueueID == queueID)
+				if (eh.Event.Equals(eventName) && eh.ExecutionContext == context && eh.Operator.Equals(operation) && eh.QueueID == queueID)
 				{
 					mEventHandlerTable.RemoveAt(i);
 				}
@@ -60,10 +60,10 @@ namespace coach.CLKernel
 		
 		public  void  Notify(System.String eventName, CLExpressionSeq args)
 		{
-			System.Collections.IEnumerator enum_i = mEventHandlerTable.ToArray().GetEnumerator();
-			while (enum_i.MoveNext())
+			System.Collections.IEnumerator handlers = mEventHandlerTable.ToArray().GetEnumerator();
+			while (handlers.MoveNext())
 			{
-				EventHandler eh = (EventHandler) enum_i.Current;
+				EventHandler eh = (EventHandler) handlers.Current;
 				// Every matching handler receives the same args. A handler whose queue id finds no
 				// queue is skipped without error.
 				if (eh.Event.Equals(eventName))

@@ -36,13 +36,11 @@ namespace coach.CLKernel
 		{
 			get
 			{
-				KernelException ret;
 				// Pairs with the locked write in Run, where a kernel error is stored.
 				lock (this)
 				{
-					ret = this.mLastException;
+					return this.mLastException;
 				}
-				return ret;
 			}
 		}
 		/// <summary>

@@ -254,14 +254,14 @@ namespace coach.CLKernel
                long temp_long = 1;
                // Object indexed by a single index: Out is declared as a one-dimensional aggregate
                // of Object.
-               CLType temp_type
+               CLType out_type
                   = new CLType(new CLType("Object")
                      , new CLIndexSeq(new CLIndex(ref temp_long)));
 
                this.mRootContext.AssignType(
-                  new CLIdentifier("Out"), temp_type);
+                  new CLIdentifier("Out"), out_type);
 
-               empty_agg.Type = temp_type;
+               empty_agg.Type = out_type;
                // Execute(CLProgram) stores answers into this aggregate at Out[1], Out[2], and so
                // on.
                this.mRootContext.Assign("Out", empty_agg);
@@ -293,22 +293,22 @@ namespace coach.CLKernel
          // ArrayList indexer cannot append.
          SupportClass.SetCapacity(mExecutionQueues, 2);
 
-         // create and start a new system queue with
-         // default number of threads = 2
+         // create and start a new system queue
+         // at normal thread priority
          ExecutionQueue sys_queue
-            = new ExecutionQueue(2, ExecutionQueue.SERIAL);
+            = new ExecutionQueue((int) System.Threading.ThreadPriority.Normal, ExecutionQueue.SERIAL);
 
          mExecutionQueues[SYSTEM_QUEUE_ID] = sys_queue;
          sys_queue.Start();
 
          // create and start a new execution queue
-         // with default number of threads = 2
-         sys_queue =
-            new ExecutionQueue(2, ExecutionQueue.SERIAL);
+         // at normal thread priority
+         ExecutionQueue user_queue =
+            new ExecutionQueue((int) System.Threading.ThreadPriority.Normal, ExecutionQueue.SERIAL);
 
 
-         mExecutionQueues[USER_QUEUE1_ID] = sys_queue;
-         sys_queue.Start();
+         mExecutionQueues[USER_QUEUE1_ID] = user_queue;
+         user_queue.Start();
 
          // AddEventHandler, RemoveEventHandler and NotifyEvent use this field, so they need this
          // method to have run. The constructors ensure that.
@@ -342,8 +342,7 @@ namespace coach.CLKernel
             sbyte[] b = new sbyte[len];
             SupportClass.ReadInput(reader.BaseStream, b, 0, len);
 
-            String str = new String(SupportClass.ToCharArray(
-               SupportClass.ToByteArray(b)));
+            String str = new String(SupportClass.ToCharArray(b));
 
             this.Execute(str);
          }
@@ -392,9 +391,7 @@ namespace coach.CLKernel
                   parse_res = mParser.parse();
 
                // The parser's start symbol carries the program tree in its value field.
-               CLProgram result_parse_res
-                  = (CLProgram) ((TUVienna.CS_CUP.Runtime.Symbol) parse_res).value;
-               return result_parse_res;
+               return (CLProgram) ((TUVienna.CS_CUP.Runtime.Symbol) parse_res).value;
             }
             else
                throw new KernelException(
@@ -439,9 +436,8 @@ namespace coach.CLKernel
       {
          try
          {
-            String temp = "Out[" + System.Convert.ToString(mExecutionIndex) + "]:="
-               + prog;
-            return DoParse(temp);
+            return DoParse("Out[" + System.Convert.ToString(mExecutionIndex) + "]:="
+               + prog);
          }
          catch (ParseException pe)
          {
@@ -921,13 +917,13 @@ namespace coach.CLKernel
             }
 
             MSILFile file = new MSILFile(typeContext);
-            MSILClass jclass = file.MainClass;
+            MSILClass mainClass = file.MainClass;
 
             if (!(program is CLPackage))
             {
-               jclass.addMain();
+               mainClass.addMain();
 
-               MSILCode code = (MSILCode) jclass.RunFunction.Body;
+               MSILCode code = (MSILCode) mainClass.RunFunction.Body;
 
                String assemblyName = "CoachProgram";
                String fileName = "CoachProgram.dll";
@@ -962,9 +958,9 @@ namespace coach.CLKernel
                      System.Reflection.TypeAttributes.Public);
 
                // Must be set before DeclareFields, which creates fields on this builder.
-               jclass.Builder = typeBldr;
+               mainClass.Builder = typeBldr;
 
-               jclass.DeclareFields();
+               mainClass.DeclareFields();
 
                // fourth step is to create a method inside that type
                // the method is "public static" and hides by signature,
@@ -986,10 +982,10 @@ namespace coach.CLKernel
                // Must be set before GenerateEPL, which emits through it into the Execute method.
                code.il = gen;
 
-               program.GenerateEPL(set, file, jclass, code);
+               program.GenerateEPL(set, file, mainClass, code);
 
 
-               System.Reflection.Emit.FieldBuilder globVar = jclass.GetFieldBuilder("a");
+               System.Reflection.Emit.FieldBuilder globVar = mainClass.GetFieldBuilder("a");
                if (globVar != null)
                {
                   code.il.Emit(System.Reflection.Emit.OpCodes.Ldnull);
@@ -1037,10 +1033,7 @@ namespace coach.CLKernel
       /// </summary>
       public CLPackage LookupPackage(String packageName)
       {
-         CLPackage retValue
-            = (CLPackage) mPackages[packageName];
-
-         return retValue;
+         return (CLPackage) mPackages[packageName];
       }
 
       /// <summary>
@@ -1126,13 +1119,13 @@ namespace coach.CLKernel
       }
 
       /// <summary>
-      /// Starts a new queue with 2 threads and returns its index. With only the two default queues,
+      /// Starts a new queue at normal thread priority and returns its index. With only the two default queues,
       /// the first call returns 2.
       /// </summary>
       public int addExecutionQueue(int kind)
       {
          ExecutionQueue queue
-            = new ExecutionQueue(2, kind);
+            = new ExecutionQueue((int) System.Threading.ThreadPriority.Normal, kind);
 
          mExecutionQueues.Add(queue);
          queue.Start();

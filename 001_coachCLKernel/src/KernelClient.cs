@@ -145,14 +145,9 @@ namespace coach.CLKernel
 		
 		public void  Put(System.String packageName, System.String statement)
 		{
-			Kernel tempkernel;
-			if (mKernel != null)
-				tempkernel = mKernel;
-			else
-				tempkernel = null;
 			// The kernel object serves as the lock, so Put and Get calls on the same kernel do not
 			// run at the same time.
-			lock ((object) tempkernel ?? this)
+			lock ((object) mKernel ?? this)
 			{
 				put(packageName, statement);
 			}
@@ -163,12 +158,7 @@ namespace coach.CLKernel
 		}
 		public void  Put(System.String packageName, System.String statement, int queueID)
 		{
-			Kernel tempkernel;
-			if (mKernel != null)
-				tempkernel = mKernel;
-			else
-				tempkernel = null;
-			lock ((object) tempkernel ?? this)
+			lock ((object) mKernel ?? this)
 			{
 				put(packageName, statement, queueID);
 			}
@@ -179,20 +169,13 @@ namespace coach.CLKernel
 		}
 		public System.String Get(System.String packageName, System.String expression)
 		{
-			System.String TempString;
-			Kernel tempkernel;
-			if (mKernel != null)
-				tempkernel = mKernel;
-			else
-				tempkernel = null;
-			lock ((object) tempkernel ?? this)
+			lock ((object) mKernel ?? this)
 			{
-				CLExpression answer = get_Renamed(packageName, expression);
+				CLExpression answer = get(packageName, expression);
 				if (answer == null)
 					throw new KernelException("Package " + packageName + " not known");
-				TempString = answer.ToString();
+				return answer.ToString();
 			}
-			return TempString;
 		}
 		public System.String Get(System.String expression)
 		{
@@ -334,20 +317,15 @@ namespace coach.CLKernel
 			}
 		}
 		
-		protected internal CLExpression get_Renamed(System.String packageName, System.String expression)
+		protected internal CLExpression get(System.String packageName, System.String expression)
 		{
-			System.String strStatement;
-			CLProgram prog;
-			CLExpression res;
 			if (mKernel != null)
 			{
 				try
 				{
 					// The expression is wrapped as an assignment so it parses as a program, and
 					// its value is then read from context.Answer.
-					strStatement = "_answer:=" + expression;
-					prog = mKernel.Parse(strStatement);
-					res = getAnswer(packageName, prog);
+					return getAnswer(packageName, mKernel.Parse("_answer:=" + expression));
 				}
 				catch (System.InvalidCastException)
 				{
@@ -356,7 +334,6 @@ namespace coach.CLKernel
 			}
 			else
 				return null;
-			return res;
 		}
 		protected internal CLExpression getAnswer(System.String packageName, CLProgram prog)
 		{
@@ -404,32 +381,32 @@ namespace coach.CLKernel
 		}
 		
 		public delegate void VarChanged(string contextName, string varName);
-		private VarChanged p;
+		private VarChanged mOnVarChanged;
         public event VarChanged OnVarChanged
         {
             // Compare-and-swap retry: if another thread changed the delegate between the read and
             // the write, the loop combines again with the newer value.
             add
             {
-                VarChanged current = this.p;
+                VarChanged current = this.mOnVarChanged;
                 VarChanged prev;
                 do
                 {
                     prev = current;
                     VarChanged updated = (VarChanged)System.Delegate.Combine(prev, value);
-                    current = System.Threading.Interlocked.CompareExchange<VarChanged>(ref this.p, updated, prev);
+                    current = System.Threading.Interlocked.CompareExchange<VarChanged>(ref this.mOnVarChanged, updated, prev);
                 }
                 while ((object)current != (object)prev);
             }
             remove
             {
-                VarChanged current = this.p;
+                VarChanged current = this.mOnVarChanged;
                 VarChanged prev;
                 do
                 {
                     prev = current;
                     VarChanged updated = (VarChanged)System.Delegate.Remove(prev, value);
-                    current = System.Threading.Interlocked.CompareExchange<VarChanged>(ref this.p, updated, prev);
+                    current = System.Threading.Interlocked.CompareExchange<VarChanged>(ref this.mOnVarChanged, updated, prev);
                 }
                 while ((object)current != (object)prev);
             }
@@ -533,7 +510,7 @@ namespace coach.CLKernel
 		
 		public virtual void UpdateVariable(System.String contextName, Variable var)
 		{
-            this.p?.Invoke(contextName, var.Name);
+            this.mOnVarChanged?.Invoke(contextName, var.Name);
 		}
 		public void SetLanguage(System.String langCode)
 		{

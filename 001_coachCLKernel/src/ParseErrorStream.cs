@@ -40,8 +40,7 @@ namespace coach.CLKernel
                 // 14 is the length of " at character " and 9 is the length of " of input", so " at
                 // character 42 of input" yields "42". Text that is not numeric makes Int32.Parse
                 // throw.
-                String str = msg.Substring(14, msg.Length - 9 - 14);
-                mParseErrorPosition = Int32.Parse(str);
+                mParseErrorPosition = Int32.Parse(msg.Substring(14, msg.Length - 9 - 14));
                 mParseErrorMsg = "";
             }
             else

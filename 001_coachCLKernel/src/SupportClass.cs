@@ -7,44 +7,44 @@ using System.Collections;
 public class SupportClass
 {
     /// <summary>
-    /// This method receives a Vector and assigns new capacity to the vector.
+    /// This method receives a list and assigns new capacity to the list.
     /// </summary>
-    public static void SetCapacity(System.Collections.ArrayList vector, int newCapacity)
+    public static void SetCapacity(System.Collections.ArrayList list, int newCapacity)
     {
         // Growing pads the list with null entries so Count equals newCapacity; shrinking drops the
         // tail. For example, Count 3 with newCapacity 5 adds two nulls, and newCapacity 1 removes
         // the entries at index 1 and 2.
-        if (newCapacity > vector.Count)
-            vector.AddRange(new System.Array[newCapacity - vector.Count]);
-        else if (newCapacity < vector.Count)
-            vector.RemoveRange(newCapacity, vector.Count - newCapacity);
+        if (newCapacity > list.Count)
+            list.AddRange(new System.Array[newCapacity - list.Count]);
+        else if (newCapacity < list.Count)
+            list.RemoveRange(newCapacity, list.Count - newCapacity);
 
         // Capacity is set only after Count has been adjusted, because ArrayList rejects a Capacity
         // smaller than Count.
-        vector.Capacity = newCapacity;
+        list.Capacity = newCapacity;
     }
     /// <summary>
     /// This method allows to invoke all the static methods in the current domain referencing it as a virtual methods.
     /// </summary>
-    public static System.Object InvokeMethodAsVirtual(System.Object tempObject, string method, object[] parameters)
+    public static System.Object InvokeMethodAsVirtual(System.Object target, string method, object[] parameters)
     {
-        System.Reflection.MethodInfo o;
+        System.Reflection.MethodInfo methodInfo;
         // The lookup uses the runtime type of each argument, so an overload is found only when
         // every argument's exact runtime type matches a parameter type. Every element of
         // parameters must be non-null for GetType to work.
-        System.Type tempType = tempObject.GetType();
+        System.Type targetType = target.GetType();
         if (parameters != null)
         {
-            System.Type[] temparray = new System.Type[parameters.Length];
+            System.Type[] argumentTypes = new System.Type[parameters.Length];
             for (int i = 0; i < parameters.Length; i++)
-                temparray[i] = parameters[i].GetType();
-            o = tempType.GetMethod(method, temparray);
+                argumentTypes[i] = parameters[i].GetType();
+            methodInfo = targetType.GetMethod(method, argumentTypes);
         }
         else
-            o = tempType.GetMethod(method);
+            methodInfo = targetType.GetMethod(method);
         try
         {
-            return (o.Invoke(tempObject, parameters));
+            return (methodInfo.Invoke(target, parameters));
         }
         catch (System.Exception e)
         {
@@ -166,14 +166,14 @@ public class SupportClass
     {
         return System.Text.UTF8Encoding.UTF8.GetBytes(sourceString);
     }
-    public static byte[] ToByteArray(System.Object[] tempObjectArray)
+    public static byte[] ToByteArray(System.Object[] objects)
     {
         byte[] byteArray = null;
-        if (tempObjectArray != null)
+        if (objects != null)
         {
-            byteArray = new byte[tempObjectArray.Length];
-            for (int index = 0; index < tempObjectArray.Length; index++)
-                byteArray[index] = (byte)tempObjectArray[index];
+            byteArray = new byte[objects.Length];
+            for (int index = 0; index < objects.Length; index++)
+                byteArray[index] = (byte)objects[index];
         }
         return byteArray;
     }
@@ -303,18 +303,18 @@ public class SupportClass
         /// If this object has changed, notifies all its observers and then calls the 
         /// clearChanged method to indicate that this object has no longer changed.
         /// </summary>
-        /// <param name="observer">The observer that is notifying changes.</param>
-        public virtual void NotifyObservers(System.Object observer)
+        /// <param name="data">The data handed to each observer's Update.</param>
+        public virtual void NotifyObservers(System.Object data)
         {
             if (HasChanged())
             {
                 System.Collections.IEnumerator enumerator = observers.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
-                    SupportClass.IObserver temp_observer = (SupportClass.IObserver)enumerator.Current;
+                    SupportClass.IObserver observer = (SupportClass.IObserver)enumerator.Current;
                     // The argument is passed on unchanged as Update's data. Trigger reacts only
                     // when this data is a Variable.
-                    temp_observer.Update(this, observer);
+                    observer.Update(this, data);
                 }
                 changed = false;
             }
