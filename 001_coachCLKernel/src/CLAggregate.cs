@@ -79,15 +79,15 @@ namespace coach.CLKernel
 					
 					if (list != null && list.Expressions != null)
 					{
-						ArrayList seqexps = list.Expressions;
+						ArrayList elements = list.Expressions;
 						// This walks back from the end and stops at the first non-null, so only
 						// trailing nulls go; {null,"A",null} becomes {null,"A"}. The evaluated
 						// list is changed in place.
-						for (int i = seqexps.Count - 1; i >= 0; i--)
+						for (int i = elements.Count - 1; i >= 0; i--)
 						{
-							if (new CLNull().equals((CLExpression) seqexps[i]))
+							if (new CLNull().equals((CLExpression) elements[i]))
 							{
-								seqexps.RemoveAt(i);
+								elements.RemoveAt(i);
 							}
 							else
 							{
@@ -279,13 +279,13 @@ namespace coach.CLKernel
 				{
 					mSequence = new CLExpressionSeq();
 				}
-				ArrayList seqexps = mSequence.Expressions;
+				ArrayList elements = mSequence.Expressions;
 				
 				// A copy of the selection list is used, so removing consumed indices does not
 				// alter selSeq's own list.
 				ArrayList restsel = (ArrayList) selSeq.Expressions.Clone();
 				
-				if (seqexps != null && restsel != null)
+				if (elements != null && restsel != null)
 				{
 					CLExpression part = (CLExpression) restsel[0];
 					
@@ -307,25 +307,25 @@ namespace coach.CLKernel
 								
 								// An element already at this position is reused and must be a
 								// CLAggregate.
-								if (seqexps.Count >= index)
+								if (elements.Count >= index)
 								{
-									arr = (CLAggregate) seqexps[index - 1];
+									arr = (CLAggregate) elements[index - 1];
 								}
 								else
 								{
 									arr = new CLAggregate();
 									
 									/* introduce a new one */
-									int oldcap = seqexps.Count;
+									int oldcap = elements.Count;
 									// The gap between the old end and the new index is filled with
 									// empty aggregates. With 2 elements and index 5, positions 3
 									// and 4 become empty aggregates and position 5 holds arr.
-									SupportClass.SetCapacity(seqexps, index);
+									SupportClass.SetCapacity(elements, index);
 									for (int i = (oldcap); i < (index - 1); i++)
 									{
-										seqexps[i] = new CLAggregate();
+										elements[i] = new CLAggregate();
 									}
-									seqexps[index - 1] = arr;
+									elements[index - 1] = arr;
 								}
 								
 								CLExpressionSeq aggsel = new CLExpressionSeq(restsel);
@@ -346,31 +346,31 @@ namespace coach.CLKernel
 									* in the replacing array if the index is
 									* greater than the size of the replacing array.
 									*/
-									if (seqexps.Count < index)
+									if (elements.Count < index)
 									{
 										// At the last level the gap is filled with CLNull. With 1
 										// element and index 4, positions 2 and 3 become CLNull.
-										int oldcap = seqexps.Count;
-										SupportClass.SetCapacity(seqexps, index);
+										int oldcap = elements.Count;
+										SupportClass.SetCapacity(elements, index);
 										for (int i = (oldcap); i < (index - 1); i++)
 										{
-											seqexps[i] = new CLNull();
+											elements[i] = new CLNull();
 										}
 									}
 									
-									seqexps[index - 1] = exp;
+									elements[index - 1] = exp;
 									
 									/* optimize:
 									* remove tailing null objects, because
 									* a[1]={"A",3.5,null} and a[1]={"A",3.5} are the same.
 									*/
-									for (int i = (seqexps.Count - 1); i >= 0; i--)
+									for (int i = (elements.Count - 1); i >= 0; i--)
 									{
 										// Storing a null as the last element therefore shrinks the
 										// array instead of keeping a trailing null.
-										if (new CLNull().equals((CLExpression) seqexps[i]))
+										if (new CLNull().equals((CLExpression) elements[i]))
 										{
-											seqexps.RemoveAt(i);
+											elements.RemoveAt(i);
 										}
 										else
 										{
@@ -463,10 +463,10 @@ namespace coach.CLKernel
 			/* cut of the first index in the given indexseq */
 			ArrayList indlist = indices.Indices;
 			int indlistlength = indlist.Count;
-			ArrayList oneless = (ArrayList) indlist.Clone();
+			ArrayList remainingIndices = (ArrayList) indlist.Clone();
 			if (indlistlength > 0)
 			{
-				oneless.RemoveAt(0);
+				remainingIndices.RemoveAt(0);
 			}
 			else
 			{
@@ -476,28 +476,28 @@ namespace coach.CLKernel
 			
 			CLIndexSeq inds = null;
 			
-			/* construct the new index sequence from the rest oneless */
+			/* construct the new index sequence from the rest remainingIndices */
 			if (indlistlength > 0)
 			{
-				inds = new CLIndexSeq(oneless);
+				inds = new CLIndexSeq(remainingIndices);
 			}
 			
 			/* contruct new type for the expressions in the embedded array */
-			CLType eacind = new CLType(typebase, inds);
+			CLType elementType = new CLType(typebase, inds);
 			
 			/* create the casted expression list that will be embedded */
-			ArrayList eacexplist = ArrayList.Synchronized(new ArrayList(10));
+			ArrayList castElements = ArrayList.Synchronized(new ArrayList(10));
 			
 			if (mSequence != null && mSequence.Expressions != null)
 			{
 				for (int i = 0; i < mSequence.Expressions.Count; i++)
 				{
-					eacexplist.Add(((CLExpression) mSequence.Expressions[i]).Cast(eacind, context));
+					castElements.Add(((CLExpression) mSequence.Expressions[i]).Cast(elementType, context));
 				}
 			}
 			
 			/* create an embedded constant array for the values */
-			CLAggregate embeddedArray = new CLAggregate(new CLExpressionSeq(eacexplist));
+			CLAggregate embeddedArray = new CLAggregate(new CLExpressionSeq(castElements));
 			
 			// The result carries aType as given, not a type computed from its elements.
 			embeddedArray.Type = aType;
@@ -513,7 +513,7 @@ namespace coach.CLKernel
 		{
 			// A null or empty sequence falls through to return null. The base type is the first
 			// non-null element type, widened step by step with each later element type.
-			CLType sct = new CLType("Object");
+			CLType commonType = new CLType("Object");
 			
 			if (mSequence != null && mSequence.Expressions != null && mSequence.Expressions.Count != 0)
 			{
@@ -526,25 +526,25 @@ namespace coach.CLKernel
 					
 					do 
 					{
-						sct = (CLType) types[i];
+						commonType = (CLType) types[i];
 						i++;
 					}
-					while (sct == null && i < types.Count);
+					while (commonType == null && i < types.Count);
 					
-					if (sct == null)
+					if (commonType == null)
 					{
-						sct = new CLType("Object");
+						commonType = new CLType("Object");
 					}
 					
 					for (; i < types.Count; i++)
 					{
-						CLType actt = (CLType) (types[i]);
-						sct = sct.GetSmallestCommonSuperType(actt, context);
+						CLType elementType = (CLType) (types[i]);
+						commonType = commonType.GetSmallestCommonSuperType(elementType, context);
 					}
 				}
 				
-				CLIndexSeq sctinds = sct.Indices;
-				ArrayList lenlist = ArrayList.Synchronized(new ArrayList(10));
+				CLIndexSeq commonIndices = commonType.Indices;
+				ArrayList resultIndices = ArrayList.Synchronized(new ArrayList(10));
 				CLIndexSeq indseq = null;
 				CLType selftype = Type;
 				
@@ -555,32 +555,32 @@ namespace coach.CLKernel
 				
 				// When the elements already have indices, those are kept and one more index is
 				// appended after them.
-				if (sctinds != null && sctinds.Indices != null)
+				if (commonIndices != null && commonIndices.Indices != null)
 				{
-					ArrayList slctindlst = sctinds.Indices;
-					long conscount = 0;
-					for (int i = 0; i < slctindlst.Count; i++)
+					ArrayList commonIndexList = commonIndices.Indices;
+					long lastLength = 0;
+					for (int i = 0; i < commonIndexList.Count; i++)
 					{
-						CLIndex ind = (CLIndex) slctindlst[i];
+						CLIndex ind = (CLIndex) commonIndexList[i];
 						if (ind != null)
 						{
 							CLIntegerLiteral indexnr = ind.IndexNumber;
 							if (indexnr != null)
 							{
-								conscount = BigInteger.ToInt64(indexnr.Integer);
-								long indexLength = conscount;
-								lenlist.Add(new CLIndex(ref indexLength));
+								lastLength = BigInteger.ToInt64(indexnr.Integer);
+								long indexLength = lastLength;
+								resultIndices.Add(new CLIndex(ref indexLength));
 							}
 							else
 							{
-								lenlist.Add(ind);
+								resultIndices.Add(ind);
 							}
 						}
 					}
-					long nextLength = conscount + 1;
-					lenlist.Add(new CLIndex(ref nextLength));
+					long nextLength = lastLength + 1;
+					resultIndices.Add(new CLIndex(ref nextLength));
 					
-					return new CLType(sct.Name, new CLIndexSeq(lenlist));
+					return new CLType(commonType.Name, new CLIndexSeq(resultIndices));
 				}
 				else
 				{
@@ -590,12 +590,12 @@ namespace coach.CLKernel
 					if (indseq != null)
 					{
 						/* use the original */
-						return new CLType(sct.Name, (CLIndexSeq) indseq.Clone());
+						return new CLType(commonType.Name, (CLIndexSeq) indseq.Clone());
 					}
 					else
 					{
 						long singleLength = 1;
-						return new CLType(sct.Name, new CLIndexSeq(new CLIndex(ref singleLength)));
+						return new CLType(commonType.Name, new CLIndexSeq(new CLIndex(ref singleLength)));
 					}
 				}
 			}

@@ -107,11 +107,11 @@ namespace coach.CLKernel
 			else 
 			if (arg1 is Constant || arg2 is Constant)
 			{
-				CLConstant rat1 = new CLConstant();
-				CLConstant rat2 = new CLConstant();
-				rat1.setValue(arg1);
-				rat2.setValue(arg2);
-				value = Compute(rat1.getConstant(), rat2.getConstant(), outputType);
+				CLConstant const1 = new CLConstant();
+				CLConstant const2 = new CLConstant();
+				const1.setValue(arg1);
+				const2.setValue(arg2);
+				value = Compute(const1.getConstant(), const2.getConstant(), outputType);
 			}
 			else
 			if (arg1 is System.Double || arg2 is System.Double)
@@ -235,30 +235,24 @@ namespace coach.CLKernel
 					{
 						for (int i = 0; i < exprs2.Count; i++)
 						{
-							CLExpression value = Compute((CLExpression)exprs1[i], (CLExpression)exprs2[i], outputType);
-							exprs.Add(value);
+							exprs.Add(Compute((CLExpression)exprs1[i], (CLExpression)exprs2[i], outputType));
 						}
-						CLConstant c = new CLConstant();
-						c.setValue(0);
 						for (int i = exprs2.Count; i < exprs1.Count; i++)
 						{
-							CLExpression value = (CLExpression)exprs1[i];
-							exprs.Add(value);
+							exprs.Add((CLExpression)exprs1[i]);
 						}
 					}
 					else
 					{
 						for (int i = 0; i < exprs1.Count; i++)
 						{
-							CLExpression value = Compute((CLExpression)exprs1[i], (CLExpression)exprs2[i], outputType);
-							exprs.Add(value);
+							exprs.Add(Compute((CLExpression)exprs1[i], (CLExpression)exprs2[i], outputType));
 						}
 						for (int i = exprs1.Count; i < exprs2.Count; i++)
 						{
 							CLRational c = new CLRational();
 							c.setValue(0);
-							CLExpression value = Compute(c, (CLExpression)exprs2[i], outputType);
-							exprs.Add(value);
+							exprs.Add(Compute(c, (CLExpression)exprs2[i], outputType));
 						} 
 					}
 				}
@@ -282,8 +276,7 @@ namespace coach.CLKernel
 							System.Collections.ArrayList exprs2 = ((CLAggregate)arg2).Sequence.Expressions;
 							for (int i = 0; i < System.Math.Min(exprs1.Count, exprs2.Count); i++)
 							{
-								CLExpression value = Compute((CLExpression)exprs1[i], (CLExpression)exprs2[i], outputType);
-								exprs.Add(value);
+								exprs.Add(Compute((CLExpression)exprs1[i], (CLExpression)exprs2[i], outputType));
 							}
 						}
 						else
@@ -291,8 +284,7 @@ namespace coach.CLKernel
 							System.Collections.ArrayList exprs1 = ((CLAggregate)arg1).Sequence.Expressions;
 							for (int i = 0; i < exprs1.Count; i++)
 							{
-								CLExpression value = Compute((CLExpression)exprs1[i], arg2, outputType);
-								exprs.Add(value);
+								exprs.Add(Compute((CLExpression)exprs1[i], arg2, outputType));
 							}
 						}
 					}
@@ -304,8 +296,7 @@ namespace coach.CLKernel
 					System.Collections.ArrayList exprs2 = ((CLAggregate)arg2).Sequence.Expressions;
 					for (int i = 0; i < exprs2.Count; i++)
 					{
-						CLExpression value = Compute(arg1, (CLExpression)exprs2[i], outputType);
-						exprs.Add(value);
+						exprs.Add(Compute(arg1, (CLExpression)exprs2[i], outputType));
 					}
 				}
 
@@ -337,25 +328,25 @@ namespace coach.CLKernel
 		public override Context Call(Context context, System.String name, CLExpressionSeq argumentValues, Context argContext, CLType outputType)
 		{
 			
-			System.Collections.IEnumerator seq = argumentValues.Expressions.GetEnumerator();
+			System.Collections.IEnumerator argEnum = argumentValues.Expressions.GetEnumerator();
 			CLExpression result = null;
 			// Exactly two arguments are required; any other count throws a KernelException.
-			if (seq.MoveNext() && argumentValues.Expressions.Count == 2)
+			if (argEnum.MoveNext() && argumentValues.Expressions.Count == 2)
 			{
-				CLExpression argument1 = (CLExpression) seq.Current;
-				seq.MoveNext();
-				CLExpression argument2 = (CLExpression) seq.Current;
+				CLExpression argument1 = (CLExpression) argEnum.Current;
+				argEnum.MoveNext();
+				CLExpression argument2 = (CLExpression) argEnum.Current;
 				try
 				{
 					// When only one operand is a float, the other is cast to Float. If the cast
 					// throws a KernelException, it is ignored and the general path below is used.
 					if (argument1 is CLFloatLiteral && !(argument2 is CLFloatLiteral))
 					{
-						argument2 = (CLExpression)((CLCast)new CLCast(argument2, new CLType("Float"))).Evaluate(context);
+						argument2 = (CLExpression)new CLCast(argument2, new CLType("Float")).Evaluate(context);
 					}
 					else if (argument2 is CLFloatLiteral && !(argument1 is CLFloatLiteral))
 					{
-						argument1 = (CLExpression)((CLCast)new CLCast(argument1, new CLType("Float"))).Evaluate(context);
+						argument1 = (CLExpression)new CLCast(argument1, new CLType("Float")).Evaluate(context);
 					}
 				}
 				catch (KernelException)

@@ -17,9 +17,9 @@ namespace coach.CLKernel
 		{
 			return mConstant;
 		}
-		public virtual void setConstant(Constant the_mConstant)
+		public virtual void setConstant(Constant constant)
 		{
-			mConstant = the_mConstant;
+			mConstant = constant;
 		}
 		protected internal  override Context Execute(Context context)
 		{
@@ -66,7 +66,7 @@ namespace coach.CLKernel
 			{
 				if (mConstant != null && ((CLConstant) exp).getConstant() != null)
 				{
-					b = (bool) mConstant.Equals(((CLConstant) exp).getConstant());
+					b = mConstant.Equals(((CLConstant) exp).getConstant());
 				}
 				else
 				{

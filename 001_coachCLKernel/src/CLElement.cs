@@ -430,11 +430,11 @@ namespace coach.CLKernel
 					ArrayList locals = mLocals.Assignments;
 					for(int i=0;i<locals.Count;i++)
 					{
-						CLTypeAssignment ls = (CLTypeAssignment) locals[i];
-						Variable newVar = new Variable(((CLIdentifier) ls.LeftHandSide).Name, newContext);
+						CLTypeAssignment localDecl = (CLTypeAssignment) locals[i];
+						Variable newVar = new Variable(((CLIdentifier) localDecl.LeftHandSide).Name, newContext);
 						newVar.Global = false;
-						newContext.Assign((CLIdentifier) ls.LeftHandSide, newVar);
-						newVar.Type = (CLType)ls.RightHandSide;
+						newContext.Assign((CLIdentifier) localDecl.LeftHandSide, newVar);
+						newVar.Type = (CLType)localDecl.RightHandSide;
 					}
 				}
 				catch(InvalidCastException e)
@@ -573,15 +573,15 @@ namespace coach.CLKernel
 			// Reacts only to notifications from its own context that carry a Variable.
 			if (o == mContext && arg is Variable)
 			{
-				CLElement ans = mContext.Answer;
+				CLElement savedAnswer = mContext.Answer;
 				try
 				{
-					CLBooleanLiteral bans = (CLBooleanLiteral) mCondition.Evaluate(mContext);
+					CLBooleanLiteral conditionValue = (CLBooleanLiteral) mCondition.Evaluate(mContext);
       
 					// Fires on the rising edge only. The body runs when the condition goes from
 					// false to true, and a false re-arms it. The sequence false, true, true,
 					// false, true runs the body twice.
-					if (bans.Bool && !State)
+					if (conditionValue.Bool && !State)
 					{							
 						State = true;
             
@@ -592,7 +592,7 @@ namespace coach.CLKernel
 					}
 					else
 					{
-						State = bans.Bool;
+						State = conditionValue.Bool;
 					}  
 				}
 				catch (System.InvalidCastException e)
@@ -604,7 +604,7 @@ namespace coach.CLKernel
 					// Restores the Answer saved above, so evaluating the condition and body does
 					// not change the context's current result. A kernel error, an abort among
 					// them, goes on to the statement whose assignment ran the trigger.
-					mContext.Answer = ans;
+					mContext.Answer = savedAnswer;
 				}
 			}
 		}

@@ -171,7 +171,7 @@ namespace coach.CLKernel
 						{
 							CLTypeAssignment member = (CLTypeAssignment) members[i];
 							string key = ((CLIdentifier) member.LeftHandSide).Name;
-							string ety = ((CLType) member.RightHandSide).GenerateEPL(set, file, cls, code).Code;
+							string memberTypeCode = ((CLType) member.RightHandSide).GenerateEPL(set, file, cls, code).Code;
 							// lookup expression
 							CLExpression exp = (CLExpression) vals[key];
 							if (!(exp == null))
@@ -181,23 +181,23 @@ namespace coach.CLKernel
 							else
 							{
 								// EPLGeneration: need to initialize the attribute
-								string initer = "null";
+								string defaultValue = "null";
 								// Default literals exist only for simple target types. Anything
 								// else, including Java object types, gets null. Example: members
 								// x:Integer and y with only y given produce "0," followed by y's
 								// code.
 								if (!(set is JavaGenerateSet) || ((JavaGenerateSet) set).UseSimpleTypes)
 								{
-									if (ety.Equals("int"))
-										initer = "0";
-									else if (ety.Equals("float"))
-										initer = "0.0f";
-									else if (ety.Equals("boolean"))
-										initer = "false";
-									else if (ety.Equals("string"))
-										initer = "\"\"";
+									if (memberTypeCode.Equals("int"))
+										defaultValue = "0";
+									else if (memberTypeCode.Equals("float"))
+										defaultValue = "0.0f";
+									else if (memberTypeCode.Equals("boolean"))
+										defaultValue = "false";
+									else if (memberTypeCode.Equals("string"))
+										defaultValue = "\"\"";
 								}
-								operands += initer;
+								operands += defaultValue;
 							}
 							// A comma goes between operands, with none after the last.
 							if (i < members.Count - 1)
@@ -263,15 +263,15 @@ namespace coach.CLKernel
 					// 1. get param list from old values struct
 					Hashtable vals = (mAttributes != null) ? mAttributes.Attributes : new Hashtable();
 					// 2. create new keyset for the CLAttributeSeq based on the type we're casting to
-					Hashtable keySet = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
+					Hashtable attributes = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
 					ArrayList members = typeDef.GetMembers(context);
 					for (int i = 0; i < members.Count; i++)
 					{
 						string key = ((CLIdentifier) ((CLTypeAssignment) members[i]).LeftHandSide).Name;
 						CLExpression match = (CLExpression) vals[key]; // may be null if it's an inherited attribute
-						keySet[key] = match;
+						attributes[key] = match;
 					}
-					return new CLObject(aType.Name, new CLAttributeSeq(keySet));
+					return new CLObject(aType.Name, new CLAttributeSeq(attributes));
 				}
 				catch (InvalidCastException)
 				{
@@ -301,8 +301,7 @@ namespace coach.CLKernel
 		{
 			if (mAttributes != null)
 			{
-				ArrayList result = mAttributes.dependencies();
-				return (result);
+				return mAttributes.dependencies();
 			}
 			else
 			{

@@ -79,7 +79,7 @@ namespace coach.CLKernel
 			if (val is Rational)
                 mRational = (Rational)val;
 			else
-                mRational = new Rational(new BigInteger((long)((val is Rational || val is Constant || val is ComplexNumber) ? (int) SupportClass.InvokeMethodAsVirtual(val, "intValue", new object[0]) : System.Convert.ToInt32(val))), new BigInteger(1L));
+                mRational = new Rational(new BigInteger((val is Rational || val is Constant || val is ComplexNumber) ? (int) SupportClass.InvokeMethodAsVirtual(val, "intValue", new object[0]) : System.Convert.ToInt32(val)), new BigInteger(1L));
 		}
 		
 		public override CLExpression Cast(CLType aType, Context context)

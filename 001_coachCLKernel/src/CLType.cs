@@ -117,10 +117,8 @@ namespace coach.CLKernel
 		public override System.Collections.ArrayList dependencies()
 		{
 			// An empty list is returned, never null, so callers can iterate without a check.
-			System.Collections.ArrayList list = 
-				System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList(10));
 			// no dependencies allowed, by definition!
-			return (list);
+			return System.Collections.ArrayList.Synchronized(new System.Collections.ArrayList(10));
 		}
 		
 		// Specific Type methods

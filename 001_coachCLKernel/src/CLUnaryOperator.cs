@@ -182,15 +182,15 @@ namespace coach.CLKernel
         public virtual CLExpression Compute0(CLExpression arg1, CLType outputType)
         {
             CLExpression res = null;
-            IConvertible tmp = null;
-            // Numeric literals go through ComputeN. If no number can be extracted, tmp stays null
+            IConvertible computedValue = null;
+            // Numeric literals go through ComputeN. If no number can be extracted, computedValue stays null
             // and the symbolic fallback below applies.
             if (arg1 is CLNumberValue)
             {
                 IConvertible val = CLNumberValue.GetNumber((CLNumberValue)arg1);
                 if (val != null)
                 {
-                    tmp = ComputeN(val, outputType);
+                    computedValue = ComputeN(val, outputType);
                 }
             }
             else
@@ -198,17 +198,17 @@ namespace coach.CLKernel
                 // CLNull skips computation here and is mapped to CLNull below.
                 if (!(arg1 is CLNull))
                 {
-                    tmp = Compute(new Constant(arg1), outputType);
+                    computedValue = Compute(new Constant(arg1), outputType);
                 }
             }
-            if (tmp != null)
+            if (computedValue != null)
             {
-                res = CLNumberValue.GetCLNumberValue(tmp);
+                res = CLNumberValue.GetCLNumberValue(computedValue);
                 // When the result is not a number, it must be a Constant. Any other IConvertible
                 // throws InvalidCastException on the cast.
                 if (res == null)
                 {
-                    res = ((Constant)tmp).Value;
+                    res = ((Constant)computedValue).Value;
                 }
             }
             else if (arg1.equals(new CLNull()))
@@ -301,7 +301,7 @@ namespace coach.CLKernel
             else
             {
                 ArrayList args = ArrayList.Synchronized(new ArrayList(10));
-                CLIndex indices = (arg1.Type != null) ? (CLIndex)arg1.Type.Indices.Indices[0] : null;
+                CLIndex firstIndex = (arg1.Type != null) ? (CLIndex)arg1.Type.Indices.Indices[0] : null;
                 ArrayList aggs = ((CLAggregate)arg1).Sequence.Expressions;
                 for (int i = 0; i < aggs.Count; i++)
                 {
@@ -356,11 +356,11 @@ namespace coach.CLKernel
             // Exactly one argument is accepted; zero or several throw.
             if (argValueEnum.MoveNext() && argumentValues.Expressions.Count == 1)
             {
-                CLExpression tmp = (CLExpression)argValueEnum.Current;
-                ans = Compute(tmp, outputType);
+                CLExpression argument = (CLExpression)argValueEnum.Current;
+                ans = Compute(argument, outputType);
                 if (ans == null)
                 {
-                    ans = new CLCall(new CLIdentifier(ToString()), new CLExpressionSeq(tmp));
+                    ans = new CLCall(new CLIdentifier(ToString()), new CLExpressionSeq(argument));
                 }
             }
             else

@@ -24,8 +24,8 @@ namespace coach.CLKernel
 			}
 			
 		}
-		private System.IConvertible mRealPart = new BigInteger((long) 0);
-		private System.IConvertible mImaginaryPart = new BigInteger((long) 0);
+		private System.IConvertible mRealPart = new BigInteger(0);
+		private System.IConvertible mImaginaryPart = new BigInteger(0);
 		public ComplexNumber()
 		{
 		}
@@ -100,22 +100,22 @@ namespace coach.CLKernel
 			
 			// The short forms apply only to parts equal to BigInteger 0, 1 or -1. A double part is
 			// never equal to a BigInteger, so ComplexNumber(0.0, 1.0) takes the general branch.
-			if (mRealPart.Equals(new BigInteger((long) 0)) && mImaginaryPart.Equals(new BigInteger((long) 0)))
+			if (mRealPart.Equals(new BigInteger(0)) && mImaginaryPart.Equals(new BigInteger(0)))
 				return "0";
-			else if (mRealPart.Equals(new BigInteger((long) 0)))
+			else if (mRealPart.Equals(new BigInteger(0)))
 			{
-				if (mImaginaryPart.Equals(new BigInteger((long) 1)))
+				if (mImaginaryPart.Equals(new BigInteger(1)))
 					return new ComplexI().ToString();
-				else if (mImaginaryPart.Equals(new BigInteger((long) - 1)))
+				else if (mImaginaryPart.Equals(new BigInteger(-1)))
 					return "-" + new ComplexI().ToString();
 				else
 					return imagString + "*" + new ComplexI().ToString();
 			}
-			else if (mImaginaryPart.Equals(new BigInteger((long) 0)))
+			else if (mImaginaryPart.Equals(new BigInteger(0)))
 				return realString;
-			else if (mImaginaryPart.Equals(new BigInteger((long) 1)))
+			else if (mImaginaryPart.Equals(new BigInteger(1)))
 				return realString + "+" + new ComplexI().ToString();
-			else if (mImaginaryPart.Equals(new BigInteger((long) - 1)))
+			else if (mImaginaryPart.Equals(new BigInteger(-1)))
 				return realString + "-" + new ComplexI().ToString();
 			else
 				if (imagString.StartsWith("-"))

@@ -17,7 +17,7 @@ namespace coach.CLKernel.math
 		/// <summary>
 		/// Ignores any constant passed in, so pi cannot be redefined.
 		/// </summary>
-		public override void setConstant (Constant the_mConstant) {}
+		public override void setConstant (Constant constant) {}
 
 		public override CLType TypeEvaluate (Context context) 
 		{
