@@ -36,10 +36,6 @@ namespace coach.CLKernel
 			Type = new CLType("Boolean", "Object");
 		}
 
-		public CLBooleanLiteral(ref bool value) : this(value)
-		{
-		}
-
 		protected internal override Context Execute(Context context)
 		{
 			context.Answer = this;

@@ -142,14 +142,11 @@ namespace coach.CLKernel
             mMainClass.addMember("_monitor_" + mNumberMonitorClasses, mName + "Monitor_" + mNumberMonitorClasses, "new " + mName + "Monitor_" + mNumberMonitorClasses + "(this)");
             mMainClass.addFunction(new JavaFunction("triggerCondition_" + mNumberMonitorClasses, "boolean", "", condition));
             mMainClass.addFunction(new JavaFunction("triggerBody_" + mNumberMonitorClasses, "void", "", body));
-            JavaFunction stopFunction = mMainClass.StopFunction;
             // Stopping, suspending and resuming the main object does the same to every monitor
             // thread.
-            stopFunction.Body.AddLine("_monitor_" + mNumberMonitorClasses + ".stop();");
-            JavaFunction suspendFunction = mMainClass.SuspendFunction;
-            suspendFunction.Body.AddLine("_monitor_" + mNumberMonitorClasses + ".suspend();");
-            JavaFunction resumeFunction = mMainClass.ResumeFunction;
-            resumeFunction.Body.AddLine("_monitor_" + mNumberMonitorClasses + ".resume();");
+            mMainClass.StopFunction.Body.AddLine("_monitor_" + mNumberMonitorClasses + ".stop();");
+            mMainClass.SuspendFunction.Body.AddLine("_monitor_" + mNumberMonitorClasses + ".suspend();");
+            mMainClass.ResumeFunction.Body.AddLine("_monitor_" + mNumberMonitorClasses + ".resume();");
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace coach.CLKernel.lang
 		}
 		public override IConvertible Compute(System.Double arg1, System.Double arg2)
 		{
-			return (double) (arg1 + arg2);
+			return arg1 + arg2;
 		}
 		public override System.Int64[] Compute(System.Int64 arg1Num, System.Int64 arg1Den, System.Int64 arg2Num, System.Int64 arg2Den)
 		{
@@ -56,14 +56,14 @@ namespace coach.CLKernel.lang
 			// A zero sum returns the integer 0 before any division by the gcd.
 			if (num==0)
 				return new BigInteger(0);
-			BigInteger a1 = (BigInteger) (num / g);
-			BigInteger a2 = (BigInteger) (den / g);
+			BigInteger newNum = num / g;
+			BigInteger newDen = den / g;
 			// A reduced denominator of 1 returns a plain integer: 1/2 + 1/2 gives 4/4, which
 			// reduces to 1.
-			if(a2==1)
-				return a1;
+			if(newDen==1)
+				return newNum;
 			else
-				return new Rational(a1,a2);
+				return new Rational(newNum,newDen);
 		}
 		
 		/// <summary>
@@ -118,8 +118,8 @@ namespace coach.CLKernel.lang
 			{
 				// Reads the first two arguments of the subtract call, so that call must have at
 				// least two.
-				CLExpression leftleft = (CLExpression)((CLCall) left).Arguments.Expressions[0];
-				if (leftleft.equals(new CLIntegerLiteral(0)))
+				CLExpression firstOfLeft = (CLExpression)((CLCall) left).Arguments.Expressions[0];
+				if (firstOfLeft.equals(new CLIntegerLiteral(0)))
 				{
 					CLExpression secondOfLeft = (CLExpression)((CLCall) left).Arguments.Expressions[1];
 					if (secondOfLeft.equals(right))
@@ -130,9 +130,9 @@ namespace coach.CLKernel.lang
 			}
 			if (right is CLCall && ((CLCall) right).CallObject.ToString().Equals("subtract"))
 			{
-			CLExpression rightRight = (CLExpression)((CLCall) right).Arguments.Expressions[0];
+			CLExpression firstOfRight = (CLExpression)((CLCall) right).Arguments.Expressions[0];
 			
-			if (rightRight.equals(new CLIntegerLiteral(0)))
+			if (firstOfRight.equals(new CLIntegerLiteral(0)))
 				{
 				CLExpression secondOfRight = (CLExpression)((CLCall) right).Arguments.Expressions[1];
 				if (secondOfRight.equals(left))

@@ -19,7 +19,7 @@ namespace coach.CLKernel.lang {
 		}		
 
 		override public IConvertible Compute(double arg1) {
-			return (double) arg1;
+			return arg1;
 		}		
 
 		override public IConvertible Compute(Rational arg1) {
@@ -38,11 +38,11 @@ namespace coach.CLKernel.lang {
 		/// conjugated. Otherwise the result stays as a symbolic conjugate(...) call.
 		/// </summary>
 		override public IConvertible Compute(Constant arg1, CLType outputType) {
-			CLExpression conj = utilities.CLSimplify.Simplify(arg1.Value);
-			if (conj is CLComplexNumber)
-				return Compute(((CLComplexNumber) conj).ComplexNumber, outputType);
+			CLExpression simplified = utilities.CLSimplify.Simplify(arg1.Value);
+			if (simplified is CLComplexNumber)
+				return Compute(((CLComplexNumber) simplified).ComplexNumber, outputType);
 			else
-				return new Constant(new CLCall(new CLIdentifier(this.ToString()), new CLExpressionSeq(conj)));
+				return new Constant(new CLCall(new CLIdentifier(this.ToString()), new CLExpressionSeq(simplified)));
 		}
 	}
 }

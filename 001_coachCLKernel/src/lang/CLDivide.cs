@@ -18,7 +18,7 @@ namespace coach.CLKernel.lang {
 		override public IConvertible Compute(long arg1, long arg2) {
 			if (arg1 % arg2 == 0)
 				return arg1 / arg2;
-			else return (double) ((double) arg1 / (double) arg2);
+			else return (double) arg1 / arg2;
 		}
 
 		/// <summary>
@@ -34,7 +34,7 @@ namespace coach.CLKernel.lang {
 
 
 		override public IConvertible Compute(double arg1, double arg2) {
-			return (double) (arg1 / arg2);
+			return arg1 / arg2;
 		}
 
 		/// <summary>
@@ -111,15 +111,15 @@ namespace coach.CLKernel.lang {
 				// gives 3/2 + (1/2)i.
 				IConvertible denom = new CLAdd().ComputeN(new CLPower().ComputeN(rightRealPart, new BigInteger(2), outputType), new CLPower().ComputeN(rightImagPart, new BigInteger(2), outputType), outputType);
 				
-				IConvertible a = new CLMult().ComputeN(leftRealPart, rightRealPart, outputType);			
-				IConvertible b = new CLMult().ComputeN(leftImagPart, rightImagPart, outputType);
+				IConvertible ac = new CLMult().ComputeN(leftRealPart, rightRealPart, outputType);			
+				IConvertible bd = new CLMult().ComputeN(leftImagPart, rightImagPart, outputType);
 				
-				realRes = ComputeN(new CLAdd().ComputeN(a, b, outputType), denom, outputType);
+				realRes = ComputeN(new CLAdd().ComputeN(ac, bd, outputType), denom, outputType);
 				
-				IConvertible c = new CLMult().ComputeN(leftRealPart, rightImagPart, outputType);
-				IConvertible d = new CLMult().ComputeN(rightRealPart, leftImagPart, outputType);
+				IConvertible ad = new CLMult().ComputeN(leftRealPart, rightImagPart, outputType);
+				IConvertible bc = new CLMult().ComputeN(rightRealPart, leftImagPart, outputType);
 
-				imagRes = ComputeN(new CLSubtract().ComputeN(d, c, outputType), denom, outputType);
+				imagRes = ComputeN(new CLSubtract().ComputeN(bc, ad, outputType), denom, outputType);
 			}
 
 			if (realRes != null && imagRes != null){

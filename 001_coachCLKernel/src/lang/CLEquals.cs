@@ -21,15 +21,15 @@ namespace coach.CLKernel.lang
 		// This is your working evaluation function
 		public override Context Call(Context context, System.String name, CLExpressionSeq argumentValues, Context argContext)
 		{
-			System.Collections.IEnumerator seq = argumentValues.Expressions.GetEnumerator();
+			System.Collections.IEnumerator argsEnum = argumentValues.Expressions.GetEnumerator();
 			// The answer is false by default. It is true only when there are exactly two
 			// arguments and they are equal, so this is always the negation of notequal.
 			CLExpression returnValue = new CLBooleanLiteral(false);
-			if (seq.MoveNext() && argumentValues.Expressions.Count == 2)
+			if (argsEnum.MoveNext() && argumentValues.Expressions.Count == 2)
 			{
-				CLExpression argument1 = (CLExpression) seq.Current;
-				seq.MoveNext();
-				CLExpression argument2 = (CLExpression) seq.Current;
+				CLExpression argument1 = (CLExpression) argsEnum.Current;
+				argsEnum.MoveNext();
+				CLExpression argument2 = (CLExpression) argsEnum.Current;
 
 				if (argument1.equals(argument2))
 				{

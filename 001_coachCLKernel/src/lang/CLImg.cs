@@ -20,7 +20,7 @@ namespace coach.CLKernel.lang {
 		}		
 
 		override public IConvertible Compute(double arg1) {
-			return (double) 0.0;
+			return 0.0;
 		}		
 
 		override public IConvertible Compute(Rational arg1) {
@@ -36,11 +36,11 @@ namespace coach.CLKernel.lang {
 		/// is taken. Otherwise the result stays as a symbolic img(...) call.
 		/// </summary>
 		override public IConvertible Compute(Constant arg1, CLType outputType) {
-			CLExpression img = utilities.CLSimplify.Simplify(arg1.Value);
-			if (img is CLComplexNumber)
-				return ((CLComplexNumber) img).ComplexNumber.ImaginaryPart;
+			CLExpression simplified = utilities.CLSimplify.Simplify(arg1.Value);
+			if (simplified is CLComplexNumber)
+				return ((CLComplexNumber) simplified).ComplexNumber.ImaginaryPart;
 			else
-				return new Constant(new CLCall(new CLIdentifier(this.ToString()), new CLExpressionSeq(img)));
+				return new Constant(new CLCall(new CLIdentifier(this.ToString()), new CLExpressionSeq(simplified)));
 		}
 	}
 }

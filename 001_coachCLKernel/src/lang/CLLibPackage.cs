@@ -174,7 +174,7 @@ namespace coach.CLKernel.lang {
 
 			// Used by re, img and conjugate. The result keeps the argument's type for Integer,
 			// Rational and Float.
-			CLSignatureSeq unaryOpertorType = new CLSignatureSeq(
+			CLSignatureSeq complexPartType = new CLSignatureSeq(
 				new CLSignatureSeq(
 				new CLSignatureSeq(
 				new CLSignatureSeq(
@@ -196,7 +196,7 @@ namespace coach.CLKernel.lang {
 				new CLType("Float")));
 
 			// Used by phi only. It covers Number and Float.
-			CLSignatureSeq unaryOperatorType = new CLSignatureSeq(
+			CLSignatureSeq phiType = new CLSignatureSeq(
 				new CLSignatureSeq(
 				new CLSignature(
 				new CLTypeSeq(
@@ -341,10 +341,10 @@ namespace coach.CLKernel.lang {
 						 new CLConcat(), context, false);
 			DefineExport("yield", new CLSignatureSeq(new CLSignature(new CLType("Object"))), new CLYield(), context, false);
 
-			DefineExport("re", unaryOpertorType, new CLRe(), context, false);
-			DefineExport("img", unaryOpertorType, new CLImg(), context, false);
-			DefineExport("conjugate", unaryOpertorType, new CLConjugate(), context, false);
-			DefineExport("phi", unaryOperatorType, new CLPhi(), context, false);
+			DefineExport("re", complexPartType, new CLRe(), context, false);
+			DefineExport("img", complexPartType, new CLImg(), context, false);
+			DefineExport("conjugate", complexPartType, new CLConjugate(), context, false);
+			DefineExport("phi", phiType, new CLPhi(), context, false);
 
 			// Type hierarchy: Integer, Float and Rational sit under Number, and Number, Boolean
 			// and String sit under Object.

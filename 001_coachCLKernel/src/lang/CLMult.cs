@@ -28,7 +28,7 @@ namespace coach.CLKernel.lang
 		}
 		public override IConvertible Compute(System.Double arg1, System.Double arg2)
 		{
-			return (double) (arg1 * arg2);
+			return arg1 * arg2;
 		}
 		public override System.Int64[] Compute(System.Int64 arg1Num, System.Int64 arg1Den, System.Int64 arg2Num, System.Int64 arg2Den)
 		{
@@ -50,13 +50,13 @@ namespace coach.CLKernel.lang
 			if (num == 0)
 				return new BigInteger(0);
 			BigInteger g = num.gcd(den);
-			BigInteger a1 = num / g;
-			BigInteger a2 = den / g;
+			BigInteger newNum = num / g;
+			BigInteger newDen = den / g;
 			// A reduced denominator of 1 returns a plain integer: 2/3 * 3/2 gives 1.
-			if (a2 == 1)
-				return a1;
+			if (newDen == 1)
+				return newNum;
 			else
-				return new Rational(a1, a2);
+				return new Rational(newNum, newDen);
 		}
 		
 		/// <summary>

@@ -21,24 +21,20 @@ namespace coach.CLKernel.lang
 		// This is your working evaluation function
 		public override Context Call(Context context, System.String name, CLExpressionSeq argumentValues, Context argContext)
 		{
-			System.Collections.IEnumerator seq = argumentValues.Expressions.GetEnumerator();
+			System.Collections.IEnumerator argsEnum = argumentValues.Expressions.GetEnumerator();
 			// The answer is true by default. It is false only when there are exactly two arguments
 			// and they are equal, so any other argument count answers true instead of raising an
 			// error.
-			bool b = true;
-			CLExpression returnValue = new CLBooleanLiteral(ref b);
-			if (seq.MoveNext() && argumentValues.Expressions.Count == 2)
+			CLExpression returnValue = new CLBooleanLiteral(true);
+			if (argsEnum.MoveNext() && argumentValues.Expressions.Count == 2)
 			{
-				CLExpression argument1 = (CLExpression) seq.Current;
-				System.String className = argument1.GetType().FullName;
-				seq.MoveNext();
-				CLExpression argument2 = (CLExpression) seq.Current;
-				System.String className2 = argument2.GetType().FullName;
+				CLExpression argument1 = (CLExpression) argsEnum.Current;
+				argsEnum.MoveNext();
+				CLExpression argument2 = (CLExpression) argsEnum.Current;
 
 				if (argument1.equals(argument2))
 				{
-					bool b2 = false;
-					returnValue = new CLBooleanLiteral(ref b2);
+					returnValue = new CLBooleanLiteral(false);
 				}
 			}
 			context.Answer = returnValue;

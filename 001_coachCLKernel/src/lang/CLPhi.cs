@@ -49,37 +49,37 @@ namespace coach.CLKernel.lang
 			
 			// arccos(a/|z|) only covers [0, pi]; the sign of the imaginary part picks the
 			// half-plane. For z = -i, arccos(0) = pi/2, b < 0, giving 2pi - pi/2 = 3pi/2.
-			System.IConvertible c = new coach.CLKernel.math.CLAbs().ComputeN(arg1, outputType);
-			System.IConvertible arccos_arg = new CLDivide().ComputeN(a, c, outputType);
-			System.IConvertible d = new coach.CLKernel.math.CLArcCos().ComputeN(arccos_arg, outputType);
-			CLNumberValue nv = CLNumberValue.GetCLNumberValue(b);
+			System.IConvertible modulus = new coach.CLKernel.math.CLAbs().ComputeN(arg1, outputType);
+			System.IConvertible arccos_arg = new CLDivide().ComputeN(a, modulus, outputType);
+			System.IConvertible angle = new coach.CLKernel.math.CLArcCos().ComputeN(arccos_arg, outputType);
+			CLNumberValue imagValue = CLNumberValue.GetCLNumberValue(b);
 			// An imaginary part of undetermined sign is treated as non-negative.
-			int i = 1;
-			if (nv != null)
+			int imagSign = 1;
+			if (imagValue != null)
 			{
-				i = nv.sign();
+				imagSign = imagValue.sign();
 			}
 			else if (b is Constant)
 			{
-				i = new CLConstant(new Constant(coach.CLKernel.utilities.CLSimplify.Simplify(((Constant) b).Value))).sign();
+				imagSign = new CLConstant(new Constant(coach.CLKernel.utilities.CLSimplify.Simplify(((Constant) b).Value))).sign();
 			}
-			if (i < 0)
+			if (imagSign < 0)
 			{
-				d = new CLSubtract().ComputeN(new CLMult().ComputeN(new BigInteger(2L), new Constant(new coach.CLKernel.math.CLPi()), outputType), d, outputType);
+				angle = new CLSubtract().ComputeN(new CLMult().ComputeN(new BigInteger(2L), new Constant(new coach.CLKernel.math.CLPi()), outputType), angle, outputType);
 			}
 			
-			return d;
+			return angle;
 		}
 		public  override System.IConvertible Compute(Constant arg1, CLType outputType)
 		{
-			CLExpression arg2 = coach.CLKernel.utilities.CLSimplify.Simplify(arg1.Value);
+			CLExpression simplified = coach.CLKernel.utilities.CLSimplify.Simplify(arg1.Value);
 			// Only a simplification that yields a complex number is evaluated; anything else stays
 			// a symbolic phi call.
-			if (arg2 is CLComplexNumber)
+			if (simplified is CLComplexNumber)
 			{
-				return Compute(((CLComplexNumber) arg2).ComplexNumber, outputType);
+				return Compute(((CLComplexNumber) simplified).ComplexNumber, outputType);
 			}
-			return new Constant(new CLCall(new CLIdentifier(ToString()), new CLExpressionSeq(arg2)));
+			return new Constant(new CLCall(new CLIdentifier(ToString()), new CLExpressionSeq(simplified)));
 		}
 	}
 }

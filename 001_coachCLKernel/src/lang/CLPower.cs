@@ -45,23 +45,23 @@ namespace coach.CLKernel.lang
         public override IConvertible Compute(BigInteger arg1, BigInteger arg2)
         {
             // The exponent must fit in an int.
-            int po = BigInteger.ToInt32(arg2);
+            int exponent = BigInteger.ToInt32(arg2);
             // Any base to the power 0 gives 1, including a base of 0.
-            if(po == 0)
+            if(exponent == 0)
                 return new BigInteger(1);
-            if(po > 0)
-                return arg1.pow(po);
+            if(exponent > 0)
+                return arg1.pow(exponent);
             else {
                 // For a negative exponent the positive power is inverted, e.g. 2^-3 gives 1/8. A
                 // result of 1 or -1 is its own reciprocal, so it stays an integer, e.g. (-1)^-3
                 // gives -1.
-                BigInteger pow_res = arg1.pow(-po);
-                if(pow_res.Equals(new BigInteger(1)))
+                BigInteger positivePower = arg1.pow(-exponent);
+                if(positivePower.Equals(new BigInteger(1)))
                     return new BigInteger(1);
-                else if(pow_res.Equals(new BigInteger(-1)))
+                else if(positivePower.Equals(new BigInteger(-1)))
                     return new BigInteger(-1);
                 else
-                    return new Rational(new BigInteger(1),pow_res);
+                    return new Rational(new BigInteger(1),positivePower);
             }
         }
 
@@ -76,10 +76,10 @@ namespace coach.CLKernel.lang
             try {
                 // Math.Pow returns NaN rather than throwing for a negative base with a fractional
                 // exponent, e.g. Pow(-8, 1.0/3).
-                return (double)System.Math.Pow(arg1,arg2); 
+                return System.Math.Pow(arg1,arg2); 
             }
             catch(System.ArithmeticException) {
-                return (double)0;
+                return 0.0;
             }
         }
 
@@ -180,7 +180,7 @@ namespace coach.CLKernel.lang
                         power = -power;
                     // The base is an integer, e.g. 8^(2/3): root 2, squared gives 4. A negative
                     // exponent gives 1/4.
-                    if(((BigInteger)argDen_root).Equals(new BigInteger(1))) {
+                    if(argDen_root.Equals(new BigInteger(1))) {
                         efficientRes = ((BigInteger)argNum_root).pow(new BigInteger(power));
                         if(arg2Num < 0)
                             efficientRes = new Rational(new BigInteger(1),(BigInteger)efficientRes);
@@ -258,12 +258,12 @@ namespace coach.CLKernel.lang
                     // neg class => make comp with ei2pi*power
                     IConvertible cos_res = new CLCos().ComputeN(new CLMult().ComputeN(arg2, new Constant(new CLPi()), outputType), outputType);
                     IConvertible sin_res = new CLSin().ComputeN(new CLMult().ComputeN(arg2, new Constant(new CLPi()), outputType), outputType);
-                    IConvertible either_res = new ComplexNumber(cos_res,sin_res);
+                    IConvertible signFactor = new ComplexNumber(cos_res,sin_res);
                     // When the sine is exactly zero, the real part alone is returned, so results
                     // stay real.
                     if(sin_res.Equals(new BigInteger(0)))
-                        either_res = cos_res;
-                    return new CLMult().ComputeN(efficientRes,either_res,outputType);
+                        signFactor = cos_res;
+                    return new CLMult().ComputeN(efficientRes,signFactor,outputType);
                 }
                 else
                     return(efficientRes);
@@ -312,8 +312,8 @@ namespace coach.CLKernel.lang
                         // z^6 = (z^3)^2, z^3 = z*z^2, z^2 = (z^1)^2. The recursion depth therefore
                         // stays near 2*log2(n).
                         BigInteger halfPowers = ((BigInteger)arg2Real/(new BigInteger(2)));
-                        IConvertible cres = new CLPower().ComputeN(arg1,halfPowers,outputType);
-                        return new CLMult().ComputeN(cres,cres,outputType);
+                        IConvertible halfPower = new CLPower().ComputeN(arg1,halfPowers,outputType);
+                        return new CLMult().ComputeN(halfPower,halfPower,outputType);
                     }
                     else
                         return new CLMult().ComputeN(arg1,
@@ -323,8 +323,8 @@ namespace coach.CLKernel.lang
                 else if(arg2Real is Rational) {
                     // A rational exponent r uses polar form: magnitude |z|^r, angle r times the
                     // CLPhi value of z.
-                    IConvertible ar1 = new CLAbs().ComputeN(arg1,outputType);
-                    IConvertible canonic_res = ComputeN(ar1,arg2Real,outputType);
+                    IConvertible modulus = new CLAbs().ComputeN(arg1,outputType);
+                    IConvertible canonic_res = ComputeN(modulus,arg2Real,outputType);
                     IConvertible canonic_arg = new CLMult().ComputeN(arg2Real,new CLPhi().ComputeN(arg1,outputType),outputType);
                     IConvertible cos_res = new CLMult().ComputeN(canonic_res,new CLCos().ComputeN(canonic_arg,outputType),outputType);
                     IConvertible sin_res = new CLMult().ComputeN(canonic_res,new CLSin().ComputeN(canonic_arg,outputType),outputType);
@@ -370,17 +370,17 @@ namespace coach.CLKernel.lang
                 // Negation is represented as subtract(0, x), and an even power removes it:
                 // (0-x)^(2k) = x^(2k).
                 if(arg1Val is CLCall && ((CLCall)arg1Val).CallObject.ToString().Equals("subtract")) {
-                    CLExpression a1 = (CLExpression)((CLCall)arg1Val).Arguments.Expressions[0];
-                    if(a1.equals(new CLIntegerLiteral(0))) {
-                        CLExpression a2 = (CLExpression)((CLCall)arg1Val).Arguments.Expressions[1];
-                        return new Constant(new CLPower().Compute0(a2,arg2Val,outputType));
+                    CLExpression minuend = (CLExpression)((CLCall)arg1Val).Arguments.Expressions[0];
+                    if(minuend.equals(new CLIntegerLiteral(0))) {
+                        CLExpression negated = (CLExpression)((CLCall)arg1Val).Arguments.Expressions[1];
+                        return new Constant(new CLPower().Compute0(negated,arg2Val,outputType));
                     }
                 }
                 // sqrt(a)^(2k) = a^k, e.g. sqrt(a)^4 becomes a^2. The even check above makes the
                 // division by 2 exact.
                 if(arg1Val is CLCall && ((CLCall)arg1Val).CallObject.ToString().Equals("sqrt")) {
-                    CLExpression a1 = (CLExpression)((CLCall)arg1Val).Arguments.Expressions[0];
-                    return new Constant(new CLPower().Compute0(a1,new CLIntegerLiteral(((CLIntegerLiteral)arg2Val).Integer/new BigInteger(2)),outputType));
+                    CLExpression radicand = (CLExpression)((CLCall)arg1Val).Arguments.Expressions[0];
+                    return new Constant(new CLPower().Compute0(radicand,new CLIntegerLiteral(((CLIntegerLiteral)arg2Val).Integer/new BigInteger(2)),outputType));
                 }   
             }
             return (new Constant(new CLCall(new CLIdentifier(this.ToString()),

@@ -19,7 +19,7 @@ namespace coach.CLKernel.lang {
 		}		
 
 		override public IConvertible Compute(double arg1) {
-			return (double) arg1;
+			return arg1;
 		}		
 
 		override public IConvertible Compute(Rational arg1) {
@@ -35,11 +35,11 @@ namespace coach.CLKernel.lang {
 		/// taken. Otherwise the result stays as a symbolic re(...) call.
 		/// </summary>
 		override public IConvertible Compute(Constant arg1, CLType outputType) {
-			CLExpression re = utilities.CLSimplify.Simplify(arg1.Value);
-			if (re is CLComplexNumber)
-				return ((CLComplexNumber) re).ComplexNumber.RealPart;
+			CLExpression simplified = utilities.CLSimplify.Simplify(arg1.Value);
+			if (simplified is CLComplexNumber)
+				return ((CLComplexNumber) simplified).ComplexNumber.RealPart;
 			else
-				return new Constant(new CLCall(new CLIdentifier(this.ToString()), new CLExpressionSeq(re)));
+				return new Constant(new CLCall(new CLIdentifier(this.ToString()), new CLExpressionSeq(simplified)));
 		}
 	}
 }

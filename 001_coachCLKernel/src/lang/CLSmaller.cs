@@ -19,11 +19,7 @@ namespace coach.CLKernel.lang
 		//--------------------------------------------------
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder buffer = new System.Text.StringBuilder();
-
-			buffer.Append("smaller");
-
-			return buffer.ToString();
+			return "smaller";
 		}
 
 		//--------------------------------------------------
@@ -34,16 +30,16 @@ namespace coach.CLKernel.lang
 			try
 			{
 				// do the actual operation:
-				System.Collections.IEnumerator enum_i = argumentValues.Expressions.GetEnumerator();
+				System.Collections.IEnumerator argsEnum = argumentValues.Expressions.GetEnumerator();
 				// With anything other than exactly two arguments, the answer stays false.
 				CLExpression answer = new CLBooleanLiteral(false);
-				if (enum_i.MoveNext() && argumentValues.Expressions.Count == 2)
+				if (argsEnum.MoveNext() && argumentValues.Expressions.Count == 2)
 				{
 					// A non-number argument makes this cast throw InvalidCastException. The catch
 					// below turns that into the symbolic call.
-					CLNumberValue elem1 = (CLNumberValue) enum_i.Current;
-					enum_i.MoveNext();
-					CLNumberValue elem2 = (CLNumberValue) enum_i.Current;
+					CLNumberValue elem1 = (CLNumberValue) argsEnum.Current;
+					argsEnum.MoveNext();
+					CLNumberValue elem2 = (CLNumberValue) argsEnum.Current;
 
 					System.IConvertible arg1 = CLNumberValue.GetNumber(elem1);
 					System.IConvertible arg2 = CLNumberValue.GetNumber(elem2);
@@ -90,7 +86,7 @@ namespace coach.CLKernel.lang
 							}
 							else
 							{
-								darg1 = (System.Double) (System.Convert.ToDouble(elem1.getValue()));
+								darg1 = System.Convert.ToDouble(elem1.getValue());
 							}
 							if (elem2 is CLFloatLiteral)
 							{
@@ -98,7 +94,7 @@ namespace coach.CLKernel.lang
 							}
 							else
 							{
-								darg2 = (System.Double) (System.Convert.ToDouble(elem2.getValue()));
+								darg2 = System.Convert.ToDouble(elem2.getValue());
 							}
 
 							value = darg1 < darg2;

@@ -14,7 +14,7 @@ namespace coach.CLKernel.lang
 		}
 		public  override System.IConvertible Compute(long arg1, long arg2)
 		{
-			return (long) (arg1 - arg2);
+			return arg1 - arg2;
 		}
 		public  override System.IConvertible Compute(BigInteger arg1, BigInteger arg2)
 		{
@@ -22,7 +22,7 @@ namespace coach.CLKernel.lang
 		}
 		public  override System.IConvertible Compute(System.Double arg1, System.Double arg2)
 		{
-			return (double) (arg1 - arg2);
+			return arg1 - arg2;
 		}
 		public  override long[] Compute(long arg1Num, long arg1Den, long arg2Num, long arg2Den)
 		{
@@ -49,7 +49,7 @@ namespace coach.CLKernel.lang
 			BigInteger den = d1 * d2;
 			BigInteger gcd = num.gcd(den);
 			// A zero difference returns plain 0 before any division by gcd.
-			if ((bool) num.Equals(new BigInteger(0L)))
+			if (num.Equals(new BigInteger(0L)))
 			{
 				return new BigInteger(0L);
 			}
@@ -76,11 +76,11 @@ namespace coach.CLKernel.lang
 			{
 				// The result is normalised: a zero imaginary part gives a real value, and 0 + 1i
 				// gives ComplexI.
-				if ((bool) newB.Equals(new BigInteger(0L)))
+				if (newB.Equals(new BigInteger(0L)))
 				{
 					return newA;
 				}
-				else if ((bool) newA.Equals(new BigInteger(0L)) && (bool) newB.Equals(new BigInteger(1L)))
+				else if (newA.Equals(new BigInteger(0L)) && newB.Equals(new BigInteger(1L)))
 				{
 					return new ComplexI();
 				}
@@ -93,23 +93,23 @@ namespace coach.CLKernel.lang
 			CLExpression c1 = arg1.Value;
 			CLExpression c2 = arg2.Value;
 			// x - 0 returns the left operand unchanged.
-			if ((bool) c2.equals(new CLIntegerLiteral(0L)))
+			if (c2.equals(new CLIntegerLiteral(0L)))
 			{
 				return arg1;
 			}
 			// x - x gives exact zero.
-			if ((bool) c1.equals(c2))
+			if (c1.equals(c2))
 			{
 				return new BigInteger(0L);
 			}
 			// subtract(0, a) is the negation of a, so (-a) - a simplifies to -2a.
 			if (c1 is CLCall && ((CLCall) c1).CallObject.ToString().Equals("subtract"))
 			{
-				CLExpression li1 = (CLExpression) ((CLCall) c1).Arguments.Expressions[0];
-				if ((bool) li1.equals(new CLIntegerLiteral(0L)))
+				CLExpression firstArg = (CLExpression) ((CLCall) c1).Arguments.Expressions[0];
+				if (firstArg.equals(new CLIntegerLiteral(0L)))
 				{
 					CLExpression arg1neg = (CLExpression) ((CLCall) c1).Arguments.Expressions[1];
-					if ((bool) arg1neg.equals(c2))
+					if (arg1neg.equals(c2))
 					{
 						return new Constant(new CLMult().Compute0(new CLIntegerLiteral(- 2L), arg1neg, outputType));
 					}
@@ -118,11 +118,11 @@ namespace coach.CLKernel.lang
 			else if (c2 is CLCall && ((CLCall) c2).CallObject.ToString().Equals("subtract"))
 			{
 				// This is the mirror case: a - (-a) simplifies to 2a.
-				CLExpression li1 = (CLExpression) ((CLCall) c2).Arguments.Expressions[0];
-				if ((bool) li1.equals(new CLIntegerLiteral(0L)))
+				CLExpression firstArg = (CLExpression) ((CLCall) c2).Arguments.Expressions[0];
+				if (firstArg.equals(new CLIntegerLiteral(0L)))
 				{
 					CLExpression arg2neg = (CLExpression) ((CLCall) c2).Arguments.Expressions[1];
-					if ((bool) arg2neg.equals(c1))
+					if (arg2neg.equals(c1))
 					{
 						return new Constant(new CLMult().Compute0(new CLIntegerLiteral(2L), arg2neg, outputType));
 					}
