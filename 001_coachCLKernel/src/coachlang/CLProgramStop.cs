@@ -23,11 +23,7 @@ namespace coach.CLKernel.coachlang
 		//--------------------------------------------------
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder buffer = new System.Text.StringBuilder();
-
-			buffer.Append("ProgramStop");
-
-			return buffer.ToString();
+			return "ProgramStop";
 		}
 
 		/*---------------------------------------------*/

@@ -22,11 +22,7 @@ namespace coach.CLKernel.coachlang
 		//--------------------------------------------------
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder buffer = new System.Text.StringBuilder();
-
-			buffer.Append("Set");
-
-			return buffer.ToString();
+			return "Set";
 		}
 
 		/*---------------------------------------------*/
@@ -39,16 +35,16 @@ namespace coach.CLKernel.coachlang
 			CoachClient client = context.Kernel.RootContext.CoachClient;
 			if (client != null)
 			{
-				System.Collections.IEnumerator enum_i = argumentValues.Expressions.GetEnumerator();
-				if (enum_i.MoveNext())
+				System.Collections.IEnumerator argsEnum = argumentValues.Expressions.GetEnumerator();
+				if (argsEnum.MoveNext())
 				{
-					CLElement elem1 = (CLElement) enum_i.Current;
+					CLElement elem1 = (CLElement) argsEnum.Current;
 					if (elem1 is CLIntegerLiteral)
 					{
 						int col = ((CLIntegerLiteral) elem1).Integer.IntValue();
-						if (enum_i.MoveNext())
+						if (argsEnum.MoveNext())
 						{
-							CLElement elem2 = (CLElement) enum_i.Current;
+							CLElement elem2 = (CLElement) argsEnum.Current;
 							// If the second argument is not an integer literal, nothing is sent
 							// and no error is raised.
 							if (elem2 is CLIntegerLiteral)

@@ -27,7 +27,7 @@ namespace coach.CLKernel.math
 
 		public override System.IConvertible Compute(double arg1)
 		{
-			return (double) System.Math.Abs(arg1);
+			return System.Math.Abs(arg1);
 		}
 
 		public override System.IConvertible Compute(Rational arg1)

@@ -48,7 +48,7 @@ namespace coach.CLKernel.math
 		public override System.IConvertible Compute(double arg1)
 		{
 			// Math.Acos returns NaN for inputs outside [-1, 1].
-			return (double) System.Math.Acos(arg1);
+			return System.Math.Acos(arg1);
 		}
 		
 		/// <summary> Computes the arc-cosine of a rational number: 1/2 gives pi/3 and -1/2 gives

@@ -71,12 +71,12 @@ namespace coach.CLKernel.math
 
          if (simple_arg1 is CLNumberValue)
          {
-            System.IConvertible temp
+            System.IConvertible number
                = CLNumberValue.GetNumber((CLNumberValue) simple_arg1);
 
-            if ((temp != null) && !(temp is Constant))
+            if ((number != null) && !(number is Constant))
             {
-               return ComputeN(temp, outputType);
+               return ComputeN(number, outputType);
             }
          }
 

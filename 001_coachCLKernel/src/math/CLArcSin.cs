@@ -62,7 +62,7 @@ namespace coach.CLKernel.math
 		public override System.IConvertible Compute(double arg1)
 		{
 			// Math.Asin returns NaN for inputs outside [-1, 1].
-			return (double) System.Math.Asin(arg1);
+			return System.Math.Asin(arg1);
 		}
 		
 		/// <summary> Computes the arc-sine of a rational number.
@@ -79,7 +79,7 @@ namespace coach.CLKernel.math
 			// 1/2 → π/6 and -1/2 → -π/6; every other value stays symbolic.
 			if (outputType != null && outputType.Name.Equals("Float"))
 			{
-				return (double) System.Math.Asin(arg1.doubleValue());
+				return System.Math.Asin(arg1.doubleValue());
 			}
 			else if (outputType != null && outputType.Name.Equals("Integer"))
 			{
@@ -115,15 +115,15 @@ namespace coach.CLKernel.math
 			CLSubtract subtract = new CLSubtract();
 			CLAdd add = new CLAdd();
 			
-			System.IConvertible value_1 = mult.ComputeN(new ComplexI(), arg1, outputType);
-			System.IConvertible value_2 = subtract.ComputeN(new BigInteger(1), mult.ComputeN(arg1, arg1, outputType), outputType);
+			System.IConvertible iz = mult.ComputeN(new ComplexI(), arg1, outputType);
+			System.IConvertible oneMinusSquare = subtract.ComputeN(new BigInteger(1), mult.ComputeN(arg1, arg1, outputType), outputType);
 			
 			CLSqrt sqrt = new CLSqrt();
-			System.IConvertible value_3 = sqrt.ComputeN(value_2, outputType);
+			System.IConvertible root = sqrt.ComputeN(oneMinusSquare, outputType);
 			
-			System.IConvertible value_4 = add.ComputeN(value_1, value_3, outputType);
+			System.IConvertible sum = add.ComputeN(iz, root, outputType);
 			
-			return mult.ComputeN(mult.ComputeN(new BigInteger(- 1), new ComplexI(), outputType), new CLLog().ComputeN(value_4, outputType), outputType);
+			return mult.ComputeN(mult.ComputeN(new BigInteger(- 1), new ComplexI(), outputType), new CLLog().ComputeN(sum, outputType), outputType);
 		}
 		
 		/// <summary> Computes the arc-sine of a symbolic number.
@@ -175,7 +175,7 @@ namespace coach.CLKernel.math
 				{
 					/* x can be written as Line (0 - w) in the kernel */
 					CLExpression first = (CLExpression) ((CLCall) value).Arguments.Expressions[0];
-					if (first.equals(new CLIntegerLiteral((long) (0))) && ((CLCall) value).Arguments.Expressions[1] is CLCall)
+					if (first.equals(new CLIntegerLiteral(0)) && ((CLCall) value).Arguments.Expressions[1] is CLCall)
 					{
 						callExpr = (CLCall) ((CLCall) value).Arguments.Expressions[1];
 						m = - 1;
@@ -194,10 +194,10 @@ namespace coach.CLKernel.math
 				
 				// (±1/2)·sqrt(2) gives ±m·π/4 and (±1/2)·sqrt(3) gives ±m·π/3. For example, 0 -
 				// (1/2)*sqrt(3) gives -π/3.
-				if (((CLCall) callExpr).CallObject.equals(new CLIdentifier("mult")))
+				if (callExpr.CallObject.equals(new CLIdentifier("mult")))
 				{
-					CLExpression f = (CLExpression) ((CLCall) callExpr).Arguments.Expressions[0];
-					CLExpression s = (CLExpression) ((CLCall) callExpr).Arguments.Expressions[1];
+					CLExpression f = (CLExpression) callExpr.Arguments.Expressions[0];
+					CLExpression s = (CLExpression) callExpr.Arguments.Expressions[1];
 					
 					if (s is CLCall)
 					{
@@ -242,15 +242,15 @@ namespace coach.CLKernel.math
 						}
 					}
 				}
-				else if (((CLCall) callExpr).CallObject.equals(new CLIdentifier("power")))
+				else if (callExpr.CallObject.equals(new CLIdentifier("power")))
 				{
 					/* Maple V R5 treats power(sqrt(3), -1) as a special case and
 					* evaluates the call as (1/2)*pi which is wrong because it is
 					* (1/3)*pi so this is to prevent it from doing this and replacing it
 					* by a call to compute().
 					*/
-					CLExpression first = (CLExpression) ((CLCall) callExpr).Arguments.Expressions[0];
-					CLExpression second = (CLExpression) ((CLCall) callExpr).Arguments.Expressions[1];
+					CLExpression first = (CLExpression) callExpr.Arguments.Expressions[0];
+					CLExpression second = (CLExpression) callExpr.Arguments.Expressions[1];
 					if (first is CLCall)
 					{
 						if (((CLCall) first).CallObject.ToString().Equals("sqrt"))

@@ -35,7 +35,7 @@ namespace coach.CLKernel.math
 		{
 			// atanh(x) = (ln(1+x) − ln(1−x)) / 2. Example: x = 0.5 gives (ln 1.5 − ln 0.5) / 2 =
 			// ln 3 / 2 ≈ 0.5493. x = 1 gives +Infinity, and |x| > 1 gives NaN.
-			return (double) ((System.Math.Log(1.0 + arg1) - System.Math.Log(1.0 - arg1)) / 2.0);
+			return (System.Math.Log(1.0 + arg1) - System.Math.Log(1.0 - arg1)) / 2.0;
 		}
 
 		public override System.IConvertible Compute(ComplexNumber arg1, CLType outputType)

@@ -35,7 +35,7 @@ namespace coach.CLKernel.math
 
 		public override System.IConvertible Compute(double arg1)
 		{
-			return (double) System.Math.Cos(arg1);
+			return System.Math.Cos(arg1);
 		}
 
 		/// <summary>

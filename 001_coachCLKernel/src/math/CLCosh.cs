@@ -16,7 +16,7 @@ namespace coach.CLKernel.math
 		{
 			// Only cosh(0) = 1 is exact for integers. Any other integer stays a symbolic call,
 			// because an exact value can't be given.
-			if ((bool) arg1.Equals(new BigInteger(0L)))
+			if (arg1.Equals(new BigInteger(0L)))
 			{
 				return new BigInteger(1L);
 			}
@@ -25,25 +25,24 @@ namespace coach.CLKernel.math
 		public  override System.IConvertible Compute(System.Double arg1)
 		{
 			// This is (e^x + e^-x)/2; for x = 0 it gives (1 + 1)/2 = 1.
-			return (double) (System.Math.Exp(arg1) + System.Math.Exp(- arg1))/2.0;
+			return (System.Math.Exp(arg1) + System.Math.Exp(- arg1))/2.0;
 		}
 		public override System.IConvertible Compute(ComplexNumber arg1, CLType outputType)
 		{
 			// The argument is negated by multiplying by -1, so the same (exp(z) + exp(-z))/2
 			// identity serves complex input.
-			System.IConvertible arg2 = new coach.CLKernel.lang.CLMult().ComputeN(new BigInteger(-1L), arg1, outputType);
-			System.IConvertible arg3 = new coach.CLKernel.lang.CLAdd().ComputeN(new CLExp().ComputeN(arg1, outputType), new CLExp().ComputeN(arg2, outputType), outputType);
-			return new coach.CLKernel.lang.CLDivide().ComputeN(arg3, new BigInteger(2L), outputType);
+			System.IConvertible negated = new coach.CLKernel.lang.CLMult().ComputeN(new BigInteger(-1L), arg1, outputType);
+			System.IConvertible sum = new coach.CLKernel.lang.CLAdd().ComputeN(new CLExp().ComputeN(arg1, outputType), new CLExp().ComputeN(negated, outputType), outputType);
+			return new coach.CLKernel.lang.CLDivide().ComputeN(sum, new BigInteger(2L), outputType);
 		}
 		public  override System.IConvertible Compute(Constant arg1, CLType outputType)
 		{
 			// This is the symbolic form of the same identity, built on the simplified argument and
 			// kept wrapped in a Constant.
-			CLExpression arg2 = coach.CLKernel.utilities.CLSimplify.Simplify(arg1.Value);
-			CLExpression neg = new coach.CLKernel.lang.CLMult().Compute0(new CLIntegerLiteral(- 1L), arg2, outputType);
-			CLExpression sum = new coach.CLKernel.lang.CLAdd().Compute0(new CLExp().Compute0(arg2, outputType), new CLExp().Compute0(neg, outputType), outputType);
-			CLExpression div = new coach.CLKernel.lang.CLDivide().Compute0(sum, new CLIntegerLiteral(2L), outputType);
-			return new Constant(div);
+			CLExpression simplified = coach.CLKernel.utilities.CLSimplify.Simplify(arg1.Value);
+			CLExpression neg = new coach.CLKernel.lang.CLMult().Compute0(new CLIntegerLiteral(- 1L), simplified, outputType);
+			CLExpression sum = new coach.CLKernel.lang.CLAdd().Compute0(new CLExp().Compute0(simplified, outputType), new CLExp().Compute0(neg, outputType), outputType);
+			return new Constant(new coach.CLKernel.lang.CLDivide().Compute0(sum, new CLIntegerLiteral(2L), outputType));
 		}
 	}
 }

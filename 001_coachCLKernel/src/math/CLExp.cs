@@ -36,7 +36,7 @@ namespace coach.CLKernel.math
 
 		public override System.IConvertible Compute(double arg1)
 		{
-			return (double) System.Math.Exp(arg1);
+			return System.Math.Exp(arg1);
 		}
 
 		public override System.IConvertible Compute(ComplexNumber arg1, CLType outputType)

@@ -43,7 +43,7 @@ namespace coach.CLKernel.math
 			{
 				return new ComplexNumber(System.Math.Log(- arg1), System.Math.PI);
 			}
-			return (double) System.Math.Log(arg1);
+			return System.Math.Log(arg1);
 		}
 
 		public override System.IConvertible Compute(Rational arg1)

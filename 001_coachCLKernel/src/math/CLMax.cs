@@ -46,7 +46,7 @@ namespace coach.CLKernel.math
 		/// <returns>The maximum of arg1 and arg2.</returns>
 		public override IConvertible Compute(double arg1, double arg2)
 		{
-			return (double)Math.Max(arg1, arg2);
+			return Math.Max(arg1, arg2);
 		}
 
 		/// <summary>

@@ -35,7 +35,7 @@ namespace coach.CLKernel.math
 
 		public override System.IConvertible Compute(double arg1)
 		{
-			return (double) System.Math.Sin(arg1);
+			return System.Math.Sin(arg1);
 		}
 
 		/// <summary>

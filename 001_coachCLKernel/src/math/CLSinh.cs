@@ -23,11 +23,7 @@ namespace coach.CLKernel.math
 		//--------------------------------------------------
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder buffer = new System.Text.StringBuilder();
-
-			buffer.Append("sinh");
-
-			return buffer.ToString();
+			return "sinh";
 		}
 
 		//--------------------------------------------------
@@ -39,7 +35,7 @@ namespace coach.CLKernel.math
 			{
 				return new BigInteger(0);
 			}
-			return new Constant(new CLCall(new CLIdentifier(this.ToString()), new CLExpressionSeq(new CLIntegerLiteral((BigInteger) arg1))));
+			return new Constant(new CLCall(new CLIdentifier(this.ToString()), new CLExpressionSeq(new CLIntegerLiteral(arg1))));
 		}
 
 		//--------------------------------------------------
@@ -49,7 +45,7 @@ namespace coach.CLKernel.math
 		{
 			// Direct formula. For large |x| one exponential overflows, so sinh(800) gives
 			// +Infinity and sinh(-800) gives -Infinity.
-			return (double) ((System.Math.Exp(arg1) - System.Math.Exp(- arg1)) / 2.0);
+			return (System.Math.Exp(arg1) - System.Math.Exp(- arg1)) / 2.0;
 		}
 
 		//--------------------------------------------------
@@ -57,10 +53,10 @@ namespace coach.CLKernel.math
 		//--------------------------------------------------
 		public override System.IConvertible Compute(ComplexNumber arg1, CLType outputType)
 		{
-			// arg2 is -z, so the two exponentials below form e^z - e^-z.
-			System.IConvertible arg2 = (new CLMult()).ComputeN(new BigInteger(- 1), arg1, outputType);
-			System.IConvertible arg3 = (new CLSubtract()).ComputeN((new CLExp()).ComputeN(arg1, outputType), (new CLExp()).ComputeN(arg2, outputType), outputType);
-			return (new CLDivide()).ComputeN(arg3, new BigInteger(2), outputType);
+			// negated is -z, so the two exponentials below form e^z - e^-z.
+			System.IConvertible negated = (new CLMult()).ComputeN(new BigInteger(- 1), arg1, outputType);
+			System.IConvertible difference = (new CLSubtract()).ComputeN((new CLExp()).ComputeN(arg1, outputType), (new CLExp()).ComputeN(negated, outputType), outputType);
+			return (new CLDivide()).ComputeN(difference, new BigInteger(2), outputType);
 		}
 
 		//--------------------------------------------------
@@ -72,12 +68,9 @@ namespace coach.CLKernel.math
 			// number. The result is always wrapped in a Constant.
 			CLExpression arg = CLSimplify.Simplify(arg1.Value);
 
-			CLExpression arg2 = (new CLMult()).Compute0(new CLIntegerLiteral(- 1), arg, outputType);
-			CLExpression arg3 = (new CLSubtract()).Compute0((new CLExp()).Compute0(arg, outputType), (new CLExp()).Compute0(arg2, outputType), outputType);
-			CLExpression expr = (new CLDivide()).Compute0(arg3, new CLIntegerLiteral(2), outputType);
-
-
-			return new Constant(expr);
+			CLExpression negated = (new CLMult()).Compute0(new CLIntegerLiteral(- 1), arg, outputType);
+			CLExpression difference = (new CLSubtract()).Compute0((new CLExp()).Compute0(arg, outputType), (new CLExp()).Compute0(negated, outputType), outputType);
+			return new Constant((new CLDivide()).Compute0(difference, new CLIntegerLiteral(2), outputType));
 		}
 	}
 }

@@ -46,7 +46,7 @@ namespace coach.CLKernel.math
 			{
 				return new ComplexNumber(0.0, System.Math.Sqrt(- arg1));
 			}
-			return (double) System.Math.Sqrt(arg1);
+			return System.Math.Sqrt(arg1);
 		}
 
 		/// <summary>

@@ -24,11 +24,7 @@ namespace coach.CLKernel.math
 		//--------------------------------------------------
 		public override System.String GetString(LangContext lang)
 		{
-			System.Text.StringBuilder buffer = new System.Text.StringBuilder();
-
-			buffer.Append("tan");
-
-			return buffer.ToString();
+			return "tan";
 		}
 
 		//--------------------------------------------------
@@ -42,7 +38,7 @@ namespace coach.CLKernel.math
 			{
 				return new BigInteger(0);
 			}
-			return new Constant(new CLCall(new CLIdentifier(this.ToString()), new CLExpressionSeq(new CLIntegerLiteral((BigInteger) arg1))));
+			return new Constant(new CLCall(new CLIdentifier(this.ToString()), new CLExpressionSeq(new CLIntegerLiteral(arg1))));
 		}
 
 		//--------------------------------------------------
@@ -50,7 +46,7 @@ namespace coach.CLKernel.math
 		//--------------------------------------------------
 		public override System.IConvertible Compute(double arg1)
 		{
-			return (double) System.Math.Tan(arg1);
+			return System.Math.Tan(arg1);
 		}
 
 		//--------------------------------------------------
@@ -204,7 +200,7 @@ namespace coach.CLKernel.math
 								// gives sqrt(3)/3 and 5/6*pi gives -sqrt(3)/3.
 								if (n == 1)
 								{
-									answer = answer = (new CLMult()).ComputeN(new Rational(new BigInteger(factor * 1), new BigInteger(3)), (new CLSqrt()).ComputeN(new BigInteger(3), outputType), outputType);
+									answer = (new CLMult()).ComputeN(new Rational(new BigInteger(factor * 1), new BigInteger(3)), (new CLSqrt()).ComputeN(new BigInteger(3), outputType), outputType);
 								}
 								else if (n == 5)
 								{

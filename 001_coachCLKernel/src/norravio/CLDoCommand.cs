@@ -26,29 +26,29 @@ namespace coach.CLKernel.norravio
 			try
 			{
 				/* Get argument list. */
-				ArrayList argumentValueVector = (ArrayList) argumentValues.Expressions;
+				ArrayList arguments = argumentValues.Expressions;
 				
 				/* Process arguments. */
-				if (argumentValueVector.Count == 2)
+				if (arguments.Count == 2)
 				{	/* Process arguments. */
-					System.String arg0 = CLStringLiteral.UnQuote(((CLStringLiteral) argumentValueVector[0]).ToString());
-					System.String arg1 = CLStringLiteral.UnQuote(((CLStringLiteral) argumentValueVector[1]).ToString());
+					System.String commandName = CLStringLiteral.UnQuote(((CLStringLiteral) arguments[0]).ToString());
+					System.String commandBody = CLStringLiteral.UnQuote(((CLStringLiteral) arguments[1]).ToString());
 		
-					PelroLin.VCommand mVCommand = new PelroLin.VCommandClass();
-					mVCommand.Name = arg0;
-					mVCommand.Body = arg1;
+					PelroLin.VCommand command = new PelroLin.VCommandClass();
+					command.Name = commandName;
+					command.Body = commandBody;
 		
-					CLLibPackage.Driver.DoCommand(mVCommand);
+					CLLibPackage.Driver.DoCommand(command);
 					// Return method execution status.
-					int sts = -1000;
+					int status = -1000;
 					// Status is handled as in setActiveChannels: -1000 without an events object,
 					// otherwise the driver error, which is then cleared.
 					if (CLLibPackage.DriverEvents != null)
 					{
-						sts = CLLibPackage.DriverEvents.DriverData.Error;
+						status = CLLibPackage.DriverEvents.DriverData.Error;
 						CLLibPackage.DriverEvents.DriverData.clearError();
 					}
-					context.Answer = new CLIntegerLiteral((System.Int64) sts);
+					context.Answer = new CLIntegerLiteral(status);
 				}
 				else
 				{

@@ -43,7 +43,7 @@ namespace coach.CLKernel.norravio
 						}
 					}
 				}
-				context.Answer = new CLFloatLiteral((double)val);
+				context.Answer = new CLFloatLiteral(val);
 			}
 			else
 				throw new KernelException("Channel not specified in " + this.ToString());

@@ -34,11 +34,11 @@ namespace coach.CLKernel.norravio
 			// initialisation but still answers the error value.
 			if (args.Count > 0)
 			{
-				CLExpression e = (CLExpression) args[0];
+				CLExpression driverArgument = (CLExpression) args[0];
 				
-				if (e is CLStringLiteral)
+				if (driverArgument is CLStringLiteral)
 				{
-					System.String driverName = CLStringLiteral.UnQuote(((CLStringLiteral) e).ToString());
+					System.String driverName = CLStringLiteral.UnQuote(((CLStringLiteral) driverArgument).ToString());
 					
 					try
 					{
@@ -66,32 +66,32 @@ namespace coach.CLKernel.norravio
 							
 							if (args.Count > 1)
 							{
-								CLExpression e1 = (CLExpression) args[1];
+								CLExpression boxArgument = (CLExpression) args[1];
 								
-								if (e1 is CLStringLiteral)
+								if (boxArgument is CLStringLiteral)
 								{
 									
-									boxName = CLStringLiteral.UnQuote(((CLStringLiteral) e1).ToString());
+									boxName = CLStringLiteral.UnQuote(((CLStringLiteral) boxArgument).ToString());
 									
-									((PelroLin.IVBox) theVBox).Name = boxName;
+									theVBox.Name = boxName;
 									
 									if (args.Count > 2)
 									{
-										CLExpression e2 = (CLExpression) args[2];
+										CLExpression optionsArgument = (CLExpression) args[2];
 										
 										
 										// Options are applied only when a box name string was also
 										// given.
-										if (e2 is CLAggregate && ((CLAggregate) e2).Sequence != null && ((CLAggregate) e2).Sequence.Expressions != null)
+										if (optionsArgument is CLAggregate && ((CLAggregate) optionsArgument).Sequence != null && ((CLAggregate) optionsArgument).Sequence.Expressions != null)
 										{
 											
-											ArrayList list1 = ((CLAggregate) e2).Sequence.Expressions;
+											ArrayList options = ((CLAggregate) optionsArgument).Sequence.Expressions;
 											
 											ArrayList theVOptions = new ArrayList();
 											
-											for (int i = 0; i < list1.Count; i++)
+											for (int i = 0; i < options.Count; i++)
 											{
-												CLObject component = (CLObject) list1[i];
+												CLObject component = (CLObject) options[i];
 												
 												// The Key attribute must be a string literal;
 												// anything else fails the cast.
@@ -102,13 +102,13 @@ namespace coach.CLKernel.norravio
 												
 												PelroLin.VOption theOption = new PelroLin.VOptionClass();
 												
-												((PelroLin.IVOption) theOption).Name = key;
-												((PelroLin.IVOption) theOption).Value = val;
+												theOption.Name = key;
+												theOption.Value = val;
 												
 												theVOptions.Add(theOption);
 											}
 											
-											((PelroLin.IVBox) theVBox).Options = theVOptions;
+											theVBox.Options = theVOptions;
 										}
 									}
 									

@@ -35,7 +35,7 @@ namespace coach.CLKernel.norravio
 		public override Context Call(Context context, System.String name,
 										CLExpressionSeq argumentValues, Context argContext)
 		{
-			PelroLin.VConnection mConnection;
+			PelroLin.VConnection connection;
     
 			// A missing driver is reported before any argument is read.
 			if (CLLibPackage.Driver == null)
@@ -44,55 +44,55 @@ namespace coach.CLKernel.norravio
 			try
 			{
 				/* Get argument list. */
-				ArrayList argumentValueVector = (ArrayList) argumentValues.Expressions;
+				ArrayList arguments = argumentValues.Expressions;
 				
 				/* Process arguments. */
-				if (argumentValueVector.Count == 2)
+				if (arguments.Count == 2)
 				{	/* Process arguments. */
-					CLAggregate arg1 = (CLAggregate) argumentValueVector[0];
-					ArrayList arg1Vector = (ArrayList) arg1.Sequence.Expressions;
-					CLAggregate arg2 = (CLAggregate) argumentValueVector[1];
-					ArrayList arg2Vector = (ArrayList) arg2.Sequence.Expressions;
+					CLAggregate channelList = (CLAggregate) arguments[0];
+					ArrayList channels = channelList.Sequence.Expressions;
+					CLAggregate kindList = (CLAggregate) arguments[1];
+					ArrayList kinds = kindList.Sequence.Expressions;
 
 
-					for (int i = 0; i < arg1Vector.Count; i++)
+					for (int i = 0; i < channels.Count; i++)
 					{
-						int iChannel = ((CLIntegerLiteral) arg1Vector[i]).Integer.IntValue();
-						int iSenAct = ((CLIntegerLiteral) arg2Vector[i]).Integer.IntValue();
+						int channel = ((CLIntegerLiteral) channels[i]).Integer.IntValue();
+						int sensorKind = ((CLIntegerLiteral) kinds[i]).Integer.IntValue();
 
 		
-						mConnection = new PelroLin.VConnectionClass();
+						connection = new PelroLin.VConnectionClass();
 						// Channel 3 gives connection CO_3 on channel CH_3.
-						mConnection.Name = "CO_" + iChannel; 
-						mConnection.ChannelName = "CH_" + iChannel;
-						mConnection.IgnoreCalibration = 1;
+						connection.Name = "CO_" + channel; 
+						connection.ChannelName = "CH_" + channel;
+						connection.IgnoreCalibration = 1;
 
-						PelroLin.VSenAct mSenAct = new PelroLin.VSenActClass();
-						PelroLin.VPhysicalSenAct mPhysicalSenAct = new PelroLin.VPhysicalSenActClass();
-						mPhysicalSenAct.HWInterfaceType = mSensorKindString[iSenAct];
-						PelroLin.VPinMode mPinMode = new PelroLin.VPinModeClass();		// pin 0
-						mPhysicalSenAct.PutPin(0, mPinMode);
-						PelroLin.VVariable mVariable = new PelroLin.VVariableClass();
-						mPinMode.Signal = mVariable;
+						PelroLin.VSenAct senAct = new PelroLin.VSenActClass();
+						PelroLin.VPhysicalSenAct physicalSenAct = new PelroLin.VPhysicalSenActClass();
+						physicalSenAct.HWInterfaceType = mSensorKindString[sensorKind];
+						PelroLin.VPinMode pinMode = new PelroLin.VPinModeClass();		// pin 0
+						physicalSenAct.PutPin(0, pinMode);
+						PelroLin.VVariable variable = new PelroLin.VVariableClass();
+						pinMode.Signal = variable;
 		
-						mSenAct.PhysicalSenAct = mPhysicalSenAct;
-						mConnection.SenAct = mSenAct;
+						senAct.PhysicalSenAct = physicalSenAct;
+						connection.SenAct = senAct;
 
 						
 						// Script channels count from 1 and driver slots from 0, so channel 3 goes
 						// to slot 2.
-						CLLibPackage.Driver.AddConnection((short)(iChannel-1), mConnection);
+						CLLibPackage.Driver.AddConnection((short)(channel-1), connection);
 					}
 					// Return method execution status.
-					int sts = -1000;
+					int status = -1000;
 					// Returns -1000 when there is no events object. Otherwise it returns the
 					// driver's error and clears it, so the next call reports only its own status.
 					if (CLLibPackage.DriverEvents != null)
 					{
-						sts = CLLibPackage.DriverEvents.DriverData.Error;
+						status = CLLibPackage.DriverEvents.DriverData.Error;
 						CLLibPackage.DriverEvents.DriverData.clearError();
 					}
-					context.Answer = new CLIntegerLiteral((System.Int64) sts);
+					context.Answer = new CLIntegerLiteral(status);
 				}
 				else
 				{

@@ -30,31 +30,31 @@ namespace coach.CLKernel.norravio
 				if (Args.Count == 2)
 				{
 					CLIntegerLiteral nrSamples = (CLIntegerLiteral) Args[0];
-					int nr = (nrSamples.Integer).IntValue();
+					int sampleCount = (nrSamples.Integer).IntValue();
 					double sampleTime = 1.0;
-					CLExpression Arg2 = (CLExpression) Args[1];
-					if (Arg2 is CLNumberValue)
+					CLExpression sampleTimeArgument = (CLExpression) Args[1];
+					if (sampleTimeArgument is CLNumberValue)
 					{
 						// A fresh NumberFormatInfo keeps the conversion independent of the current
 						// culture.
-						sampleTime = CLNumberValue.GetNumber((CLNumberValue) Arg2).ToDouble(new System.Globalization.NumberFormatInfo());
+						sampleTime = CLNumberValue.GetNumber((CLNumberValue) sampleTimeArgument).ToDouble(new System.Globalization.NumberFormatInfo());
 					}
 					else
 						throw new BoxDriverException("Invalid argument of " + this.ToString());
 
 					VMeasurementSettings settings = new VMeasurementSettingsClass();
-					((IVMeasurementSettings)settings).Kind     = "TimeBased";
-					((IVMeasurementSettings)settings).NrSamples= nr;
-					((IVMeasurementSettings)settings).SampleTime= sampleTime;
-					((IVMeasurementSettings)settings).TotalTime= (double)nr*sampleTime;
+					settings.Kind     = "TimeBased";
+					settings.NrSamples= sampleCount;
+					settings.SampleTime= sampleTime;
+					settings.TotalTime= sampleCount*sampleTime;
 					CLLibPackage.Driver.SetMeasurementSettings(settings);
 					// The settings are sent before the Run button event that starts recording.
 					VEvent evt = new VEventClass();
-					((IVEvent)evt).Name  = "ButtonEvent";
-					VVariable b = new VVariableClass();
-					((IVVariable)b).Name    = "Button";
-					((IVVariable)b).Value   = "Run";
-					((IVEvent)evt).PutParameter((short)0 , b);
+					evt.Name  = "ButtonEvent";
+					VVariable button = new VVariableClass();
+					button.Name    = "Button";
+					button.Value   = "Run";
+					evt.PutParameter(0 , button);
 					CLLibPackage.Driver.UpdateEvent(evt);
 					// -1000 is returned when there is no event sink. Otherwise the driver error is
 					// returned and cleared, so the next call does not see it.
@@ -64,7 +64,7 @@ namespace coach.CLKernel.norravio
 						ErrorCode = CLLibPackage.DriverEvents.DriverData.Error;
 						CLLibPackage.DriverEvents.DriverData.clearError();
 					}
-					context.Answer = new CLIntegerLiteral((long)ErrorCode);
+					context.Answer = new CLIntegerLiteral(ErrorCode);
 				}
 				else
 				{

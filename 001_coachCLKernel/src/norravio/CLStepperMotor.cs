@@ -100,13 +100,13 @@ namespace coach.CLKernel.norravio
 					}
 					// With no event source the answer is this fixed negative code. Otherwise the
 					// driver's last error is returned and cleared.
-					int lastErrString = 0 - 0x000003ed;
+					int errorCode = 0 - 0x000003ed;
 					if (!(CLLibPackage.DriverEvents == null))
 					{
-						lastErrString = CLLibPackage.DriverEvents.DriverData.Error;
+						errorCode = CLLibPackage.DriverEvents.DriverData.Error;
 						CLLibPackage.DriverEvents.DriverData.clearError();
 					}
-					context.Answer = new CLIntegerLiteral(lastErrString);
+					context.Answer = new CLIntegerLiteral(errorCode);
 				}
 				else
 				{

@@ -27,10 +27,10 @@ namespace coach.CLKernel.norravio
 			{
 				PelroLin.VEvent ev = new PelroLin.VEvent();
 				ev.Name = "ButtonEvent";		// Must be this name!
-				PelroLin.VVariable cond = new PelroLin.VVariable();
-				cond.Name = "Button";
-				cond.Value = "Stop";
-				ev.PutParameter(0, cond);
+				PelroLin.VVariable button = new PelroLin.VVariable();
+				button.Name = "Button";
+				button.Value = "Stop";
+				ev.PutParameter(0, button);
 				CLLibPackage.Driver.UpdateEvent(ev);
 				// Stays -1000 when no DriverEvents is registered.
 				int code = -1000;

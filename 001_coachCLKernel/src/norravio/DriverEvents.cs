@@ -47,51 +47,51 @@ namespace coach.CLKernel.norravio
 				// Get the total channel count
 				try
 				{
-					short nDataSize = data.GetNumberVariables();
-					if (nDataSize == 0 )
+					short variableCount = data.GetNumberVariables();
+					if (variableCount == 0 )
 						return;
 						
 					// Get the variable objects
-					IVVariable[] vars = new IVVariable[nDataSize];
+					IVVariable[] vars = new IVVariable[variableCount];
 					short n;
-					for(n=0;n<nDataSize;++n)
+					for(n=0;n<variableCount;++n)
 						vars[n] = data.GetVariable(n);
 
-					int [] index = new int[nDataSize];
-                    for (int i = 0; i < nDataSize; ++i)
+					int [] channels = new int[variableCount];
+                    for (int i = 0; i < variableCount; ++i)
                     {
                         String name = vars[i].Name;
                         // The channel number is the name's text from the fourth character on:
                         // three characters followed by "4" give channel 4. If parsing fails, the
                         // outer catch drops the whole data set.
-                        String strin = name.Substring(3, name.Length - 3);
-                        int intTest = Int32.Parse(strin);
+                        String channelText = name.Substring(3, name.Length - 3);
+                        int channel = Int32.Parse(channelText);
                         // Channel 0 is stored as channel 1.
-                        if (intTest == 0)
-                            index[i] = 1;
+                        if (channel == 0)
+                            channels[i] = 1;
                         else
-                            index[i] = intTest; 
+                            channels[i] = channel; 
                     }
 										
 					// Get the data objects
-					float[] hData = new float[nDataSize];
+					float[] levels = new float[variableCount];
 
 					//Get the number of data points in a channel (Note: All channels recorded simultaneously so they all have same number of data points)
-					int sCount = vars[0].GetNumberValues();
+					int pointCount = vars[0].GetNumberValues();
 
 					// Assign the data objects to a simple array
-					for( n=0;n<sCount;++n)
+					for( n=0;n<pointCount;++n)
 					{
-						for(int j=0;j<nDataSize;++j)
+						for(int j=0;j<variableCount;++j)
 						{
-							hData[j] = vars[j].GetFloatValue(n);
+							levels[j] = vars[j].GetFloatValue(n);
 						}
 						
 						try
 						{
 							// One call per sample point, each with that point's row of levels. A
 							// KernelException skips only that point.
-							mData.SetChannelLevels(index, hData);
+							mData.SetChannelLevels(channels, levels);
   						}
 						catch (KernelException e)
 						{
@@ -109,18 +109,18 @@ namespace coach.CLKernel.norravio
 		public virtual void OnConditionEvent(VEvent ev)
 		{
 			//Step 1: Get event name to determine type
-			String sname = ev.Name;
+			String eventName = ev.Name;
 			
 			lock(mData)
 			{
 				try
 				{
 					// Names other than "Run" and "Stop" leave the run state unchanged.
-					if(sname.Equals("Run"))
+					if(eventName.Equals("Run"))
 					{
 						mData.SetRunState(1);
 					}
-					else if(sname.Equals("Stop"))
+					else if(eventName.Equals("Stop"))
 					{
 						mData.SetRunState(0);
 					}

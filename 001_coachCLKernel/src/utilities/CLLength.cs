@@ -39,7 +39,7 @@ namespace coach.CLKernel.utilities
 					// is not an aggregate, or an aggregate without a sequence or list, gives length 0.
 					if (obj is CLStringLiteral)
 					{
-						val = new CLIntegerLiteral((long) CLStringLiteral.UnQuote(((CLStringLiteral) obj).String).Length);
+						val = new CLIntegerLiteral(CLStringLiteral.UnQuote(((CLStringLiteral) obj).String).Length);
 					}
 					else if (obj != null && obj is CLAggregate)
 					{
@@ -51,7 +51,7 @@ namespace coach.CLKernel.utilities
 							// get verified size from list
 							if (expList != null)
 							{
-								val = new CLIntegerLiteral((long) expList.Count);
+								val = new CLIntegerLiteral(expList.Count);
 							}
 						}
 					}

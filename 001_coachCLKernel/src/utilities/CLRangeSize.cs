@@ -66,7 +66,7 @@ namespace coach.CLKernel.utilities
 						// 5.
 						for (int i=0; i<= rsize; i++)
 						{
-							result.Add(new CLIntegerLiteral((long)rstart));
+							result.Add(new CLIntegerLiteral(rstart));
 						}
 					}
 					else if (rsize <= 0)
@@ -79,7 +79,7 @@ namespace coach.CLKernel.utilities
 						// 2, 4, 6, 8, 10.
 						for (int i = rstart; i <= rend; i += (rend - rstart) / rsize)
 						{
-							result.Add(new CLIntegerLiteral((long)i));
+							result.Add(new CLIntegerLiteral(i));
 						}
 					}
 					else

@@ -25,11 +25,11 @@ namespace coach.CLKernel.utilities
 				System.Collections.IEnumerator it = argumentValues.Expressions.GetEnumerator();
 				if (it.MoveNext())
 				{
-					coach.CLKernel.CLElement mArg = (coach.CLKernel.CLElement) it.Current;
-					coach.CLKernel.CLType mType = mArg.TypeEvaluate(context);
-					if ((mType != null)&&(mType.Indices != null)&&(mType.Indices.Indices != null))
+					coach.CLKernel.CLElement argument = (coach.CLKernel.CLElement) it.Current;
+					coach.CLKernel.CLType argType = argument.TypeEvaluate(context);
+					if ((argType != null)&&(argType.Indices != null)&&(argType.Indices.Indices != null))
 					{
-						context.Answer = new CLIntegerLiteral((long) mType.Indices.Indices.Count);
+						context.Answer = new CLIntegerLiteral(argType.Indices.Indices.Count);
 					}
 					else
 					{

@@ -27,8 +27,7 @@ namespace coach.CLKernel.utilities
                 if (argumentValueIter.MoveNext())
                 {
                     CLExpression exp1 = (CLExpression)argumentValueIter.Current;
-                    CLExpression exp = Simplify(exp1);
-                    context.Answer = exp;
+                    context.Answer = Simplify(exp1);
                 }
                 else
                 {
@@ -63,24 +62,24 @@ namespace coach.CLKernel.utilities
                 // the real branch sees its simplified value.
                 if (imgNum is Constant)
                 {
-                    CLExpression yOne = Simplify(((Constant)imgNum).Value);
-                    if (yOne is CLNumberValue)
+                    CLExpression simplifiedImag = Simplify(((Constant)imgNum).Value);
+                    if (simplifiedImag is CLNumberValue)
                     {
-                        imgNum = CLNumberValue.GetNumber((CLNumberValue)yOne);
+                        imgNum = CLNumberValue.GetNumber((CLNumberValue)simplifiedImag);
                     }
                     else
                     {
-                        imgNum = new Constant(yOne);
+                        imgNum = new Constant(simplifiedImag);
                     }
                 }
 
 
                 if (realNum is Constant)
                 {
-                    CLExpression xOne = Simplify(((Constant)realNum).Value);
-                    if (xOne is CLNumberValue)
+                    CLExpression simplifiedReal = Simplify(((Constant)realNum).Value);
+                    if (simplifiedReal is CLNumberValue)
                     {
-                        realNum = CLNumberValue.GetNumber((CLNumberValue)xOne);
+                        realNum = CLNumberValue.GetNumber((CLNumberValue)simplifiedReal);
                     }
                     else
                     {
@@ -88,9 +87,9 @@ namespace coach.CLKernel.utilities
                         // own rather than wrapped as a complex number.
                         if (imgNum.Equals(new BigInteger(0)))
                         {
-                            return xOne;
+                            return simplifiedReal;
                         }
-                        realNum = new Constant(xOne);
+                        realNum = new Constant(simplifiedReal);
                     }
                 }
                 return new CLComplexNumber(new ComplexNumber(realNum, imgNum));
@@ -105,13 +104,13 @@ namespace coach.CLKernel.utilities
                     // Each summand is turned into a list of factors. Numeric factors are folded
                     // into one coefficient, equal bases have their exponents added, and then like
                     // monomials are combined.
-                    ArrayList OtherOneList = Split(exp);
+                    ArrayList summands = Split(exp);
                     ArrayList newCoefficients = ArrayList.Synchronized(new ArrayList(10));
                     ArrayList newMonoms = ArrayList.Synchronized(new ArrayList(10));
 
-                    for (int i = 0; i < OtherOneList.Count; i++)
-                    {//for each OtherOne
-                        ArrayList currFactorList = Factor((CLExpression)OtherOneList[i]);
+                    for (int i = 0; i < summands.Count; i++)
+                    {// for each summand
+                        ArrayList currFactorList = Factor((CLExpression)summands[i]);
 
                         // Numeric literal factors of the current summand are multiplied into this
                         // coefficient.
@@ -247,8 +246,8 @@ namespace coach.CLKernel.utilities
                                 CLExpression coefficientAddition = new coach.CLKernel.lang.CLAdd().Compute0((CLNumberValue)newCoefficients[i], (CLNumberValue)newCoefficients[j], null);
                                 if (coefficientAddition is CLNumberValue)
                                 {
-                                    CLNumberValue x = (CLNumberValue)coefficientAddition;
-                                    if (x.equals(new CLIntegerLiteral(0)))
+                                    CLNumberValue sum = (CLNumberValue)coefficientAddition;
+                                    if (sum.equals(new CLIntegerLiteral(0)))
                                     {
                                         // If the coefficients cancel, both summands are removed.
                                         // Removing i shifts j down by one, hence j - 1. The break
@@ -263,7 +262,7 @@ namespace coach.CLKernel.utilities
                                     }
                                     else
                                     {
-                                        newCoefficients[i] = x;
+                                        newCoefficients[i] = sum;
                                         newCoefficients.RemoveAt(j);
                                         newMonoms.RemoveAt(j);
                                         j--;
@@ -357,12 +356,12 @@ namespace coach.CLKernel.utilities
             ArrayList splitList = ArrayList.Synchronized(new ArrayList(10));
             if (exp is CLCall)
             {
-                CLCall callObject = (CLCall)exp;
+                CLCall call = (CLCall)exp;
 
-                if (callObject.CallObject.ToString().Equals("add"))
+                if (call.CallObject.ToString().Equals("add"))
                 {
-                    ArrayList left = Split((CLExpression)callObject.Arguments.Expressions[0]);
-                    ArrayList right = Split((CLExpression)callObject.Arguments.Expressions[callObject.Arguments.Expressions.Count - 1]);
+                    ArrayList left = Split((CLExpression)call.Arguments.Expressions[0]);
+                    ArrayList right = Split((CLExpression)call.Arguments.Expressions[call.Arguments.Expressions.Count - 1]);
                     for (int i = 0; i < left.Count; i++)
                     {
                         splitList.Add(left[i]);
@@ -373,10 +372,10 @@ namespace coach.CLKernel.utilities
                     }
                     return splitList;
                 }
-                else if (callObject.CallObject.ToString().Equals("subtract"))
+                else if (call.CallObject.ToString().Equals("subtract"))
                 {
-                    ArrayList left = Split((CLExpression)callObject.Arguments.Expressions[0]);
-                    ArrayList right = Split((CLExpression)callObject.Arguments.Expressions[callObject.Arguments.Expressions.Count - 1]);
+                    ArrayList left = Split((CLExpression)call.Arguments.Expressions[0]);
+                    ArrayList right = Split((CLExpression)call.Arguments.Expressions[call.Arguments.Expressions.Count - 1]);
 
                     for (int i = 0; i < left.Count; i++)
                     {
@@ -412,11 +411,11 @@ namespace coach.CLKernel.utilities
             ArrayList factoredList = ArrayList.Synchronized(new ArrayList(10));
             if (exp is CLCall)
             {
-                CLCall callObject = (CLCall)exp;
-                if (callObject.CallObject.ToString().Equals("mult"))
+                CLCall call = (CLCall)exp;
+                if (call.CallObject.ToString().Equals("mult"))
                 {
-                    ArrayList left = Factor((CLExpression)callObject.Arguments.Expressions[0]);
-                    ArrayList right = Factor((CLExpression)callObject.Arguments.Expressions[callObject.Arguments.Expressions.Count - 1]);
+                    ArrayList left = Factor((CLExpression)call.Arguments.Expressions[0]);
+                    ArrayList right = Factor((CLExpression)call.Arguments.Expressions[call.Arguments.Expressions.Count - 1]);
                     for (int i = 0; i < left.Count; i++)
                     {
                         factoredList.Add(left[i]);
@@ -427,10 +426,10 @@ namespace coach.CLKernel.utilities
                     }
                     return factoredList;
                 }
-                else if (callObject.CallObject.ToString().Equals("divide"))
+                else if (call.CallObject.ToString().Equals("divide"))
                 {
-                    ArrayList left = Factor((CLExpression)callObject.Arguments.Expressions[0]);
-                    ArrayList right = Factor((CLExpression)callObject.Arguments.Expressions[callObject.Arguments.Expressions.Count - 1]);
+                    ArrayList left = Factor((CLExpression)call.Arguments.Expressions[0]);
+                    ArrayList right = Factor((CLExpression)call.Arguments.Expressions[call.Arguments.Expressions.Count - 1]);
 
                     for (int i = 0; i < left.Count; i++)
                     {
@@ -453,12 +452,12 @@ namespace coach.CLKernel.utilities
                     }
                     return factoredList;
                 }
-                else if (callObject.CallObject.ToString().Equals("subtract"))
+                else if (call.CallObject.ToString().Equals("subtract"))
                 {
-                    if (((CLExpression)callObject.Arguments.Expressions[0]).equals(new CLIntegerLiteral(0)))
+                    if (((CLExpression)call.Arguments.Expressions[0]).equals(new CLIntegerLiteral(0)))
                     {
                         factoredList.Add(new CLIntegerLiteral(-1));
-                        factoredList.Add((CLExpression)callObject.Arguments.Expressions[1]);
+                        factoredList.Add((CLExpression)call.Arguments.Expressions[1]);
                     }
                     else
                     {
