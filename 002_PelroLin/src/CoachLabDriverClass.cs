@@ -5,17 +5,13 @@ namespace PelroLin
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Second coclass with the same IVBoxDriver surface and event source as CLCrossDriverClass;
+    /// A coclass with the same IVBoxDriver surface and event source as CLCrossDriverClass;
     /// only its GUID and own interface differ, so code written against IVBoxDriver works with
     /// either.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None), Guid("2ED0306E-21C0-45D5-909C-88AF1C04128A"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("PelroLin._IVBoxDriverEvents\0\0"), ComImport]
     public class CoachLabDriverClass : IVBoxDriver, CoachLabDriver, _IVBoxDriverEvents_Event
     {
-        /// <summary>
-        /// Member order differs from CLCrossDriverClass, but dispatch goes by DispId, so both
-        /// behave the same.
-        /// </summary>
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void AddConnection([In] short channel, [In, MarshalAs(UnmanagedType.Interface)] VConnection pConnection);
         [return: MarshalAs(UnmanagedType.IUnknown)]

@@ -5,10 +5,10 @@ namespace PelroLin
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Second driver wrapper implementing the same IVBoxDriver interface and event source, with its
+    /// A driver wrapper implementing the same IVBoxDriver interface and event source, with its
     /// own class Guid. Code written against IVBoxDriver can swap it with the other drivers.
     /// </summary>
-    [Guid("3FAA66D2-C77B-485B-B33C-61732B0E8D13"), ClassInterface(ClassInterfaceType.None), ComImport, TypeLibType((short) 2), ComSourceInterfaces("PelroLin._IVBoxDriverEvents\0\0")]
+    [Guid("3FAA66D2-C77B-485B-B33C-61732B0E8D13"), ClassInterface(ClassInterfaceType.None), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("PelroLin._IVBoxDriverEvents\0\0")]
     public class TIDriverClass : IVBoxDriver, TIDriver, _IVBoxDriverEvents_Event
     {
         /// <summary>

@@ -5,10 +5,10 @@ namespace PelroLin
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Third interchangeable driver sharing IVBoxDriver and the _IVBoxDriverEvents source. Only the
+    /// An interchangeable driver sharing IVBoxDriver and the _IVBoxDriverEvents source. Only the
     /// class Guid differs from the other drivers.
     /// </summary>
-    [ComSourceInterfaces("PelroLin._IVBoxDriverEvents\0\0"), Guid("BE91B44E-6C7E-4489-8147-8DCADEF68E33"), TypeLibType((short) 2), ComImport, ClassInterface(ClassInterfaceType.None)]
+    [ComSourceInterfaces("PelroLin._IVBoxDriverEvents\0\0"), Guid("BE91B44E-6C7E-4489-8147-8DCADEF68E33"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class ULabDriverClass : IVBoxDriver, ULabDriver, _IVBoxDriverEvents_Event
     {
         /// <summary>

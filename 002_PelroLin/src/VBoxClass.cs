@@ -9,7 +9,7 @@ namespace PelroLin
     /// creation fails. ClassInterface None means callers reach members only through the implemented
     /// interfaces.
     /// </summary>
-    [ComImport, Guid("AD88E9F2-E215-410D-A287-A25C99E615C5"), TypeLibType((short) 2), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, Guid("AD88E9F2-E215-410D-A287-A25C99E615C5"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class VBoxClass : IVBox, VBox
     {
         [DispId(1)]

@@ -9,7 +9,7 @@ namespace PelroLin
     /// the list format the attribute expects. Implementing _IVBoxDriverEvents_Event exposes those
     /// native events as .NET events.
     /// </summary>
-    [TypeLibType((short) 2), Guid("597BBF03-FD30-48D7-A520-6CC5CD6DB645"), ClassInterface(ClassInterfaceType.None), ComImport, ComSourceInterfaces("PelroLin._IVBoxDriverEvents\0\0")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("597BBF03-FD30-48D7-A520-6CC5CD6DB645"), ClassInterface(ClassInterfaceType.None), ComImport, ComSourceInterfaces("PelroLin._IVBoxDriverEvents\0\0")]
     public class VBoxDriverClass : IVBoxDriver, VBoxDriver, _IVBoxDriverEvents_Event
     {
         /// <summary>

@@ -5,10 +5,9 @@ namespace PelroLin
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Wrapper for a native channel. The attribute order differs from the sibling classes, but
-    /// attribute order has no effect on binding.
+    /// Wrapper for a native channel.
     /// </summary>
-    [Guid("9005D87C-80A2-4FA7-8D7B-21180B404C73"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2), ComImport]
+    [Guid("9005D87C-80A2-4FA7-8D7B-21180B404C73"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class VChannelClass : IVChannel, VChannel
     {
         /// <summary>

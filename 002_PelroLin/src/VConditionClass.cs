@@ -8,7 +8,7 @@ namespace PelroLin
     /// Wrapper for the native condition object. The Guid and the DispIds bind to the registered
     /// type library and must not be edited.
     /// </summary>
-    [ComImport, TypeLibType((short) 2), Guid("894D2434-A8EF-48C3-ADDC-9D8237983126"), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("894D2434-A8EF-48C3-ADDC-9D8237983126"), ClassInterface(ClassInterfaceType.None)]
     public class VConditionClass : IVCondition, VCondition
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]

@@ -25,7 +25,7 @@ namespace PelroLin
         {
         }
 
-        public void Data(VDataSet a)
+        public void Data(VDataSet dataSet)
         {
             // Copied to a local first so a handler removed on another thread between the null
             // check and the call cannot cause a null invocation.
@@ -34,46 +34,46 @@ namespace PelroLin
             // back into the driver.
             if (handler != null)
             {
-                handler(a);
+                handler(dataSet);
             }
         }
 
-        public void ConditionEvent(VEvent a)
+        public void ConditionEvent(VEvent @event)
         {
             _IVBoxDriverEvents_ConditionEventEventHandler handler = this.m_ConditionEventDelegate;
             if (handler != null)
             {
-                handler(a);
+                handler(@event);
             }
         }
 
         /// <summary>
         /// Carries two strings and an object, forwarded unchanged to the handler.
         /// </summary>
-        public void ObjectChange(string a, string b, object c)
+        public void ObjectChange(string objType, string subType, object anObject)
         {
             _IVBoxDriverEvents_ObjectChangeEventHandler handler = this.m_ObjectChangeDelegate;
             if (handler != null)
             {
-                handler(a, b, c);
+                handler(objType, subType, anObject);
             }
         }
 
-        public void HardwareEvent(VEvent a)
+        public void HardwareEvent(VEvent @event)
         {
             _IVBoxDriverEvents_HardwareEventEventHandler handler = this.m_HardwareEventDelegate;
             if (handler != null)
             {
-                handler(a);
+                handler(@event);
             }
         }
 
-        public void Error(int a)
+        public void Error(int error)
         {
             _IVBoxDriverEvents_ErrorEventHandler handler = this.m_ErrorDelegate;
             if (handler != null)
             {
-                handler(a);
+                handler(error);
             }
         }
     }

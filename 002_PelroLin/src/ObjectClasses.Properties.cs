@@ -4,7 +4,7 @@ namespace PelroLin
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// The properties of the wrappers whose methods Interop.PelroLin.3.cs declares. A variable
+    /// The properties of the wrappers whose methods ObjectClasses.cs declares. A variable
     /// has a name and a value (a VARIANT), as button events carry them.
     /// </summary>
     public partial class VVariableClass
