@@ -5,7 +5,7 @@ using Xunit;
 namespace coach.CLKernel.Tests
 {
    /// <summary>
-   /// Job 15: the norravio package driving the box's stand-in, which reads 2.5 + 2.5 sin(t + c)
+   /// The norravio package driving the box's stand-in, which reads 2.5 + 2.5 sin(t + c)
    /// volts on channel c at time t.
    /// </summary>
    public class BoxTests

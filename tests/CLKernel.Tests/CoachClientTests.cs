@@ -5,7 +5,7 @@ using Xunit;
 namespace coach.CLKernel.Tests
 {
    /// <summary>
-   /// Jobs 6 and 7: type checking and the variables of a program through the CoachClient.
+   /// Type checking and the variables of a program through the CoachClient.
    /// </summary>
    public class CoachClientTests
    {

@@ -5,7 +5,7 @@ using Xunit;
 namespace coach.CLKernel.Tests
 {
    /// <summary>
-   /// Jobs 8 to 11: the Java, NXC, NQC and MSIL generators on a program with a variable, a loop, a
+   /// The Java, NXC, NQC and MSIL generators on a program with a variable, a loop, a
    /// condition and a procedure.
    /// </summary>
    public class CodeGenerationTests : IDisposable

@@ -7,7 +7,7 @@ using Xunit;
 namespace coach.CLKernel.Tests
 {
    /// <summary>
-   /// Jobs 1 to 5, 12 and 16: statements and expressions through the client, subscriptions, abort,
+   /// Statements and expressions through the client, subscriptions, abort,
    /// parsing sessions and kernel events.
    /// </summary>
    public class KernelSessionTests

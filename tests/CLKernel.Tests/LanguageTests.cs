@@ -4,7 +4,7 @@ using Xunit;
 namespace coach.CLKernel.Tests
 {
    /// <summary>
-   /// Job 13: numbers, statements, declarations, types and packages, run through the client.
+   /// Numbers, statements, declarations, types and packages, run through the client.
    /// </summary>
    public class LanguageTests
    {

@@ -4,7 +4,7 @@ using Xunit;
 namespace coach.CLKernel.Tests
 {
    /// <summary>
-   /// Job 14: the operators of the library packages lang, math, utilities and coachlang.
+   /// The operators of the library packages lang, math, utilities and coachlang.
    /// </summary>
    public class LibraryTests
    {

@@ -4,7 +4,7 @@ using Xunit;
 namespace coach.CLKernel.Tests
 {
    /// <summary>
-   /// Job 12: every statement and expression form parses, and its print parses to the same print.
+   /// Every statement and expression form parses, and its print parses to the same print.
    /// </summary>
    public class ParserTests
    {
