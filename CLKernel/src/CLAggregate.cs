@@ -476,7 +476,7 @@ namespace coach.CLKernel
 			
 			CLIndexSeq inds = null;
 			
-			/* construct the new index sequence from the rest remainingIndices */
+			/* construct the new index sequence from the remaining indices */
 			if (indlistlength > 0)
 			{
 				inds = new CLIndexSeq(remainingIndices);

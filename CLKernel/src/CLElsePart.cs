@@ -161,8 +161,8 @@ namespace coach.CLKernel
 					mStatement.GenerateEPL(set, file, cls, code);
 					((MSILCode)code).il.Emit(System.Reflection.Emit.OpCodes.Br, exitLabel);
 					((MSILCode)code).il.MarkLabel(elseLabel);
-					// elseLabel is marked after the Br to exitLabel, so a taken branch skips the whole remaining
-					// chain.
+					// elseLabel is marked after the Br to exitLabel, so a taken branch skips the whole
+					// remaining chain.
 					if (mNextElsePart != null)
 						mNextElsePart.GenerateEPL(set, file, cls, code);
 					((MSILCode)code).il.MarkLabel(exitLabel);

@@ -183,8 +183,8 @@ namespace coach.CLKernel
         {
             CLExpression res = null;
             IConvertible computedValue = null;
-            // Numeric literals go through ComputeN. If no number can be extracted, computedValue stays null
-            // and the symbolic fallback below applies.
+            // Numeric literals go through ComputeN. If no number can be extracted, computedValue stays
+            // null and the symbolic fallback below applies.
             if (arg1 is CLNumberValue)
             {
                 IConvertible val = CLNumberValue.GetNumber((CLNumberValue)arg1);
